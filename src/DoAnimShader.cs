@@ -1,0 +1,17 @@
+using UnityEngine;
+using DG.Tweening;
+
+public class DoAnimShader : MonoBehaviour
+{
+    // Start is called before the first frame update
+    void Start()
+    {
+        
+    }
+
+    // Update is called once per frame
+    void Update()
+    {
+        
+    }
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// Has no behaviour of its own beyond the base class.
+/// </summary>
+public class GuideStateLineEnd : GuideStateBase
+{
+}

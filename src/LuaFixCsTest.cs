@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public class LuaFixCsTest : MonoBehaviour
+{
+    private void OnEnable()
+    {
+        Debug.Log("--------------------LuaFixCsTest CS OnEnable-----------------------");
+    }
+}

@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public static class PackageConfig
+{
+    public static string Channel_URL = "file:///" + AssetBundleUtil.GetStreamingAssetsPath();
+}

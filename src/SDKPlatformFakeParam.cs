@@ -1,0 +1,20 @@
+using game;
+using XLib.GameConfig.Scripts.game;
+using UnityEngine;
+using UnityEngine.UI;
+
+/// <summary>
+/// Behaviour with empty lifecycle methods; it does nothing at runtime.
+/// </summary>
+public class SdkPlatformFakeParam : MonoBehaviour
+{
+    void Start()
+    {
+
+    }
+
+    void Update()
+    {
+
+    }
+}

@@ -1,0 +1,42 @@
+using game;
+using game.DB;
+using game.protocol;
+using LitJson;
+using UnityEngine;
+using XLib.GameConfig.Scripts.game;
+
+/// <summary>
+/// Test platform with id 0 that needs no external SDK.
+/// </summary>
+public class SdkPlatformFake : SdkPlatformBase
+{
+    public override int PlatformId
+    {
+        get { return 0; }
+    }
+
+    public override string PlatformName
+    {
+        get { return "FAKE"; }
+    }
+
+	public override SdkParam GetDefParam()
+	{
+		SdkParam param = new SdkParam();
+		return param;
+	}
+
+	public override void Init()
+    {
+
+    }
+
+    /// <summary>
+    /// Marks login successful at once, with every user field left at its default value.
+    /// </summary>
+    public override void Login(SdkParam param)
+    {
+		loginResult = new SdkLoginResult();
+		loginResult.isLoginSuccess = true;
+	}
+}

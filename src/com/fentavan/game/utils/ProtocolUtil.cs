@@ -1,0 +1,4 @@
+namespace com.fentavan.game.utils {
+    public class ProtocolUtil {
+    }
+}

@@ -1,0 +1,38 @@
+using com.fentavan.mvc;
+using game.fairy;
+using game.ui.Hero;
+
+namespace game
+{
+    /// <summary>
+    /// Hero base-attribute tooltip; a click anywhere on it closes it.
+    /// </summary>
+    public class HeroBaseAttrTipView : FairyBaseView<UI_BaseAttrTipView, object, object>
+    {
+        public static readonly string Name = typeof(HeroBaseAttrTipView).FullName;
+
+        public HeroBaseAttrTipView()
+        {
+            resPath = "ui/Hero";
+            layer = MvcConst.Windows_Layer;
+            lv = MvcConst.View_Lv_2;
+        }
+
+        public override void Init()
+        {
+            InitContainer(UI_BaseAttrTipView.CreateInstance());
+        }
+
+        public override void OnOpen(object param)
+        {
+            base.OnOpen(param);
+            // The click handler is registered on each open, not in Init.
+            OnClick(container.onClick, OnClickContainer);
+        }
+
+        private void OnClickContainer(FairyGUI.EventContext context)
+        {
+            Close();
+        }
+    }
+}

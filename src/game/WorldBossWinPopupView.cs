@@ -1,0 +1,111 @@
+using System.Collections.Generic;
+using com.fentavan.mvc;
+using Script.core.u3d.tick;
+using game.fairy;
+using game.ui.Common;
+using game.ui.WinPopup;
+
+namespace game
+{
+	/// <summary>
+	/// Reward popup for a world-boss fight; OnOpen expects a proto.WorldBossRewardResponse and
+	/// sorts its entries into a currency list and an item list.
+	/// </summary>
+	public class WorldBossWinPopupView : FairyBaseView<UI_WinPopupView, object, object>
+	{
+		public WorldBossWinPopupView() : base()
+        {
+			resPath = "ui/WinPopup";
+			this.layer = MvcConst.Windows_Layer;
+			lv = MvcConst.View_Lv_2;
+        }
+
+        public static readonly string Name = typeof(WorldBossWinPopupView).FullName;
+
+        private List<proto.ItemSimpleStruct> currentList = new List<proto.ItemSimpleStruct>();
+		private List<proto.ItemSimpleStruct> itemList = new List<proto.ItemSimpleStruct>();
+		private proto.WorldBossRewardResponse response;
+
+		public override void Init()
+        {
+			WinPopupBinder.BindAll();
+			InitContainer(UI_WinPopupView.CreateInstance());
+			container.m_itemGetList.itemRenderer = ItemRender;
+			container.m_currencyList.itemRenderer = CurrencyRender;
+			showBgMaskCanClose();
+        }
+
+		public override void OnOpen(object param)
+		{
+			// The cast throws if param is another type; a null items collection leaves both lists
+			// empty and the list counts untouched.
+			response = (proto.WorldBossRewardResponse)param;
+			if (response.items != null)
+			{
+				for (int i = 0; i < response.items.Count; i++)
+				{
+					// Item ids 4, 3 and 9 are routed to the currency list; every other id is
+					// treated as a reward item.
+					switch (response.items[i].itemId)
+					{
+						//货币
+						case 4:
+						case 3:
+						case 9:
+							currentList.Add(response.items[i]);
+							break;
+						default:
+							itemList.Add(response.items[i]);
+							break;
+					}
+				}
+				// Only the currency list is sorted; items keep the order the response gave them.
+				currentList.Sort(Script.game.constant.SortConst.CheckItemSimpleStruct);
+				container.m_currencyList.numItems = currentList.Count;
+				container.m_itemGetList.numItems = itemList.Count;
+				container.m_battleDetailsBtn.visible = false;
+			}
+			// The victory sound starts 600 ms after opening, whether or not any rewards were
+			// present.
+			UnityTick.timer.DoOnce(600,PlaySound,0);
+		}
+
+		private void PlaySound()
+        {
+			XSoundManager.instance.effectPlayer.Play("audio/shengli.mp3");
+		}
+
+		private void CurrencyRender(int index, FairyGUI.GObject item)
+		{
+			proto.ItemSimpleStruct itemSimpleStruct = currentList[index];
+			var ui_item = FairyILRObject.Cast<UI_Item>(item);
+			ui_item.m_icon.url = UICommonUtils.GetProperty32X32Url(itemSimpleStruct.itemId);
+			ui_item.m_numText.text = "" + itemSimpleStruct.itemAmount;
+		}
+
+		private void ItemRender(int index, FairyGUI.GObject item)
+		{
+			proto.ItemSimpleStruct itemSimpleStruct = itemList[index];
+			var ui_item = FairyILRObject.Cast<UI_AwardItem>(item);
+			var itemData = TableManager.GetItemData(itemSimpleStruct.itemId);
+			// Type 3 entries are set up by bag id alone and skip the amount-based setup below.
+			if(itemData.type == 3)
+            {
+				ui_item.m_equipBtn.data = itemSimpleStruct.bagId;
+				UICommonUtils.SetAwardItem(ui_item, itemSimpleStruct.bagId);
+				return;
+            }
+			// Type 4 entries with a bag id get hero data attached, and the extra clip is shown at
+			// quality 5 or above.
+			if(itemData.type == 4 && itemSimpleStruct.bagId != "")
+            {
+				ui_item.m_hero.data = new HeroInfoPopupView.BagHeroInfo { heroBagModel = DB.HeroDB.GetHeroBagModelByUID(itemSimpleStruct.bagId),type=-1 };
+				if (DB.HeroDB.GetHeroBagModelByUID(itemSimpleStruct.bagId).GetQuality() >= 5)
+				{
+					ui_item.m_getHeroClip.visible = true;
+				}
+			}
+			UICommonUtils.SetAwardItem(ui_item, itemSimpleStruct.itemId, itemSimpleStruct.itemAmount);
+		}
+	}
+}

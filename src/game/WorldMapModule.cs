@@ -1,0 +1,17 @@
+using com.fentavan.mvc;
+using DB;
+using Script.core.fairy;
+
+namespace game
+{
+	/// <summary>
+	/// Module for the world map bound to MapDB; it needs no setup of its own.
+	/// </summary>
+	public class WorldMapModule : FairyBaseModule<MapDB>
+	{
+		public override void Init()
+		{
+			
+		}
+	}
+}

@@ -1,0 +1,19 @@
+using game.protocol;
+using Script.core.fairy;
+using UnityEngine;
+using game.ui.ComPage;
+using Script.core.net.tcp.http;
+
+namespace game.module.common
+{
+    /// <summary>
+    /// Has no setup of its own.
+    /// </summary>
+    public class CommonModule : FairyBaseModule<object>
+    {
+        public override void Init()
+        {
+            
+        }
+    }
+}

@@ -1,0 +1,38 @@
+using System.Collections.Generic;
+using com.fentavan.stream;
+using com.fentavan.net.socket;
+using game.proto;
+namespace game.proto
+{
+/// <summary>
+/// Total is read before the rows and is a separate field; code and msg follow the last row.
+/// </summary>
+public class ActivityResponseStruct : BaseReadProtocol
+{
+  public int total;
+  public List<ActivityStruct> rows;
+  public int code;
+  public string msg;
+
+  public ActivityResponseStruct() 
+  { 
+    rows = new List<ActivityStruct>();
+  }
+
+  public override void Read(NetReaderStream netReader)
+  { 
+    total = netReader.ReadVaryInt();
+    // Each row reads its own fields before the next one starts.
+    int _len_rows = netReader.ReadVaryInt();
+    for(int i = 0; i < _len_rows; i++)
+    {
+        ActivityStruct _rows = new ActivityStruct();
+        _rows.Read(netReader);
+        rows.Add(_rows);
+    }
+
+    code = netReader.ReadVaryInt();
+    msg = netReader.ReadString16();
+  }
+}
+}

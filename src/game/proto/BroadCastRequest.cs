@@ -1,0 +1,22 @@
+using ProtoBuf;
+
+using com.game.vo;
+using LitJson;
+using proto;
+using com.game.module.fight.vo;
+namespace game.proto
+{
+	/// <summary>
+	/// Empty request, so only its message type goes on the wire.
+	/// </summary>
+	public class BroadCastRequest : com.fentavan.net.socket.BaseWriteProtocol
+	{
+		public BroadCastRequest()
+		{
+		}
+		
+		public override void Write(com.fentavan.stream.NetWriterStream netWriter)
+		{
+		}
+	}
+}

@@ -1,0 +1,20 @@
+using com.fentavan.stream;
+using com.fentavan.net.socket;
+using game.proto;
+namespace game.proto
+{
+/// <summary>
+/// The reply holds a single message code.
+/// </summary>
+public class ConfigSettingResponse : BaseReadProtocol
+{
+  public int msg;
+
+  public ConfigSettingResponse() { }
+
+  public override void Read(NetReaderStream netReader)
+  { 
+    msg = netReader.ReadVaryInt();
+  }
+}
+}

@@ -1,0 +1,26 @@
+using ProtoBuf;
+
+using com.game.vo;
+using LitJson;
+using proto;
+using com.game.module.fight.vo;
+namespace game.proto
+{
+	/// <summary>
+	/// The function id is written before the hero id.
+	/// </summary>
+	public class FuncPlayerNameRequest : com.fentavan.net.socket.BaseWriteProtocol
+	{
+		public int funcId;
+		public int heroId;
+		public FuncPlayerNameRequest()
+		{
+		}
+		
+		public override void Write(com.fentavan.stream.NetWriterStream netWriter)
+		{
+			netWriter.WriteVaryNum(funcId);
+			netWriter.WriteVaryNum(heroId);
+		}
+	}
+}

@@ -1,0 +1,26 @@
+using ProtoBuf;
+
+using com.game.vo;
+using LitJson;
+using proto;
+using com.game.module.fight.vo;
+namespace game.proto
+{
+	/// <summary>
+	/// The command string is written first, then its type as a variable-length int.
+	/// </summary>
+	public class GameMasterCommandRequest : com.fentavan.net.socket.BaseWriteProtocol
+	{
+		public string command;
+		public int type;
+		public GameMasterCommandRequest()
+		{
+		}
+		
+		public override void Write(com.fentavan.stream.NetWriterStream netWriter)
+		{
+			netWriter.WriteString16(command);
+			netWriter.WriteVaryNum(type);
+		}
+	}
+}

@@ -1,0 +1,26 @@
+using ProtoBuf;
+
+using com.game.vo;
+using LitJson;
+using proto;
+using com.game.module.fight.vo;
+namespace game.proto
+{
+	/// <summary>
+	/// The reward id is written before the type.
+	/// </summary>
+	public class GetActiveRewardRequest : com.fentavan.net.socket.BaseWriteProtocol
+	{
+		public int id;
+		public int type;
+		public GetActiveRewardRequest()
+		{
+		}
+		
+		public override void Write(com.fentavan.stream.NetWriterStream netWriter)
+		{
+			netWriter.WriteVaryNum(id);
+			netWriter.WriteVaryNum(type);
+		}
+	}
+}

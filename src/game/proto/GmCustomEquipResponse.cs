@@ -1,0 +1,15 @@
+using com.fentavan.net.socket;
+using com.fentavan.stream;
+namespace game.proto {
+	 public class GmCustomEquipResponse : BaseReadProtocol {
+		 public int result ;
+		 public GmCustomEquipResponse() {
+		 }
+		 /// <summary>
+		 /// Reply holding one result code.
+		 /// </summary>
+		 override public void Read(NetReaderStream netReader) {
+            this.result = netReader.ReadVaryInt();
+		 }
+		}
+}

@@ -1,0 +1,17 @@
+using com.fentavan.net.socket;
+using com.fentavan.stream;
+namespace game.proto {
+	 /// <summary>
+	 /// Paging request that writes index, then pageSize.
+	 /// </summary>
+	 public class GuildInviteListRequest : BaseWriteProtocol {
+		 public int index ;
+		 public int pageSize ;
+		 public GuildInviteListRequest() {
+		 }
+		 override public void Write(NetWriterStream netWriter) {
+	            netWriter.WriteVaryNum(index);
+	            netWriter.WriteVaryNum(pageSize);
+		 }
+		}
+}

@@ -1,0 +1,15 @@
+using com.fentavan.net.socket;
+using com.fentavan.stream;
+namespace game.proto {
+	 public class GuildInviteResponse : BaseReadProtocol {
+		 public int msg ;
+		 public GuildInviteResponse() {
+		 }
+		 /// <summary>
+		 /// Reply holding one msg code.
+		 /// </summary>
+		 override public void Read(NetReaderStream netReader) {
+            this.msg = netReader.ReadVaryInt();
+		 }
+		}
+}

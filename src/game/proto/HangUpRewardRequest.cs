@@ -1,0 +1,22 @@
+using ProtoBuf;
+
+using com.game.vo;
+using LitJson;
+using proto;
+using com.game.module.fight.vo;
+namespace game.proto
+{
+	/// <summary>
+	/// Empty request to collect idle rewards.
+	/// </summary>
+	public class HangUpRewardRequest : com.fentavan.net.socket.BaseWriteProtocol
+	{
+		public HangUpRewardRequest()
+		{
+		}
+		
+		public override void Write(com.fentavan.stream.NetWriterStream netWriter)
+		{
+		}
+	}
+}

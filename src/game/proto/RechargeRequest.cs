@@ -1,0 +1,26 @@
+using ProtoBuf;
+
+using com.game.vo;
+using LitJson;
+using proto;
+using com.game.module.fight.vo;
+namespace game.proto
+{
+	/// <summary>
+	/// The recharge id is written before the order string.
+	/// </summary>
+	public class RechargeRequest : com.fentavan.net.socket.BaseWriteProtocol
+	{
+		public int id;
+		public string oid;
+		public RechargeRequest()
+		{
+		}
+		
+		public override void Write(com.fentavan.stream.NetWriterStream netWriter)
+		{
+			netWriter.WriteVaryNum(id);
+			netWriter.WriteString16(oid);
+		}
+	}
+}

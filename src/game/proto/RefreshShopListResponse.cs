@@ -1,0 +1,32 @@
+using System.Collections.Generic;
+using com.fentavan.stream;
+using com.fentavan.net.socket;
+using game.proto;
+namespace game.proto
+{
+/// <summary>
+/// Reads a counted list of shop items; the list exists from construction and is appended to.
+/// </summary>
+public class RefreshShopListResponse : BaseReadProtocol
+{
+  public List<ShopItemStruct> list;
+
+  public RefreshShopListResponse() 
+  { 
+    list = new List<ShopItemStruct>();
+  }
+
+  public override void Read(NetReaderStream netReader)
+  { 
+    // Each item reads its own fields; a zero count leaves the list empty.
+    int _len_list = netReader.ReadVaryInt();
+    for(int i = 0; i < _len_list; i++)
+    {
+        ShopItemStruct _list = new ShopItemStruct();
+        _list.Read(netReader);
+        list.Add(_list);
+    }
+
+  }
+}
+}

@@ -1,0 +1,20 @@
+using com.fentavan.stream;
+using com.fentavan.net.socket;
+using game.proto;
+namespace game.proto
+{
+/// <summary>
+/// Sends only the scene id as a variable-length number.
+/// </summary>
+public class RuinsFightOverRequest : BaseWriteProtocol
+{
+  public int sceneId;
+
+  public RuinsFightOverRequest() { }
+
+  public override void Write(NetWriterStream netWriter)
+  {
+    netWriter.WriteVaryNum(sceneId);
+  }
+}
+}

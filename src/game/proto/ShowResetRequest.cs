@@ -1,0 +1,24 @@
+using ProtoBuf;
+
+using com.game.vo;
+using LitJson;
+using proto;
+using com.game.module.fight.vo;
+namespace game.proto
+{
+	/// <summary>
+	/// Asks for the reset items of one id.
+	/// </summary>
+	public class ShowResetRequest : com.fentavan.net.socket.BaseWriteProtocol
+	{
+		public int id;
+		public ShowResetRequest()
+		{
+		}
+		
+		public override void Write(com.fentavan.stream.NetWriterStream netWriter)
+		{
+			netWriter.WriteVaryNum(id);
+		}
+	}
+}

@@ -1,0 +1,22 @@
+using ProtoBuf;
+
+using com.game.vo;
+using LitJson;
+using proto;
+using com.game.module.fight.vo;
+namespace game.proto
+{
+	/// <summary>
+	/// Empty request to preview offline rewards.
+	/// </summary>
+	public class ShowRewardOfflineRequest : com.fentavan.net.socket.BaseWriteProtocol
+	{
+		public ShowRewardOfflineRequest()
+		{
+		}
+		
+		public override void Write(com.fentavan.stream.NetWriterStream netWriter)
+		{
+		}
+	}
+}

@@ -1,0 +1,22 @@
+using ProtoBuf;
+
+using com.game.vo;
+using LitJson;
+using proto;
+using com.game.module.fight.vo;
+namespace game.proto
+{
+	/// <summary>
+	/// Empty request to preview online rewards.
+	/// </summary>
+	public class ShowRewardOnlineRequest : com.fentavan.net.socket.BaseWriteProtocol
+	{
+		public ShowRewardOnlineRequest()
+		{
+		}
+		
+		public override void Write(com.fentavan.stream.NetWriterStream netWriter)
+		{
+		}
+	}
+}

@@ -1,0 +1,34 @@
+using System.Collections.Generic;
+using ProtoBuf;
+
+using com.game.vo;
+using LitJson;
+using proto;
+using com.game.module.fight.vo;
+namespace game.proto
+{
+	/// <summary>
+	/// The boss list is read first, and the trailing count is only valid after the list is done.
+	/// </summary>
+	public class WorldBossListResponse : com.fentavan.net.socket.BaseReadProtocol
+	{
+		public List<WorldBossStruct> list;
+		public int count;
+		public WorldBossListResponse()
+		{
+			list = new List<WorldBossStruct>();
+		}
+		
+		public override void Read(com.fentavan.stream.NetReaderStream netReader)
+		{
+			int listLen = netReader.ReadVaryInt();
+			for( int i = 0;i < listLen;i++ )
+			{
+				WorldBossStruct tmp = new WorldBossStruct();
+				tmp.Read(netReader);
+				list.Add(tmp);
+			}
+			count = netReader.ReadVaryInt();
+		}
+	}
+}
