@@ -1,7 +1,6 @@
 using System;
 using UnityEngine;
 using XLua;
-using XNetwork;
 
 /// <summary>
 /// Reference-counted wrapper around one loaded AssetBundle; the loader unloads it only once the

@@ -36,6 +36,7 @@ public class AsyGo
             // callback runs on the worker thread, not on the thread that called Start.
             callback.Invoke();
         }
-        childThread.Abort();
+        // Thread.Abort is not supported on .NET; returning here ends the thread.
+        isFinish = true;
     }
 }

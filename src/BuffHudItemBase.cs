@@ -1,6 +1,5 @@
 using UnityEngine;
 using UnityEngine.UI;
-using game.resource;
 
 public class BuffHudItemBase : MonoBehaviour, IPoolObject
 {

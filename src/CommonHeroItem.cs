@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using game;
-using game.DB;
 using game.tab;
 using UnityEngine;
 using UnityEngine.UI;
@@ -86,7 +85,7 @@ public class CommonHeroItem : UIItemBase
         }
 
         heroConfig = TableManager.GetXqHeroRoleData(this.arg.configId);
-        model = NewHeroDB.GetHero(this.arg.configId);
+        model = DB.NewHeroDB.GetHero(this.arg.configId);
         RefreshHeroLogo();
     }
 
@@ -112,7 +111,7 @@ public class CommonHeroItem : UIItemBase
             kv.Value.SetActive(kv.Key <= model.awakenLv);
         }
 
-        int heroRank = NewHeroDB.GetHeroRank(heroConfig.id);
+        int heroRank = DB.NewHeroDB.GetHeroRank(heroConfig.id);
         // Rank 1 also shows the extra head decoration. Ranks 2..20 share one badge, and 0 or above
         // 20 hides the badge.
         headIcon.SetActive(heroRank == 1);

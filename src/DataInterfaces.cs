@@ -18,6 +18,10 @@ public interface IBuyPrice
     string buyPriceStr { get; }
 }
 
+public interface IConfig
+{
+}
+
 /// <summary>
 /// This adds a typed id to IConfig. T is invariant here, whereas ISid&lt;out T&gt; is covariant.
 /// </summary>

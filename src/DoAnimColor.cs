@@ -1,4 +1,7 @@
+using System;
+using System.Collections;
 using UnityEngine;
+using UnityEngine.UI;
 using DG.Tweening;
 
 [AddComponentMenu("DoAnim/DoAnimColor-颜色渐变")]
@@ -14,5 +17,25 @@ public class DoAnimColor : DoAnimBase
 	protected override void InitTarget(object target)
     {
         base.InitTarget(target);
+    }
+
+    protected override IEnumerator DoNow()
+    {
+        // As in DoAnimFade, the Image or else the SpriteRenderer on this object is tweened from
+        // startValue (applied when setStartValue is on) to endValue.
+        Image img = GetComponent<Image>();
+        SpriteRenderer sr = GetComponent<SpriteRenderer>();
+        if (img == null && sr == null)
+        {
+            yield break;
+        }
+        Action<Color> setter = c => { if (img != null) img.color = c; else sr.color = c; };
+        if (setStartValue)
+        {
+            setter(this.startValue);
+        }
+        this.tweener = DoTweenExtends.DOColor(img != null ? img.color : sr.color, setter, this.endValue, this.duration);
+        this.SetAnimArgs();
+        yield return null;
     }
 }

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using FairyGUI;
-using game.DB;
 using UnityEngine;
 
 public class FakeFight : MonoBehaviour
@@ -48,7 +47,7 @@ public class FakeFight : MonoBehaviour
 		int num = 0;
 		foreach (FormationItemData formationItemData in formationInfo.datas)
 		{
-			if (NewHeroDB.GetHero(formationItemData.uid) != null)
+			if (game.DB.NewHeroDB.GetHero(formationItemData.uid) != null)
 			{
 				num++;
 			}

@@ -1,5 +1,4 @@
 using DG.Tweening;
-using Framework.Audio;
 using game;
 using game.proto;
 using Newtonsoft.Json;

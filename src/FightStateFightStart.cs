@@ -1,3 +1,4 @@
+using game;
 public class FightStateFightStart : FightStateBase
 {
     public override void OnEnter(FightFsm fsm)

@@ -1,3 +1,4 @@
+using game;
 public class FightStatePlayASkillResult : FightStateBase
 {
     public override void OnEnter(FightFsm fsm)

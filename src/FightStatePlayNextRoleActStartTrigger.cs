@@ -1,4 +1,5 @@
 using game.proto;
+using game;
 
 public class FightStatePlayNextRoleActStartTrigger : FightStateBase
 {

@@ -1,3 +1,4 @@
+using game;
 public class FightStatePlayRoleActFinish : FightStateBase
 {
     protected override void OnAllPendingNone()

@@ -6,10 +6,6 @@ using DG.Tweening;
 using game;
 using game.tab;
 using game.model;
-using game.resource;
-using game.transaction;
-using game.consts;
-using game.hotfix;
 using Object = UnityEngine.Object;
 
 public class FightUtil

@@ -8,6 +8,14 @@ public class FormationArg
 {
     public int mode;
     /// <summary>
+    /// Values of mode: 0 (the value the battle callers pass) starts a battle, SAVE_MODE only saves the lineup.
+    /// </summary>
+    public enum BtnMode
+    {
+        BATTLE_MODE = 0,
+        SAVE_MODE = 1,
+    }
+    /// <summary>
     /// 0为竞技场，1为世界boss
     /// </summary>
     public int type;

@@ -3,12 +3,10 @@ using System.Collections.Generic;
 using com.fentavan;
 using UnityEngine;
 using System.Linq;
-using com.tinysdk;
 using com.fentavan.net.socket;
 using DG.Tweening;
 using game;
 using game.constant;
-using game.DB;
 using game.proto;
 using game.protocol;
 using game.tab;
@@ -82,23 +80,23 @@ public class FormationManager : GameModuleBase
         // hero list still get the map.
         foreach (var item in CurTempSelect)
         {
-            var model = NewHeroDB.GetHero(item);
+            var model = DB.NewHeroDB.GetHero(item);
             if (model!=null)
             {
-                model.mapId = MainDB.selectMapId;
+                model.mapId = DB.MainDB.selectMapId;
             }
         }
-        foreach (var item in NewHeroDB.GetHeroList())
+        foreach (var item in DB.NewHeroDB.GetHeroList())
         {
             // A hero that held this map but is no longer selected is cleared to 0; heroes assigned
             // to other maps are left alone.
-            if (item.mapId==MainDB.selectMapId&&!CurTempSelect.Contains(item.uid))
+            if (item.mapId==DB.MainDB.selectMapId&&!CurTempSelect.Contains(item.uid))
             {
                 item.mapId = 0;
             }
             else if (CurTempSelect.Contains(item.uid))
             {
-                item.mapId = MainDB.selectMapId;
+                item.mapId = DB.MainDB.selectMapId;
             }
            
         }
@@ -270,7 +268,7 @@ public class FormationManager : GameModuleBase
         List<int> tids = new List<int>();
         foreach (var item in CurTempSelect)
         {
-            var model = NewHeroDB.GetHero(item);
+            var model = DB.NewHeroDB.GetHero(item);
             if (model!=null)
             {
                 tids.Add(model.tid);
@@ -279,7 +277,7 @@ public class FormationManager : GameModuleBase
             // A slot with no known hero sends tid 0 so the list keeps the slot order.
             tids.Add(0);
         }
-        SocketRequests.ChangeDefTeam(MainDB.selectMapId, tids);
+        SocketRequests.ChangeDefTeam(DB.MainDB.selectMapId, tids);
     }
 
     public FormationItemData GetFormationInfo(string uid, string heroUid)
@@ -402,7 +400,7 @@ public class FormationManager : GameModuleBase
         int value = 1;
         foreach (var item in dic.Values.ToArray())
         {
-            if (MainDB.journeyInfo.minutiaId > item.levelid)
+            if (DB.MainDB.journeyInfo.minutiaId > item.levelid)
                 value = Mathf.Max(value, item.playerlock);
         }
 

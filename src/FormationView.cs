@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
 using game;
-using game.DB;
 using XLua;
 using DG.Tweening;
 using UnityEngine.EventSystems;
@@ -175,7 +174,7 @@ public class FormationView : UIViewBase {
 			costIcon.SetSprite("atlas_items", formationViewArg.costItem.icon);
 			costNum.text = formationViewArg.costItem.count.ToString();
 			// The cost is shown in red when the player owns fewer items than the battle needs.
-			if(ItemDB.GetCountByTid(formationViewArg.costItem.tid) < formationViewArg.costItem.count)
+			if(DB.ItemDB.GetCountByTid(formationViewArg.costItem.tid) < formationViewArg.costItem.count)
 			{
 				costNum.color = Color.red;
 			}
@@ -203,8 +202,8 @@ public class FormationView : UIViewBase {
 		List<string> fighters = FormationManager.instance.CurTempSelect;
 		int p = 0;
 		foreach (string uid in fighters) {
-			if (NewHeroDB.GetHero (uid) != null) {
-                p += NewHeroDB.GetHero(uid).fightPower;
+			if (DB.NewHeroDB.GetHero (uid) != null) {
+                p += DB.NewHeroDB.GetHero(uid).fightPower;
             }
 		}
 
@@ -275,7 +274,7 @@ public class FormationView : UIViewBase {
 		listView.Clear();
 
 		ctrl.Clear();
-		HeroFliter fliter = new HeroFliter(NewHeroDB.GetHeroList());
+		HeroFliter fliter = new HeroFliter(DB.NewHeroDB.GetHeroList());
 		foreach (var toggle in jobToggleGroup.ActiveToggles()) {
 			if (toggle.isOn) {
 				// A job value of 0 turns job filtering off. Non-numeric toggle names also read as

@@ -6,48 +6,6 @@ using ILRuntime.CLR.Method;
 using XLua;
 using UnityEngine.Profiling;
 
-/// <summary>
-/// Contract between a list view and its data source. Dirty flags use 0 for clean and 1 for dirty.
-/// </summary>
-public interface IListViewCtrl
-{
-    IListView collectionView { get; set; }
-    /// <summary>
-    /// 步数，这个标签是UpdateCollectionViewAlgorithm更新时调用的时候用的
-    /// </summary>
-    int refreshStep { get; set; }
-
-    XEvent<IDisplayItem> OnDisplayItemRefreshed { get; }
-
-    /// <summary>
-    /// Update notified by ListView when it is refreshed
-    /// ListView刷新时会通知IListViewCtrl调用OnCollectionViewUpdate
-    /// </summary>
-    void OnCollectionViewUpdate();
-
-    void RemoveAtIndex(int index);
-
-    int GetCollectionCount();
-
-    object GetData(int dataIndex);
-
-    void ResetComp();
-
-    int GetDataDirty(int index);
-
-    void SetDataDirty(int index, int isDirty);
-
-    T AddComp<T>() where T : class, IListViewCtrlComp, new();
-
-    T GetComp<T>() where T : class, IComp;
-
-    void ReloadCollectionData();
-
-    int GetCollectionIsDirty();
-
-    void SetCollectionDirty(int isDirty);
-}
-
 public abstract class ListViewCtrlBase : IListViewCtrl
 {
     IListView _collectionView;

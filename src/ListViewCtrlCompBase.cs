@@ -21,7 +21,7 @@ public interface IListViewCtrlComp : IComp
 
 /// <summary>
 /// Base for controller add-ons. Every hook defaults to doing nothing and only Reset must be
-/// written. compType is always 0.
+/// written. compId is always 0.
 /// </summary>
 public abstract class ListViewCtrlCompBase : IListViewCtrlComp
 {
@@ -36,7 +36,7 @@ public abstract class ListViewCtrlCompBase : IListViewCtrlComp
         }
     }
 
-    public int compType
+    public int compId
     {
         get
         {

@@ -66,9 +66,9 @@ public interface IListViewCtrl
     /// Dirty state is an int, as in IDirtyMark. It is kept once for the collection and once per
     /// data index.
     /// </summary>
-    void SetCollectionDirty(int isDirty);
+    void SetCollectionDirty(int isDirty = 1);
     int GetCollectionIsDirty();
-    void SetDataDirty(int index, int isDirty);
+    void SetDataDirty(int index, int isDirty = 1);
     int GetDataDirty(int index);
     object GetData(int dataIndex);
     int GetCollectionCount();
@@ -88,18 +88,4 @@ public interface IListViewCtrl
     void RemoveAtIndex(int index);
     int refreshStep { get; set; }
     XEvent<IDisplayItem> OnDisplayItemRefreshed { get; }
-}
-
-/// <summary>
-/// ctrl is settable because comps are built through new() and cannot receive their controller as a
-/// constructor argument.
-/// </summary>
-public interface IListViewCtrlComp
-{
-    IListViewCtrl ctrl { get; set; }
-    void Reset();
-    void OnAddToCtrl();
-    void OnListViewSetCtrl(IListView listview);
-    void OnListViewRemoveCtrl(IListView listview);
-    void OnUpdate();
 }

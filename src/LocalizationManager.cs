@@ -1,8 +1,6 @@
 using System.Collections.Generic;
 using FairyGUI;
 using Newtonsoft.Json;
-using Script.core.a3;
-using Script.core.a3.bundle;
 using Script.core.config;
 using Script.core.config.main_config;
 using Script.core.fairy;
@@ -99,7 +97,7 @@ public class LocalizationManager : GameModuleBase
             }
             else
             {
-                XDebugger.LogError("多语言配置重复:"+ langs[i].k);
+                XDebugger.LogError(20, "多语言配置重复:"+ langs[i].k);
             }
         }
     }

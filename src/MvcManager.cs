@@ -1,6 +1,4 @@
 using com.fentavan.mvc;
-using Script.core.a3;
-using Script.core.internetc;
 using Script.core.u3d;
 
 public class MvcManager : GameModuleBase

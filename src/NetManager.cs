@@ -1,13 +1,10 @@
 using com.fentavan.net.socket;
-using com.fentavan.net.uws;
 using game;
 using game.constant;
 using game.protocol;
 using game.proto;
-using Script.core.a3;
 using Script.core.config.main_config;
 using Script.core.fairy.mvc;
-using Script.core.internetc;
 using Script.core.u3d;
 using UnityEngine;
 
@@ -57,7 +54,7 @@ public class NetManager : GameModuleBase
         SocketRequests.SetNetWebSocket(netWebSocket);
         this.netSocketEvent = new NetSocketEvent();
         Session.GetInstance().netWebScoket = netWebSocket;
-        netWebSocket.Init(GameConfig.cmdIntervalTime , netSocketEvent);
+        netWebSocket.Init(GameConfig.cmdIntervalTime , netSocketEvent, null); // NetWebSocket frames and parses messages itself; it keeps the codec unused
         new RegisterNet(netWebSocket);
     }
 

@@ -1,6 +1,5 @@
 using game.model;
 using game.tab;
-using game.util;
 using UnityEngine;
 
 ///老战报修改 第一个目标 到 targetId

@@ -1,23 +1,15 @@
 using System;
-using DataModule;
 using DG.Tweening;
 using FairyGUI;
-using game.config;
-using game.DB;
 using game.model;
 using game.tab;
 using game.module;
 using game.common;
 using game.proto;
-using game.tips;
 using game.ui;
 using UnityEngine;
 using UnityEngine.UI;
 using UnityEngine.EventSystems;
-using game.util;
-using game.Util;
-using Network;
-using PathBuilder;
 using XLua;
 
 /// <summary>

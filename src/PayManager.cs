@@ -1,6 +1,5 @@
 using game;
 using game.constant;
-using game.DB;
 using game.proto;
 using UnityEngine;
 
@@ -67,7 +66,7 @@ public class PayManager : GameModuleBase
 	{
 		Debug.Log("充值返回");
 		RechargeResultResponse response = (RechargeResultResponse)arg;
-		MainDB.playerInfoStruct.rechargeSum = response.rechargeSum;
+		DB.MainDB.playerInfoStruct.rechargeSum = response.rechargeSum;
 		// Pay id 10000 with a count of at least one also opens the activation view.
 		if (response.payId == 10000 && response.count >= 1)
 		{

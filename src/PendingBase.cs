@@ -1,4 +1,3 @@
-using Script.core.tools;
 
 
 /// <summary>

@@ -1,4 +1,3 @@
-using Script.core.tools;
 using System.Collections;
 using System.Collections.Generic;
 

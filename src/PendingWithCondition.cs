@@ -1,5 +1,4 @@
 using System;
-using Script.core.tools;
 
 public class PendingWithCondition : PendingBase
 {

@@ -14,23 +14,3 @@ public enum EndDo
     SetAsStart = 1,
     SetAsEnd = 2,
 }
-
-public enum EndType
-{
-    None = 0,
-    OnDisable = 1,
-    OnDestroy = 2,
-}
-
-/// <summary>
-/// Unlike DoPlayMode, 0 here is Awake and None is 5, so an unset StartType means Awake.
-/// </summary>
-public enum StartType
-{
-    Awake = 0,
-    OnEnable = 1,
-    OnDisable = 2,
-    OnStart = 3,
-    OnDestroy = 4,
-    None = 5,
-}

@@ -1,5 +1,4 @@
 using game;
-using game.DB;
 using game.proto;
 using UnityEngine;
 using UnityEngine.UI;
@@ -155,11 +154,11 @@ public class PrayCard : MonoBehaviour
         // missing hero shows no filled stars.
         if (string.IsNullOrEmpty (data.bagId))
         {
-            hero = NewHeroDB.GetHero (data.heroId);
+            hero = DB.NewHeroDB.GetHero (data.heroId);
         }
        else
         {
-            hero = NewHeroDB.GetHero (data.bagId);
+            hero = DB.NewHeroDB.GetHero (data.bagId);
         } 
         if (hero != null)
         {
@@ -190,7 +189,7 @@ public class PrayCard : MonoBehaviour
 
     public virtual void RefreshAward()
     {    
-        var itemData = ItemDB.GetNewItem (data.itemId);
+        var itemData = DB.ItemDB.GetNewItem (data.itemId);
         // An item of type 4 hides all awards and shows the New badge instead.
         if (itemData != null && itemData.type == 4)
         {

@@ -72,7 +72,7 @@ public class PrayCardEffectProcedure : MonoBehaviour
             yield return new WaitForSeconds(efd.GetCompleteTime());
             //翻牌
             cards[0].ShowGlow();
-            cards[0].EnableCardFlip();
+            cards[0].EnableCardFlip(true);
             var efe = EffectAnimPlayer.Play("CardEnd", new EffectAnimTargetArg(0, 0, 0, 0));
             yield return new WaitForSeconds(efe.GetCompleteTime());
             //初始化UI交互
@@ -113,7 +113,7 @@ public class PrayCardEffectProcedure : MonoBehaviour
         var efd = EffectAnimPlayer.Play("CardShow" + quality, new EffectAnimTargetArg(0, index, 0, index));
         yield return new WaitForSeconds(efd.GetCompleteTime());
         //翻牌
-        cards[index].EnableCardFlip();
+        cards[index].EnableCardFlip(true);
         var efe = EffectAnimPlayer.Play("CardEnd", new EffectAnimTargetArg(0, index, 0, index));
         yield return new WaitForSeconds(efe.GetCompleteTime());
         PrayScene.instance.AnimEnd();

@@ -1,12 +1,7 @@
-using com.proto;
-using com.story;
-using common;
-using game.main;
 using game.proto;
 using UnityEngine;
 using System;
 using System.Collections.Generic;
-using protocol = com.proto.protocol;
 
 /// <summary>
 /// 抽获得道具后处理 道具要显示橙卡动画和换场景，其他道具需要换场景

@@ -3,7 +3,6 @@ using FairyGUI;
 using game;
 using game.proto;
 using game.tab;
-using strings;
 using System;
 using System.Collections;
 using System.Collections.Generic;

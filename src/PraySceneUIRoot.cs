@@ -4,7 +4,6 @@ using UnityEngine;
 using UnityEngine.UI;
 using game;
 using game.tab;
-using game.DB;
 using game.protocol;
 using com.fentavan.mvc;
 using Script.core.u3d.tick;
@@ -218,7 +217,7 @@ public class PraySceneUIRoot : MonoBehaviour, IPraySceneComp
     {
         // Only the first entry of one_draw_item is checked; an empty list throws here. The draw
         // request goes out only if the player holds at least the needed count.
-        if(ItemDB.GetCountByTid(prayCfg.one_draw_item[0].id) >= prayCfg.one_draw_item[0].count)
+        if(DB.ItemDB.GetCountByTid(prayCfg.one_draw_item[0].id) >= prayCfg.one_draw_item[0].count)
         {
             //继续抽
             SocketRequests.DrawPray(1);
@@ -245,7 +244,7 @@ public class PraySceneUIRoot : MonoBehaviour, IPraySceneComp
     private void OnClickAgainTenBtn()
     {
         // Same rule as the single draw, using the first entry of ten_draw_item.
-        if (ItemDB.GetCountByTid(prayCfg.ten_draw_item[0].id) >= prayCfg.ten_draw_item[0].count)
+        if (DB.ItemDB.GetCountByTid(prayCfg.ten_draw_item[0].id) >= prayCfg.ten_draw_item[0].count)
         {
             //继续抽
             SocketRequests.DrawPray(10);
@@ -361,8 +360,8 @@ public class PraySceneUIRoot : MonoBehaviour, IPraySceneComp
     {
         // Both cost rows read only the first item entry, and an icon lookup that returns null
         // throws here.
-        long _ItemHaveCount = ItemDB.GetCountByTid(prayCfg.one_draw_item[0].id);
-        XqItemDateBean _DJuJun = TableManager.GetXQItemData(prayCfg.one_draw_item[0].id);
+        long _ItemHaveCount = DB.ItemDB.GetCountByTid(prayCfg.one_draw_item[0].id);
+        XQItemBean _DJuJun = TableManager.GetXQItemData(prayCfg.one_draw_item[0].id);
         string iconName = _DJuJun.icon;
         onePrayBtnIcon.SetSprite("atlas_items", iconName);
         onePrayCostLabel.text = prayCfg.one_draw_item[0].count.ToString();
@@ -372,8 +371,8 @@ public class PraySceneUIRoot : MonoBehaviour, IPraySceneComp
             onePrayCostLabel.color = Color.red;
 
 
-        long _ItemHaveCount2 = ItemDB.GetCountByTid(prayCfg.ten_draw_item[0].id);
-        XqItemDateBean _DJuJun2 = TableManager.GetXQItemData(prayCfg.ten_draw_item[0].id);
+        long _ItemHaveCount2 = DB.ItemDB.GetCountByTid(prayCfg.ten_draw_item[0].id);
+        XQItemBean _DJuJun2 = TableManager.GetXQItemData(prayCfg.ten_draw_item[0].id);
         string iconName2 = _DJuJun2.icon;
         tenPrayBtnIcon.SetSprite("atlas_items", iconName2);
         tenPrayCostLabel.text = prayCfg.ten_draw_item[0].count.ToString();

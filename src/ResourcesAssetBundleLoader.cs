@@ -5,7 +5,6 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using UnityEngine;
-using XChapter;
 
 using Debug = UnityEngine.Debug;
 

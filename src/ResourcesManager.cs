@@ -1,5 +1,4 @@
 using UnityEngine;
-using XNetwork;
 
 public class ResourcesManager : GameModuleBase
 {
@@ -44,7 +43,7 @@ public class ResourcesManager : GameModuleBase
     }
 
 
-    public static GameObject CreateGameObject(string path, Transform parent,bool stayWorldPosition = false)
+    public static GameObject CreateGameObject(string path, Transform parent = null,bool stayWorldPosition = false)
     {
         GameObject item = ResourcesManager.Load<GameObject>(path);
         if (null != item)

@@ -1,5 +1,4 @@
 using game;
-using XLib.GameConfig.Scripts.game;
 using UnityEngine;
 using UnityEngine.UI;
 

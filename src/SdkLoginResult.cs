@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using XLib.GameConfig.Scripts.game;
 using UnityEngine;
 using UnityEngine.UI;
 

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using game.module.loading;
 using UnityEngine;
 
 public class SdkManager : GameModuleBase

@@ -1,9 +1,7 @@
 using game;
-using game.DB;
 using game.protocol;
 using LitJson;
 using UnityEngine;
-using XLib.GameConfig.Scripts.game;
 
 /// <summary>
 /// Test platform with id 0 that needs no external SDK.

@@ -1,7 +1,6 @@
 using UnityEngine;
 using UnityEngine.UI;
 using DG.Tweening;
-using game.resource;
 
 /// <summary>
 /// One portrait on the turn-order bar; Init must run before any move, damage or Update call, since

@@ -114,7 +114,7 @@ public class UIColumn : UIBase
 
 	public UIBase AddChild(string path, System.Type type, object initArg, object refreshArg = null, float size = 0)
 	{
-        var obj = ResourcesManager.Instantiate(ResourcesManager.Load< GameObject >(path), itemParent).AddComponent(type) as UIBase;
+        var obj = GameObject.Instantiate(ResourcesManager.Load< GameObject >(path), itemParent).AddComponent(type) as UIBase;
         // A size of 0 means keep the prefab's own height.
         if (size != 0)
         {

@@ -1,5 +1,6 @@
 using UnityEngine;
 using UnityEngine.UI;
+using game;
 
 /// <summary>
 /// Each window pairs a view context (view type plus prefab path) with a title and a trailing

@@ -84,7 +84,7 @@ public class VersionChecker : MonoBehaviour
 
 	void ShowServerError()
 	{
-		ForceUpdateView.Show();
+		ForceUpdateView.Show(null);
 	}
 
 	void ShowNeedForceUpdateApp()

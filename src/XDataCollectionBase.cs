@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using GCGame.Table;
 using UnityEngine;
 
 public abstract class XDataCollectionBase<Tkey, TValue, TData> : DataCollectionBase<Tkey, TValue>, IXDataCollection<Tkey, TValue, TData>

@@ -21,6 +21,11 @@ public static class XDebugger
 		Debug.Log(message);
 	} 
 
+	public static void Log(object message)
+	{
+		Debug.Log(message);
+	}
+
 
 	public static void LogWarning(int logLevel, object message)
 	{

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Kernel;
 using UnityEngine;
 
 public class XSdk : MonoBehaviour, ISdk

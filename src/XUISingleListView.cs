@@ -36,7 +36,7 @@ public class XUISingleListView : ListViewBase
 
     void ResetSize()
     {
-        viewSize = scroll.rectTransform().rect.size;
+        viewSize = scroll.GetComponent<RectTransform>().rect.size;
         float centerX = 0;
         float centerY = 0;
         if (scroll.horizontal)

@@ -4,7 +4,6 @@ using com.fentavan.mvc;
 using com.fentavan.net.socket;
 using FairyGUI;
 using game.constant;
-using game.DB;
 using game.fairy;
 using game.model;
 using game.proto;
@@ -12,7 +11,6 @@ using game.protocol;
 using game.tab;
 using game.ui.Common;
 using game.ui.Mail;
-using game.widget;
 
 namespace DefaultNamespace
 {
@@ -88,7 +86,7 @@ namespace DefaultNamespace
             selfDB.mailModelDic[response.myMail.id].contextMailStruct = response.myMail;
             _mailModel = selfDB.ReturnMail(response.myMail.id);
             UpdataMail();
-            MailDB.InitMailRedPoint();
+            game.DB.MailDB.InitMailRedPoint();
 
         }
         private void BtnOnClick()
@@ -137,10 +135,10 @@ namespace DefaultNamespace
                 }
 
             }
-            _mailModel=MailDB.ReturnMail(_mailModel.mailboxStruct.id);
+            _mailModel=game.DB.MailDB.ReturnMail(_mailModel.mailboxStruct.id);
             UpdataMail();
             Mvc.Send(game.NC.Mail_GetMail,true);
-            MailDB.InitMailRedPoint();
+            game.DB.MailDB.InitMailRedPoint();
         }
         private void close()
         {

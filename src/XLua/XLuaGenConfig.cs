@@ -66,7 +66,7 @@ namespace XLua
     public delegate void __XLua_Gen_Delegate72(object p0, StartType startType);
     public delegate DG.Tweening.Tweener __XLua_Gen_Delegate73(object p0);
     public delegate bool __XLua_Gen_Delegate74(object p0, object key);
-    public delegate com.fentavan.core.action.AsyGo __XLua_Gen_Delegate75(object action, object callback);
+    public delegate AsyGo __XLua_Gen_Delegate75(object action, object callback);
     public delegate string[] __XLua_Gen_Delegate76(object p0);
     public delegate void __XLua_Gen_Delegate77(object p0, object[] args);
     public delegate System.Collections.Generic.Dictionary<string, Md5Config> __XLua_Gen_Delegate78(object fileName);
@@ -74,7 +74,7 @@ namespace XLua
     /// <summary>
     /// Generic return types keep their full type argument, here XEvent&lt;game.SDouble&gt;.
     /// </summary>
-    public delegate com.fentavan.util.XEvent<game.SDouble> __XLua_Gen_Delegate80(object p0);
+    public delegate XEvent<SDouble> __XLua_Gen_Delegate80(object p0);
     /// <summary>
     /// This setter pairs with the double getter that follows. Their value types must stay the same.
     /// </summary>

@@ -1,5 +1,4 @@
 using Script.core.u3d.tick;
-using DB;
 using Google.Protobuf.Collections;
 using FairyGUI;
 using game.proto;

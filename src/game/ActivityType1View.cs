@@ -1,4 +1,3 @@
-using DB;
 using Google.Protobuf.Collections;
 using FairyGUI;
 using game.proto;

@@ -1,4 +1,3 @@
-using DB;
 using Google.Protobuf.Collections;
 using FairyGUI;
 using game.proto;
@@ -83,8 +82,8 @@ namespace game
                                 }
                                 // The request is blocked only when both item 1 and item 2 are at
                                 // or below the cost. Having exactly the cost counts as not enough.
-                                if (ItemDB.GetCountByTid(1) <= this.response.retExpendNum &&
-                                   ItemDB.GetCountByTid(2) <= this.response.retExpendNum)
+                                if (DB.ItemDB.GetCountByTid(1) <= this.response.retExpendNum &&
+                                   DB.ItemDB.GetCountByTid(2) <= this.response.retExpendNum)
                                 {
                                     Mvc.Open(MessagePopupView.Name, $"金币、钻石均不足。");
                                     return;
@@ -145,7 +144,7 @@ namespace game
             switch (key)
             {
                 case 2:
-                    if (MainDB.playerInfoStruct.nobilityId < value2)
+                    if (DB.MainDB.playerInfoStruct.nobilityId < value2)
                     {
                         return this.response.againTips;
                     }

@@ -1,10 +1,7 @@
 using System;
-using asframe.table;
-using asframe.ui;
 using com.fentavan.manager;
 using com.fentavan.mvc;
 using com.fentavan.net.socket;
-using DB;
 using FairyGUI;
 using game.common;
 using game.constant;
@@ -13,7 +10,6 @@ using game.proto;
 using game.protocol;
 using game.tab;
 using game.ui.Activity;
-using Script.core.u3d.framework.fairy.fairygui.gui;
 using Script.game.constant;
 using UnityEngine;
 
@@ -161,11 +157,11 @@ namespace game
                     container.m_endTimeText.text ="";
                     return;
                 }
-                container.m_endTimeText.text = "剩余时间：" +(day + "天" + (Math.Floor(t.TotalHours) - day * 24).ToString().PadLeft(2, '0') + ":" + (Math.Floor(t.Minutes)).ToString().PadLeft(2, '0') + ":" + (Math.Floor(t.Seconds)).ToString().PadLeft(2, '0'));
+                container.m_endTimeText.text = "剩余时间：" +(day + "天" + (Math.Floor(t.TotalHours) - day * 24).ToString().PadLeft(2, '0') + ":" + (Math.Floor((double)t.Minutes)).ToString().PadLeft(2, '0') + ":" + (Math.Floor((double)t.Seconds)).ToString().PadLeft(2, '0'));
             }
             else
             {
-                container.m_endTimeText.text = "剩余时间：" +((Math.Floor(t.TotalHours)).ToString().PadLeft(2, '0') + ":" + (Math.Floor(t.Minutes)).ToString().PadLeft(2, '0') + ":" + (Math.Floor(t.Seconds)).ToString().PadLeft(2, '0'));
+                container.m_endTimeText.text = "剩余时间：" +((Math.Floor(t.TotalHours)).ToString().PadLeft(2, '0') + ":" + (Math.Floor((double)t.Minutes)).ToString().PadLeft(2, '0') + ":" + (Math.Floor((double)t.Seconds)).ToString().PadLeft(2, '0'));
             }
         }
         
@@ -254,7 +250,7 @@ namespace game
             ui.m_astrictTimeText.text = $"限购{data.residueBuyCount}/{data.buyLimit}";
             // Set replaces any earlier handler, because list rows are reused across renders.
             ui.m_buyBtn.onClick.Set(OnClckBuyBtn);
-            ui.m_item.data = ItemDB.GetNewItem(data.itemId);
+            ui.m_item.data = DB.ItemDB.GetNewItem(data.itemId);
             ui.m_item.onTouchBegin.Add(OnTouchBeginItem);
         }
         
@@ -280,17 +276,17 @@ namespace game
                     // The balance is checked only after the player confirms. Cost ids 1 and 2 are
                     // checked against item counts, and id 3 against goldCurrency. Any other cost
                     // id goes straight to the server.
-                    if(data.costId == 1 && data.price>ItemDB.GetCountByTid(data.costId))
+                    if(data.costId == 1 && data.price>DB.ItemDB.GetCountByTid(data.costId))
                     {
                         Mvc.Open(MessagePopupView.Name,"钻石不足");
                         return;
                     }
-                    if (data.costId == 2 && data.price > ItemDB.GetCountByTid(data.costId))
+                    if (data.costId == 2 && data.price > DB.ItemDB.GetCountByTid(data.costId))
                     {
                         Mvc.Open(MessagePopupView.Name, "金币不足");
                         return;
                     }
-                    if (data.costId == 3 && data.price > ItemDB.goldCurrency)
+                    if (data.costId == 3 && data.price > DB.goldCurrency)
                     {
                         Mvc.Open(MessagePopupView.Name, "银币不足");
                         return;

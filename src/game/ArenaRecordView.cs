@@ -8,7 +8,6 @@ using game.ui.ArenaRecord;
 using game.proto;
 using game.protocol;
 using game.constant;
-using Script.core.u3d.data;
 using Script.core.u3d.tick;
 using Script.game.constant;
 using UnityEngine;

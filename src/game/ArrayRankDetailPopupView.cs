@@ -2,12 +2,10 @@ using System.Linq;
 
 namespace game
 {
-    using DB;
     using FairyGUI;
     using game.fairy;
     using game.module;
     using game.module.common;
-    using game.module.hero;
     using game.proto;
     using game.tab;
     using game.ui;
@@ -51,12 +49,12 @@ namespace game
             {
                 ui.m_name.text = "";
                 ui.m_avatar.visible = false;
-                AlertView.GetInstance().Show(string.Format("不存在的英雄id: {0}", data.heroId));
+                AlertView.GetInstance().Show(string.Format("不存在的英雄id: {0}", data.heroId), null);
                 return;
             }
             ui.m_avatar.visible = true;
             ui.m_name.text = hero.name;
-            UICommonUtils.SetHeroAvatar(ui.m_avatar, HeroDB.GetHeroQuality(data.aptitude), hero.job, hero.damageType, hero.avatar, data.heroLv, data.awakenLv);
+            UICommonUtils.SetHeroAvatar(ui.m_avatar, DB.HeroDB.GetHeroQuality(data.aptitude), hero.job, hero.damageType, hero.avatar, data.heroLv, data.awakenLv);
         }
 
         public override void OnOpen(object param)

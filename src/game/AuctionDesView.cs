@@ -6,7 +6,6 @@ namespace game
     using game.fairy;
     using game.module;
     using game.module.common;
-    using game.module.hero;
     using game.tab;
     using game.ui;
     using game.ui.Auction;

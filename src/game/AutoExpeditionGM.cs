@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Linq;
-using com.fentavan.math;
 using Script.core.u3d.tick;
 using System;
 using com.fentavan.net.socket;

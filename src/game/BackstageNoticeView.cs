@@ -16,7 +16,7 @@ namespace game
     {
         public static readonly string Name = typeof(BackstageNoticeView).FullName;
 
-        private PopoutStruct notice;
+        private BroadCastStruct notice;
 
         private int tick;
         public BackstageNoticeView()
@@ -53,11 +53,11 @@ namespace game
         {
             if (param != null)
             {
-                notice = (PopoutStruct)param;
+                notice = (BroadCastStruct)param;
             }
             // The notice is removed from its queue as soon as it is displayed. This keeps
             // OpenNewNotice from picking the same notice again. Daily notices are checked first.
-            if (this.DB.MainDB.popupDayNoticeList.Contains(notice))
+            if (DB.MainDB.popupDayNoticeList.Contains(notice))
             {
                 DB.MainDB.popupDayNoticeList.Remove(notice);
             }
@@ -102,8 +102,8 @@ namespace game
             // Only when the jump succeeds are both queues cleared, so no further notices follow.
             if (ViewControlUtils.IsOpenView(Convert.ToInt32(((GObject)context.sender).data), Name))
             {
-                this.DB.MainDB.popupNoticeList.Clear();
-                this.DB.MainDB.popupDayNoticeList.Clear();
+                DB.MainDB.popupNoticeList.Clear();
+                DB.MainDB.popupDayNoticeList.Clear();
             }
         }
 

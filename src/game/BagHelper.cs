@@ -5,14 +5,10 @@ using FairyGUI;
 using Sproto;
 using DG.Tweening;
 using game.proto;
-using Framework.MVC;
-using Framework.Helper;
 using game.protocol;
-using game.main;
 using game.tab;
 using game.model;
 using game.ui.Bag;
-using protocol;
 using System.Linq;
 
 namespace game

@@ -1,8 +1,6 @@
-using Framework.Helper;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using com.fentavan.datamodel.inf;
 using com.fentavan.mvc;
 using XLua;
 using game.proto;

@@ -14,6 +14,7 @@ using game.proto;
 using game.tab;
 using game.ui;
 using game.model;
+using UI_WingItem = game.ui.Bag.UI_WingItem;
 
 namespace game
 {

@@ -5,17 +5,13 @@ namespace game
     using System.Linq;
     using com.fentavan.manager;
     using com.fentavan.mvc;
-    using DB;
     using FairyGUI;
     using Script.game.constant;
-    using game.data;
-    using game.manager;
     using game.model;
     using game.module.common;
     using game.protocol;
     using game.tab;
     using game.ui.Common;
-    using Ljson.Json;
 
     /// <summary>
     /// Drives the lineup screen. Six battle-unit components, named battleUnit0..5, move over six
@@ -95,7 +91,7 @@ namespace game
         public void SetType(int type)
         {
             this.type = type;
-            battleArrayModel = BattleArrayDB.GetBattleArrayModel(type);
+            battleArrayModel = DB.BattleArrayDB.GetBattleArrayModel(type);
             // Type 4 is the expedition lineup. A saved hero whose expedition HP is at or below
             // zero is replaced by "0" in the model's uid list, so it is not put back into a slot.
             if (type == 4)
@@ -103,7 +99,7 @@ namespace game
                 for (int i = 0; i < battleArrayModel.netData.heroUpUidList.Length; i++)
                 {
                     string uid = battleArrayModel.netData.heroUpUidList[i];
-                    HeroUpModel heroUpModel = HeroDB.GetHeroUpModelByUID(uid);
+                    HeroUpModel heroUpModel = DB.HeroDB.GetHeroUpModelByUID(uid);
                     if(heroUpModel != null && heroUpModel.GetPlayExpeditionHp() <= 0)
                     {
                         battleArrayModel.netData.heroUpUidList[i] = "0";
@@ -285,7 +281,7 @@ namespace game
                 // six slots.
                 if (this.type == 1)
                 {
-                    if (upHeroCount >= BattleArrayDB.GetArrayLimitCount())
+                    if (upHeroCount >= DB.BattleArrayDB.GetArrayLimitCount())
                     {
                         Mvc.Open(MessagePopupView.Name, "布阵英雄已满");
                         return;
@@ -316,7 +312,7 @@ namespace game
         /// </summary>
         private void RefreshCanUpTip()
         {
-            int limitHeroCount = BattleArrayDB.GetArrayLimitCount();
+            int limitHeroCount = DB.BattleArrayDB.GetArrayLimitCount();
             int upHeroCount = this.GetUpHeroCount();
             if (upHeroCount >= limitHeroCount)
             {
@@ -393,7 +389,7 @@ namespace game
                 }
                 else if (battleArrayModel == null)
                 {
-                    UICommonUtils.SetBattleUnit(battleUnit);
+                    UICommonUtils.SetBattleUnit(battleUnit, null);
                     SetHpBar(battleUnit, null);
                     battleUnit.m_canUpTip.visible = true;
                 }
@@ -410,7 +406,7 @@ namespace game
                     {
                         uid = "";
                     }
-                    HeroUpModel heroUpModel = HeroDB.GetHeroUpModelByUID(uid);
+                    HeroUpModel heroUpModel = DB.HeroDB.GetHeroUpModelByUID(uid);
                     battleUnit.data = heroUpModel;
                     UICommonUtils.SetBattleUnit(battleUnit, heroUpModel);
                     SetHpBar(battleUnit, heroUpModel);
@@ -433,7 +429,7 @@ namespace game
                 // because only the position and grid link are updated.
                 if(heroIds.Count > i)
                 {
-                    HeroUpModel heroUpModel = HeroDB.GetHeroUpModelByTID(heroIds[j]);
+                    HeroUpModel heroUpModel = DB.HeroDB.GetHeroUpModelByTID(heroIds[j]);
                     battleUnit.data = heroUpModel;
                     UICommonUtils.SetBattleUnit(battleUnit, heroUpModel);
                     SetHpBar(battleUnit, heroUpModel);
@@ -498,7 +494,7 @@ namespace game
             UI_CampItem campitem = FairyILRObject.Cast<UI_CampItem>(item);
             campitem.m_icon.url = UICommonUtils.GetCampIconUrl(campCfg.id);
             int upCampHeroCount = campCountDic[campCfg.id];
-            bool isActiveCamp = BattleArrayDB.IsActiveCamp(campCfg.id, upCampHeroCount);
+            bool isActiveCamp = DB.BattleArrayDB.IsActiveCamp(campCfg.id, upCampHeroCount);
     
             // Shows the count over a fixed 6, not over the current lineup limit.
             campitem.m_count.text = "" + upCampHeroCount + "/" + 6;
@@ -589,7 +585,7 @@ namespace game
             if (type == 1)
             {
                 ui.m_haveLimitUpCount.selectedIndex = 1;
-                int limitHeroCount = BattleArrayDB.GetArrayLimitCount();
+                int limitHeroCount = DB.BattleArrayDB.GetArrayLimitCount();
                 ui.m_upCount.text = string.Format("上阵人数:{0}/{1}", upFormationHeroCount, limitHeroCount);
                 ui.m_upCountHelpBtn.visible = limitHeroCount < 6;
             }
@@ -621,7 +617,7 @@ namespace game
 
         private void OnClickUpCountHelpBtn(EventContext context)
         {
-            PlayerLockBean playerLockCfg = BattleArrayDB.GetUnlockLimitUpHeroCfg();
+            PlayerLockBean playerLockCfg = DB.BattleArrayDB.GetUnlockLimitUpHeroCfg();
             if(playerLockCfg == null)
             {
                 return;
@@ -644,7 +640,7 @@ namespace game
         private void FilterHero()
         {
             this.upHeroList.Clear();
-            HeroDB.GetUpList(this.upHeroList, new Comparison<HeroUpModel>(this.Sort), new Func<HeroUpModel, bool>(this.FilterHero));
+            DB.HeroDB.GetUpList(this.upHeroList, new Comparison<HeroUpModel>(this.Sort), new Func<HeroUpModel, bool>(this.FilterHero));
             this.ui.m_battleArrayHeroList.numItems = this.upHeroList.Count;
         }
 
@@ -740,7 +736,7 @@ namespace game
         {
             UI_BattleUnit battleUnit = FairyILRObject.Cast<UI_BattleUnit>(context.data);
             battleUnit.data = null;
-            UICommonUtils.SetBattleUnit(battleUnit);
+            UICommonUtils.SetBattleUnit(battleUnit, null);
             SetHpBar(battleUnit, null);
             battleUnit.m_canUpTip.visible = true;
             updateUpHero?.Invoke();

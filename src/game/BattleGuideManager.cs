@@ -1,4 +1,3 @@
-using DB;
 using game.tab;
 using UnityEngine;
 

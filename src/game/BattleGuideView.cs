@@ -1,4 +1,3 @@
-using DB;
 using FairyGUI;
 using game.tab;
 
@@ -37,7 +36,7 @@ namespace game
             var cfg = TableManager.GetChangePlacesData(1);
             
             // Mask alpha comes from the same config row 1 that BattleGuideManager checks.
-            bg.alpha = cfg.mask;
+            bg.alpha = (float)cfg.mask;
             
             
             continueBtn.visible = clickTips.visible = handImg.visible = dialog.visible = true;

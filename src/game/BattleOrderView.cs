@@ -1,13 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using com.game.module.test;
-using com.game.utils;
 using DG.Tweening;
 using FairyGUI;
 using game.constant;
 using game.fairy;
-using com.game.Public.Message;
 using game.protocol;
 using game.proto;
 using game.tab;
@@ -15,12 +12,9 @@ using game.ui;
 using game.ui.BattleOrder;
 using game.ui.Common;
 using UnityEngine;
-using com.fentavan.debug;
 using com.fentavan.mvc;
 using com.fentavan.net.socket;
-using game.hotfix;
 using Script.core;
-using Script.core.enums;
 using Script.core.u3d.tick;
 
 namespace game

@@ -1,4 +1,3 @@
-using game.data;
 using UnityEngine;
 
 namespace game

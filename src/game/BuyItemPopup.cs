@@ -7,7 +7,6 @@ using game.proto;
 using game.protocol;
 using game.tab;
 using game.ui.Journey;
-using Script.core.utils.SpecialCharacterUtils;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using com.fentavan.debug;
 using com.fentavan.mvc;
 using FairyGUI;
 using game.fairy;

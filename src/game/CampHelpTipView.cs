@@ -3,7 +3,6 @@ using FairyGUI;
 using UnityEngine;
 using DG.Tweening;
 using com.fentavan.mvc;
-using game.DB;
 using game.fairy;
 using game.protocol;
 using game.ui;
@@ -59,8 +58,8 @@ namespace game
 			
 			// The indexer throws if the camp dictionary has no entry for campTid.
 			var campLevel  = arg.camp[arg.campTid];
-			var campBonus  = BattleArrayDB.GetCampBonusCfgs(arg.campTid);
-			var activeIdx  = BattleArrayDB.GetActiveCampIndex(campBonus, campLevel);
+			var campBonus  = DB.BattleArrayDB.GetCampBonusCfgs(arg.campTid);
+			var activeIdx  = DB.BattleArrayDB.GetActiveCampIndex(campBonus, campLevel);
 			
 			// The list is not virtual, so after this numChildren equals campBonus.Count and the
 			// loop below can index campBonus directly.

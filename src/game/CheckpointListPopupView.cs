@@ -2,7 +2,6 @@ using FairyGUI;
 using com.fentavan.manager;
 using com.fentavan.mvc;
 using game.constant;
-using game.DB;
 using game.fairy;
 using game.protocol;
 using game.tab;
@@ -52,7 +51,7 @@ namespace game
 			container.m_list.numItems = selfDB.checkpointCfgs.Length;
             // minutiaId is the player's current stage. If it has no table row, the list scrolls to
             // the last stage.
-            LevelsFFHBean levelsFFH= TableManager.GetLevelsFFHData(MainDB.journeyInfo.minutiaId);
+            LevelsFFHBean levelsFFH= TableManager.GetLevelsFFHData(DB.MainDB.journeyInfo.minutiaId);
             if (levelsFFH == null)
             {
                 container.m_list.ScrollToView(selfDB.checkpointCfgs.Length  - 1);
@@ -83,11 +82,11 @@ namespace game
 
             // Controller pages: 0 is a stage beyond the current one, 1 is the current stage, 2 is
             // a cleared stage.
-            if (cfg.id > MainDB.journeyInfo.minutiaId)
+            if (cfg.id > DB.MainDB.journeyInfo.minutiaId)
 		    {
 			    view.m_type.selectedIndex = 0;
 		    }
-		    else if (cfg.id == MainDB.journeyInfo.minutiaId)
+		    else if (cfg.id == DB.MainDB.journeyInfo.minutiaId)
 		    {
 			    view.m_type.selectedIndex = 1;
 		    }
@@ -145,7 +144,7 @@ namespace game
         {
 	        var cfg = (LevelsFFHBean)((GObject)context.sender).data;
 
-	        if (cfg.id == MainDB.journeyInfo.minutiaId)
+	        if (cfg.id == DB.MainDB.journeyInfo.minutiaId)
 	        {
 		        DotManager.PlayerDot(DotConst.screening_information_challengeBtn);
 	        }
@@ -155,7 +154,7 @@ namespace game
 	        }
 	        
 	        // isGot is true only for stages strictly before the current one.
-	        Mvc.Open(CheckpointInfoPopupView.Name, new CheckpointInfoPopupView.Arg{ checkpoint =  cfg ,isGot = cfg.id < MainDB.journeyInfo.minutiaId });
+	        Mvc.Open(CheckpointInfoPopupView.Name, new CheckpointInfoPopupView.Arg{ checkpoint =  cfg ,isGot = cfg.id < DB.MainDB.journeyInfo.minutiaId });
         }
         
         /// <summary>
@@ -177,7 +176,7 @@ namespace game
                 return;
             }
 
-            var msg = MainDB.GetChallengeCheckpointError(onClickCheckpointCfg.id);
+            var msg = DB.MainDB.GetChallengeCheckpointError(onClickCheckpointCfg.id);
 	        
 	        if (null != msg)
 	        {
@@ -185,7 +184,7 @@ namespace game
 		        return;
 	        }
 	        
-	        if (NewEquipDB.IsFullEquipBag())
+	        if (DB.NewEquipDB.IsFullEquipBag())
 	        {
 		        Mvc.Open(FullPackagePopupView.Name);
 		        return;
@@ -196,7 +195,7 @@ namespace game
 	        FormationView.Open(BattleArrayView.Name, new FormationArg
 	        {
 		        goFightEvent = GoFight,
-		        enemyArray   = BattleArrayDB.GetEnemyArrayData(cfg.teamArray.ToArray()),
+		        enemyArray   = DB.BattleArrayDB.GetEnemyArrayData(cfg.teamArray.ToArray()),
 		        type         = 1,
 		        enemyFightPower = cfg.fightValue.ToString(),
 	            title            = "常用布阵",

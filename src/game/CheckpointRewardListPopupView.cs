@@ -5,7 +5,6 @@ using FairyGUI;
 using com.fentavan.manager;
 using com.fentavan.mvc;
 using game.constant;
-using game.DB;
 using game.fairy;
 using game.protocol;
 using game.tab;
@@ -14,6 +13,7 @@ using game.ui.CheckpointRewardListPopup;
 using game.ui.Common;
 using Script.game.constant;
 using UnityEngine;
+using UI_RewardItem = game.ui.CheckpointRewardListPopup.UI_RewardItem;
 
 namespace game
 {
@@ -132,25 +132,25 @@ namespace game
 		}
 		void UpdataView()
 		{
-			if (MainDB.journeyDrawIds == null)
+			if (DB.MainDB.journeyDrawIds == null)
             {
 				Debug.LogError("缺少服务器数据");
 				return;
             }
 
-			drawIds = MainDB.journeyDrawIds;
+			drawIds = DB.MainDB.journeyDrawIds;
 			if(awardList.Count>0)
 				awardList.Clear();
 
             // minutiaId becomes the last cleared stage. When the journey id is 0, MainDB.minutiaId
             // is used instead.
-            if (MainDB.journeyInfo.minutiaId == 0)
+            if (DB.MainDB.journeyInfo.minutiaId == 0)
 			{
-				minutiaId = MainDB.minutiaId - 1;
+				minutiaId = DB.MainDB.minutiaId - 1;
 			}
 			else
 			{
-				minutiaId = MainDB.journeyInfo.minutiaId - 1;
+				minutiaId = DB.MainDB.journeyInfo.minutiaId - 1;
 			}
 			for (int i=0;i<keys.Count;i++)
             {

@@ -1,16 +1,12 @@
 using FairyGUI;
-using asframe.resource.assetbundle;
 using com.fentavan.mvc;
 using Script.game.constant;
-using Debug = com.fentavan.util.Debug;
 using game.ui.Bag;
-using RedPointConst = game.constant.RedPointConst;
 using game.constant;
 using game.fairy;
 using game.model;
 using game.protocol;
 using game.tab;
-using game.utils;
 using Script.game.utils;
 
 namespace game

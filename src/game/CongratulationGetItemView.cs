@@ -54,7 +54,7 @@ namespace game
             ItemStruct itemInfo = list[index];
      
             UI_AwardItem liTem = FairyILRObject.Cast<UI_AwardItem>(item);
-            ItemsData data = TableManager.GetItemData(itemInfo.tid);
+            game.tab.ItemBean data = TableManager.GetItemData(itemInfo.tid);
             UICommonUtils.SetAwardItem(liTem, itemInfo.tid, itemInfo.count);
         }
     }

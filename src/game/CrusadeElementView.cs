@@ -1,5 +1,3 @@
-using Script.pelreria.cfg.promotion.msg;
-using Script.game.tab;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -253,7 +251,7 @@ namespace game
         {
             ui.Common.UI_RewardItem uiitem = FairyILRObject.Cast<ui.Common.UI_RewardItem>(item);
             var tid = ctBean.xaward[index];
-            var awardItem = new NewItemModel().SetItemLocalData(tid);
+            var awardItem = new NewItemModel().SetItemLocalData(tid, 0);
             // Type 3 rewards are shown as equipment at quality 5 and open the equip popup on a
             // long press; other rewards use the item popup.
             if (awardItem.type == 3)
@@ -262,13 +260,13 @@ namespace game
                 var equipModel = new NewEquipModel().SetEquipLocalData(awardItem.tid);
                 equipModel.quality = 5;
                 uiitem.m_type.selectedIndex = 2;
-                Script.game.ui_utils.UICommonUtils.SetNewEquipIcon(uiitem.m_equip, equipModel, true, true);
+                UICommonUtils.SetNewEquipIcon(uiitem.m_equip, equipModel, true, true);
                 uiitem.data = equipModel;
                 uiitem.onTouchBegin.Add(OnTouchBeginEquip);
             }
             else
             {
-                Script.game.ui_utils.UICommonUtils.SetRewardItem(uiitem, awardItem);
+                UICommonUtils.SetRewardItem(uiitem, awardItem);
                 var itemmodel = DB.ItemDB.GetNewItem(ctBean.xaward[index]);
                 uiitem.data = itemmodel;
                 uiitem.onTouchBegin.Add(OnTouchBeginItem);

@@ -1,21 +1,17 @@
 using FairyGUI;
-using game.connect;
 using game.constant;
 using game.protocol;
 using game.proto;
 using com.fentavan;
-using com.fentavan.cfg;
 using com.fentavan.mvc;
 using com.fentavan.net.socket;
 using game.fairy;
-using game.sound;
 using game.tab;
 using game.ui.Common;
 using Script.core.u3d.tick;
 using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
-using com.fentavan.util.ui;
 using game.ui.Crusade;
 using Newtonsoft.Json;
 
@@ -115,7 +111,7 @@ namespace game
 		private void RewardItemRenderer(int index, GObject item)
 		{
 			UI_RewardItem bag = FairyILRObject.Cast<UI_RewardItem>(item);
-			NewItemModel itemModel = new NewItemModel().SetItemLocalData(ctoBean.award[index]);
+			NewItemModel itemModel = new NewItemModel().SetItemLocalData(ctoBean.award[index], 0);
 			// Type 3 rewards show as equipment at a fixed quality of 5 and open the equipment
 			// popup. All other rewards use the item popup.
 			if (itemModel.type == 3)

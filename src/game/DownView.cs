@@ -9,15 +9,13 @@ using FairyGUI;
 using game.fairy;
 using game.proto;
 using game.tab;
-using game.ui.hero;
 using game.ui.Main;
 using game.ui.World;
 using UnityEngine;
-using Script.core.tool;
-using game.ui.Copy;
 using com.fentavan.net.socket;
 using Script.core.u3d.tick;
 using game.common;
+using game.constant;
 
 namespace game
 {

@@ -1,6 +1,4 @@
-using com.fentavan.cfg;
 using game.tab;
-using MathUtil = com.fentavan.util.MathUtil;
 using System.Collections.Generic;
 namespace game
 {

@@ -1,11 +1,9 @@
 using System.Collections.Generic;
 using com.fentavan.mvc;
-using DB;
 using FairyGUI;
 using Game.Script.game.constant;
 using game.fairy;
 using game.ui.EquipBag;
-using Game.Module.Guide;
 using game.protocol;
 using game.module.EquipFitter;
 using UnityEngine.UI;
@@ -112,7 +110,7 @@ namespace game
         private void OnClickAddBagGridBtn(EventContext context)
         {
             // 500 is the bag size cap; at or above it the expand view is not opened.
-            if (NewEquipDB.BagGridCount >= 500)
+            if (DB.NewEquipDB.BagGridCount >= 500)
             {
                 Mvc.Open(MessagePopupView.Name, "已达装备背包上限");
                 return;
@@ -235,7 +233,7 @@ namespace game
             container.m_isTidy.selectedIndex = 0;
             // Marks kept on the shared equipment data are cleared so they do not show up the next
             // time tidy mode opens.
-            NewEquipDB.RestoreEquipSelect();
+            DB.NewEquipDB.RestoreEquipSelect();
             RefreshEquipList();
         }
 
@@ -500,7 +498,7 @@ namespace game
             ui.m_quality.url = UICommonUtils.GetEquipFrameUrl(data.quality);
             ui.m_lv.text = data.lv.ToString();
             ui.m_suitIcon.url = UICommonUtils.GetEquipSuitUrl(data.suitTid);
-            ui.m_movie.visible = NewEquipDB.IsCanAuction(data);
+            ui.m_movie.visible = DB.NewEquipDB.IsCanAuction(data);
             ui.m_intensifyLv.text = "+" + data.intensifyLevel;
             ui.m_intensifyGround.visible = data.intensifyLevel > 0;
             // Intensify level 15 is treated as the top level: it uses the second number background
@@ -570,7 +568,7 @@ namespace game
             // slot lists themselves stay unfiltered.
             if (sortData != null)
             {
-                equipModels = NewEquipDB.EquipScreen(equipModels, sortData.suitId, sortData.mainAttrId, sortData.addAttrId1, sortData.addAttrId2);
+                equipModels = DB.NewEquipDB.EquipScreen(equipModels, sortData.suitId, sortData.mainAttrId, sortData.addAttrId1, sortData.addAttrId2);
             }
 
             equipModels = UICommonUtils.EquipSort(equipModels, isConcealWearEquip);
@@ -597,10 +595,10 @@ namespace game
         /// </summary>
         private void InitEquipData()
         {
-            allEquipList = NewEquipDB.GetEquipList();
+            allEquipList = DB.NewEquipDB.GetEquipList();
 
             // Shows used over total bag slots, for example 37/200.
-            container.m_addGridText.text = string.Format("{0}/{1}", allEquipList.Count, NewEquipDB.BagGridCount);
+            container.m_addGridText.text = string.Format("{0}/{1}", allEquipList.Count, DB.NewEquipDB.BagGridCount);
             wqList.Clear();
             tkList.Clear();
             yfList.Clear();

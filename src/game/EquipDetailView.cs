@@ -4,10 +4,10 @@ using game.fairy;
 using game.module.EquipFitter;
 using game.tab;
 using UnityEngine;
+using game.ui.EquipFitter;
 
 namespace game
 {
-    using ui.EquipFitter;
 
 
     public class EquipDetailView : FairyBaseView<UI_EquipDetailView, object, object>

@@ -1,6 +1,5 @@
 namespace game
 {
-    using asframe;
     using com.fentavan.mvc;
     using com.fentavan.net.socket;
     using FairyGUI;
@@ -70,7 +69,7 @@ namespace game
             // OnOpen expects an Arg; any other parameter type makes the cast throw.
             Arg arg = (Arg)param;
             // If the uid is not found, equipData is null and the refresh calls below will fail.
-            this.equipData = this.DB.EquipDB.GetEquipModelByUid(arg.uid);
+            this.equipData = DB.EquipDB.GetEquipModelByUid(arg.uid);
             this.RefreshDetail(this.equipData, arg.type);
             this.RefreshDownBtn(arg.type);
             // These listeners are registered on every open, after the first refresh, so their
@@ -253,7 +252,7 @@ namespace game
             ShowBreakDownResponse res = (ShowBreakDownResponse)data;
             this.arg.awards = res.list;
             // The breakdown id is stored so the resolve view can confirm this same request.
-            this.DB.MainDB.bagResolveId = res.id;
+            DB.MainDB.bagResolveId = res.id;
             Mvc.Open(BagResolveView.Name, arg);
         }
 

@@ -8,7 +8,6 @@ using FairyGUI;
 using com.fentavan.mvc;
 using game.proto;
 using game.protocol;
-using game.ui.HeroReplace;
 using System.Linq;
 using Newtonsoft.Json;
 

@@ -2,17 +2,16 @@ using com.fentavan.mvc;
 using FairyGUI;
 using System;
 using System.Collections.Generic;
-using DB;
 using game.fairy;
 using game.module.EquipFitter;
 using game.protocol;
 using game.tab;
 using Script.core.u3d.tick;
 using UnityEngine;
+using game.ui.EquipInfo;
 
 namespace game
 {
-    using ui.EquipInfo;
 
     public class EquipInfoView : FairyBaseView<UI_EquipInfoView, object, object>
     {
@@ -120,7 +119,7 @@ namespace game
         {
             // The unequip cost depends on the item level, and item id 3 supplies the currency name
             // shown in the message, matching the icon in DischargeEquipTipsView.
-            var unloadNum = NewEquipDB.GetUnloadMoney(equip.lv);
+            var unloadNum = DB.NewEquipDB.GetUnloadMoney(equip.lv);
             // Items that are not worn open no popup; the button is also disabled for them in
             // RefreshUI.
             if (equip.Hero() != null)
@@ -193,7 +192,7 @@ namespace game
             if (xqEquipSuitData != null)
             {
                 container.m_suitName.text =
-                        $"{equip.suitName}   （{NewEquipDB.GetThisEquipActivateSuitNum(xqEquipSuitData, equip)}/{xqEquipSuitData.piece_num}）";
+                        $"{equip.suitName}   （{DB.NewEquipDB.GetThisEquipActivateSuitNum(xqEquipSuitData, equip)}/{xqEquipSuitData.piece_num}）";
                 container.m_suitDescribe.text = xqEquipSuitData.describe;
             }
 

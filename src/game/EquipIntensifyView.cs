@@ -2,21 +2,13 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using com.fentavan;
-using com.fentavan.cfg;
 using com.fentavan.mvc;
-using com.fentavan.res;
-using DB;
 using FairyGUI;
 using Game.Script.gameplay.Guide;
-using game.bag;
-using game.Config;
 using game.fairy;
-using game.module.DiliPass;
-using game.module.tip;
 using game.protocol;
 using game.tab;
 using game.ui.EquipIntensify;
-using game.ui.shop;
 using Script.core.u3d.tick;
 using UnityEngine;
 
@@ -104,7 +96,7 @@ namespace game
                 // Pieces of the same part are first taken out of the candidate list so the
                 // filtered set replaces them without duplicates; upgrade items in the list are
                 // kept.
-                List<NewEquipModel> tempEquipList = NewEquipDB.GetEquipByPos(equip.partTid, equip.uid);
+                List<NewEquipModel> tempEquipList = DB.NewEquipDB.GetEquipByPos(equip.partTid, equip.uid);
                 for (int i = 0; i < tempEquipList.Count; i++)
                 {
                     if (itemList.Contains(tempEquipList[i]))
@@ -113,7 +105,7 @@ namespace game
                     }
                 }
 
-                tempEquipList = NewEquipDB.EquipScreen(tempEquipList, _sizerData.suitId,
+                tempEquipList = DB.NewEquipDB.EquipScreen(tempEquipList, _sizerData.suitId,
                     _sizerData.mainAttrId, _sizerData.addAttrId1, _sizerData.addAttrId2);//=>改变整体的列表
                 tempEquipList = UICommonUtils.EquipSort(tempEquipList, false);
                 itemList.AddRange(tempEquipList);
@@ -133,7 +125,7 @@ namespace game
 
         private void OnClickFiltrateBtn(EventContext context)
         {
-            List<NewEquipModel> tempEquipList = NewEquipDB.GetEquipByPos(equip.partTid, equip.uid);
+            List<NewEquipModel> tempEquipList = DB.NewEquipDB.GetEquipByPos(equip.partTid, equip.uid);
 
 
             if (_sizerData == null)
@@ -202,7 +194,7 @@ namespace game
             // the per-experience cost item count from the level row, so 300 pending exp at a cost
             // of 5 needs 1500 gold.
             double needResource = (container.m_progressBarDown.value - container.m_progressBarUp.value) * expendItemNum;
-            if (DB.DB.goldCurrency < needResource)
+            if (DB.goldCurrency < needResource)
             {
 
                 Mvc.Open(ItemGetWayView.Name, new ItemGetWayViewArg(3, Name));
@@ -222,7 +214,7 @@ namespace game
             if (data.type == 3)
             {
                 //装备部分
-                NewEquipModel equip = NewEquipDB.GetEquip(data.uid);
+                NewEquipModel equip = DB.NewEquipDB.GetEquip(data.uid);
                 temp.m_gradeText.text = "评分：" + equip.fightPower;
                 temp.m_mainAttrNum.text = equip.currentMainAttr.unit == "%" ? string.Format("{0}%", Math.Round(equip.currentMainAttr.value * 100)) : string.Format("{0}", equip.currentMainAttr.value );
                 temp.m_mainAttrIcon.url = UICommonUtils.GetNewAttrIconUrl(equip.mainAttr.icon);
@@ -241,7 +233,7 @@ namespace game
             else
             {
                 temp.m_itemName.text         = data.name;
-                XQItemBean xqItemBean = DB.TableManager.GetXQItemData(data.tid);
+                XQItemBean xqItemBean = TableManager.GetXQItemData(data.tid);
                 if (xqItemBean != null)
                 {
                     temp.m_expNum.text = string.Format("+{0}", xqItemBean.effect_param1);
@@ -272,10 +264,10 @@ namespace game
                 tick = UnityTick.timer.DoLoop(500, () =>
                   {
                       isOnTouch = true;
-                      Mvc.Open(module.EquipFitter.EquipFitterPopupView.Name,
+                      Mvc.Open(game.module.EquipFitter.EquipFitterPopupView.Name,
                           new module.EquipFitter.EquipFitterPopupView.Arg()
                                {
-                                data = NewEquipDB.GetEquip(_data.uid),
+                                data = DB.NewEquipDB.GetEquip(_data.uid),
                                 pos  = pos
                                }
                       );
@@ -387,8 +379,8 @@ namespace game
                 {
                     if (expendItemList[i].type == 3)
                     {
-                        NewEquipModel _newEquipModel = NewEquipDB.GetEquip(expendItemList[i].uid);
-                        XQEquipBean   xqEquipBean    = DB.TableManager.GetXQEquipData(_newEquipModel.tid);
+                        NewEquipModel _newEquipModel = DB.NewEquipDB.GetEquip(expendItemList[i].uid);
+                        XQEquipBean   xqEquipBean    = TableManager.GetXQEquipData(_newEquipModel.tid);
                         if (_newEquipModel.intensifyLevel > 0)
                         {
                             // An already enhanced piece gives back 80% of its base experience
@@ -403,7 +395,7 @@ namespace game
                     }
                     else
                     {
-                        XQItemBean xqItemBean = DB.TableManager.GetXQItemData(expendItemList[i].tid);
+                        XQItemBean xqItemBean = TableManager.GetXQItemData(expendItemList[i].tid);
                         if (xqItemBean != null)
                         {
                             allExp += xqItemBean.effect_param1;
@@ -449,11 +441,11 @@ namespace game
                 if (data.type == 3)
                 {
                     //是装备
-                    NewEquipModel _newEquipModel = NewEquipDB.GetEquip(data.uid);
+                    NewEquipModel _newEquipModel = DB.NewEquipDB.GetEquip(data.uid);
                     NewItemModel itemMode1 =
                         new NewItemModel().SetItemLocalData(_newEquipModel.tid, 1, _newEquipModel.uid);
                     itemList.Add(itemMode1);
-                    XQEquipBean cfg = DB.TableManager.GetXQEquipData(_newEquipModel.tid);
+                    XQEquipBean cfg = TableManager.GetXQEquipData(_newEquipModel.tid);
                     if (_newEquipModel.intensifyLevel > 0)
                     {
                         exp += (int) ((cfg.exp + cfg.exp * _newEquipModel.intensifyLevel) * 0.8);
@@ -491,7 +483,7 @@ namespace game
                         tempIndex = itemList.Count - 1;
                     }
 
-                    XQItemBean xqItemBean = DB.TableManager.GetXQItemData(itemList[tempIndex].tid);
+                    XQItemBean xqItemBean = TableManager.GetXQItemData(itemList[tempIndex].tid);
                     if (xqItemBean != null)
                     {
                         exp += xqItemBean.effect_param1;
@@ -534,7 +526,7 @@ namespace game
                 container.m_addLvG.visible = true;
                 //下一级主属性变化
 
-                XQEquipBean temp = DB.TableManager.GetXQEquipData(equip.tid);
+                XQEquipBean temp = TableManager.GetXQEquipData(equip.tid);
                 if (temp != null)
                 {
                     double mainAttrValue = 0;
@@ -660,7 +652,7 @@ namespace game
             }
 
 
-            List<NewEquipModel> equipList = NewEquipDB.GetEquipByPos(equip.partTid, equip.uid);
+            List<NewEquipModel> equipList = DB.NewEquipDB.GetEquipByPos(equip.partTid, equip.uid);
             int type;
             // Parts 4 and 5 take a different kind of upgrade item than the other parts.
             if (equip.partTid == 4 || equip.partTid == 5)
@@ -688,11 +680,11 @@ namespace game
         /// </summary>
         private void InitEquipUI()
         {
-            XQEquipSuitBean suitBean = DB.TableManager.GetXQEquipSuitData(equip.suitTid);
+            XQEquipSuitBean suitBean = TableManager.GetXQEquipSuitData(equip.suitTid);
             if (suitBean != null)
             {
                 container.m_suitDescribe.text = suitBean.describe;
-                container.m_suitName.text     = $"{equip.suitName}  {NewEquipDB.GetThisEquipActivateSuitNum(suitBean, equip)}/{suitBean.piece_num}";
+                container.m_suitName.text     = $"{equip.suitName}  {DB.NewEquipDB.GetThisEquipActivateSuitNum(suitBean, equip)}/{suitBean.piece_num}";
             }
 
             container.m_equipName.text = equip.name;

@@ -1,11 +1,10 @@
 using com.fentavan.mvc;
 using FairyGUI;
 using game.fairy;
+using game.ui.EquipMake;
 
 namespace game
 {
-    using ui.EquipInfo;
-    using ui.EquipMake;
 
     /// <summary>
     /// Warning shown when the inventory is full during crafting; it offers to cancel or go to the

@@ -4,11 +4,10 @@ using game.fairy;
 using game.protocol;
 using game.tab;
 using System;
+using game.ui.EquipMake;
 
 namespace game
 {
-    using ui.EquipInfo;
-    using ui.EquipMake;
 
     public class EquipMakeOneView : FairyBaseView<UI_EquipMakeOneView, object, object>
     {
@@ -59,7 +58,7 @@ namespace game
             bagId   = _arg.equipBagId;
             container.m_title.selectedIndex = _arg.type;
 
-            equipModel = NewEquipDB.GetEquip(bagId);
+            equipModel = DB.NewEquipDB.GetEquip(bagId);
             // If the item is no longer in the bag, the view keeps the previous item's contents and
             // the lock and sell buttons do nothing.
             if (equipModel == null)

@@ -1,11 +1,9 @@
-using AG.Text;
 using com.fentavan.mvc;
 using FairyGUI;
 using game.fairy;
 using game.protocol;
 using game.ui.EquipMake;
 using System.Collections.Generic;
-using libx;
 using XLua;
 
 namespace game

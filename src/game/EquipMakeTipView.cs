@@ -1,6 +1,4 @@
-using AG.Text;
 using com.fentavan.mvc;
-using com.game.utils;
 using FairyGUI;
 using game.fairy;
 using game.protocol;

@@ -1,5 +1,4 @@
 using com.fentavan.mvc;
-using cs.EquipModelProtocol;
 using DG.Tweening;
 using FairyGUI;
 using game.fairy;

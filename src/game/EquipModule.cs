@@ -11,7 +11,6 @@ using com.fentavan.mvc;
 using com.fentavan.net.socket;
 using Newtonsoft.Json;
 using Script.core.fairy;
-using Script.core.mvc.window;
 
 namespace game
 {

@@ -1,14 +1,11 @@
 using FairyGUI;
-using game.connect;
 using game.constant;
 using game.protocol;
 using game.proto;
 using com.fentavan;
-using com.fentavan.cfg;
 using com.fentavan.mvc;
 using com.fentavan.net.socket;
 using game.fairy;
-using game.sound;
 using game.tab;
 using game.ui.Common;
 using Script.core.u3d.tick;
@@ -16,7 +13,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
-using com.fentavan.util.ui;
 using game.ui.Crusade;
 using game.ui.ItemBag;
 

@@ -7,6 +7,7 @@ using com.fentavan.mvc.view;
 using game.tab;
 using UnityEngine;
 using FairyGUI;
+using UI_AttrItem = game.ui.EquipShowAddAttr.UI_AttrItem;
 
 namespace game
 {

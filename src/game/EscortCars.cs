@@ -9,7 +9,6 @@ using game.tab;
 using game.ui.WorldMap;
 using ICSharpCode.SharpZipLib.Zip.Compression;
 using Script.game.constant;
-using Script.ui;
 using UnityEngine;
 
 namespace game

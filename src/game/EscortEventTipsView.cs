@@ -1,11 +1,8 @@
 using com.fentavan.manager;
 using game.tab;
-using Script.ui.battle_array;
 using System;
 using UnityEngine;
-using Script.game.Battle;
 using com.fentavan.mvc;
-using game.battle;
 using game.fairy;
 using game.proto;
 using game.protocol;

@@ -144,7 +144,7 @@ namespace game
 			// not left waiting.
 			if (container.m_selectedIndex.selectedIndex == 3)
 			{
-				SocketRequests.EscortRandomEvents(escortEventId, sendEventTime);
+				SocketRequests.EscortRandomEvents(escortEventId, sendEventTime, 0, 0);
 			}
 
 			Close();
@@ -206,7 +206,7 @@ namespace game
 		{
 			if (container.m_selectedIndex.selectedIndex == 3)
 			{
-				SocketRequests.EscortRandomEvents(escortEventId, sendEventTime);
+				SocketRequests.EscortRandomEvents(escortEventId, sendEventTime, 0, 0);
 			}
 
 			Close();
@@ -222,7 +222,7 @@ namespace game
 			{
 				// havefight: 1 marks accepting the event, unlike the plain request sent on close
 				// or return.
-				SocketRequests.EscortRandomEvents(escortEventId, sendEventTime, havefight: 1);
+				SocketRequests.EscortRandomEvents(escortEventId, sendEventTime, 1, 1);
 				Close();
 			}
 			else if (container.m_selectedIndex.selectedIndex == 1)

@@ -1,9 +1,6 @@
-using com.game.module.test;
-using com.game.util;
 using game.fairy;
 using game.model;
 using game.tab;
-using game.ui.BattleCraft;
 using game.ui.EscortGoods;
 using UnityEngine;
 using com.fentavan.mvc;

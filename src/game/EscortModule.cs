@@ -3,7 +3,6 @@ using game.constant;
 using game.protocol;
 using game.proto;
 using game.tab;
-using game.view;
 using System.Collections.Generic;
 using com.fentavan.mvc;
 using Script.core.fairy;

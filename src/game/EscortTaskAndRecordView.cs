@@ -1,14 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using DB;
 using game.proto;
 using Script.game.constant;
-using Script.game.module.common;
-using Script.game.ui.UI_Bag.Prop;
-using Script.game.ui.UI_Bag.UI_BagView;
-using Script.Manager;
-using Script.Utils;
 using UnityEngine;
 using FairyGUI;
 using game;
@@ -18,7 +12,6 @@ using game.fairy;
 using game.module.common;
 using game.protocol;
 using game.tab;
-using game.ui.base1;
 using game.ui.WorldMap;
 using UnityEngine.UI;
 using com.fentavan.manager;
@@ -68,7 +61,7 @@ namespace game
 
         void Escort_Updata(object data)
         {
-            escortInfo = EscortDB.escortWorldInfo;
+            escortInfo = DB.EscortDB.escortWorldInfo;
             InitRecordStr();
         }
 
@@ -79,22 +72,22 @@ namespace game
         void S_EscortMissionCheck(object data)
         {
             EscortMissionCheckResponse escortMission = (EscortMissionCheckResponse)data;
-            EscortDB.escortWorldInfo.beanId     = escortMission.beanId;
-            EscortDB.escortWorldInfo.id         = escortMission.id;
-            EscortDB.escortWorldInfo.quality    = escortMission.quality;
-            EscortDB.escortWorldInfo.startTime  = escortMission.startTime;
-            EscortDB.escortWorldInfo.list       = escortMission.list;
-            EscortDB.escortWorldInfo.rewardId   = escortMission.rewardId;
-            EscortDB.escortWorldInfo.endTime    = escortMission.endTime;
+            DB.EscortDB.escortWorldInfo.beanId     = escortMission.beanId;
+            DB.EscortDB.escortWorldInfo.id         = escortMission.id;
+            DB.EscortDB.escortWorldInfo.quality    = escortMission.quality;
+            DB.EscortDB.escortWorldInfo.startTime  = escortMission.startTime;
+            DB.EscortDB.escortWorldInfo.list       = escortMission.list;
+            DB.EscortDB.escortWorldInfo.rewardId   = escortMission.rewardId;
+            DB.EscortDB.escortWorldInfo.endTime    = escortMission.endTime;
             // An isRefresh of 0 means a new escort was taken. Only then are the overall and daily
             // counters raised; quality refreshes and summons leave them alone.
             if (escortMission.isRefresh == 0)
             {
-                EscortDB.escortWorldInfo.escortTimes += 1;
-                EscortDB.escortWorldInfo.escortTimesToday += 1;
+                DB.EscortDB.escortWorldInfo.escortTimes += 1;
+                DB.EscortDB.escortWorldInfo.escortTimesToday += 1;
             }
-            escortInfo = EscortDB.escortWorldInfo;
-            escortCfg = EscortDB.escortCfg;
+            escortInfo = DB.EscortDB.escortWorldInfo;
+            escortCfg = DB.EscortDB.escortCfg;
             InitEscortTaskData();
             // This broadcast also reaches this view's own Escort_Updata handler, so the record
             // text is rebuilt as well.
@@ -116,8 +109,8 @@ namespace game
                 type = Convert.ToInt32(param);
                 container.m_selectedIndex.selectedIndex = type;
             }
-            escortInfo = EscortDB.escortWorldInfo;
-            escortCfg  = EscortDB.escortCfg;
+            escortInfo = DB.EscortDB.escortWorldInfo;
+            escortCfg  = DB.EscortDB.escortCfg;
             if (type == 0)
             {
                 //初始化运送任务UI
@@ -149,7 +142,7 @@ namespace game
             messageQueue.Clear();
             // The cached past list is replaced only when EscortDB has entries. An empty DB list
             // leaves the previous records on screen.
-            if(EscortDB.oldEscortInfoList.Count > 0) _oldEscortInfoList = EscortDB.oldEscortInfoList;
+            if(DB.EscortDB.oldEscortInfoList.Count > 0) _oldEscortInfoList = DB.EscortDB.oldEscortInfoList;
             if (_oldEscortInfoList.Count > 0)
             {
                 for (int i = 0; i < _oldEscortInfoList.Count; i++)
@@ -313,7 +306,7 @@ namespace game
         void OnClicksummonBtn(EventContext context)
         {
             DotManager.PlayerDot(DotConst.onekey_legendBtn);
-            if (EscortDB.IsEscortClose())
+            if (DB.EscortDB.IsEscortClose())
             {
                 Mvc.Open(MessagePopupView.Name,"运送物资结算时间中");
                 return;
@@ -332,12 +325,12 @@ namespace game
                 Mvc.Open(MessagePopupView.Name, "当前已是传说品质");
                 return;
             }
-            if (BagDB.GetAmountByTID(escortCfg.legend[0].itemid) < escortCfg.legend[0].num)
+            if (DB.BagDB.GetAmountByTID(escortCfg.legend[0].itemid) < escortCfg.legend[0].num)
             {
                 // When the cost item id is 2, the request still goes out if the player holds more
                 // than the required amount of item 1. The strict greater-than means holding
                 // exactly the required amount does not count.
-                if (escortCfg.legend[0].itemid == 2 && BagDB.GetAmountByTID(1) > escortCfg.legend[0].num)
+                if (escortCfg.legend[0].itemid == 2 && DB.BagDB.GetAmountByTID(1) > escortCfg.legend[0].num)
                 {
                     SocketRequests.EscortMissionCheck(2);
                     return;
@@ -355,7 +348,7 @@ namespace game
         void OnClickupdataGharryBtn(EventContext context)
         {
             DotManager.PlayerDot(DotConst.refresh_MaterialsBtn);
-            if (EscortDB.IsEscortClose())
+            if (DB.EscortDB.IsEscortClose())
             {
                 Mvc.Open(MessagePopupView.Name,"运送物资结算时间中");
                 return;
@@ -371,9 +364,9 @@ namespace game
                 Mvc.Open(MessagePopupView.Name, "您已没有护送次数");
                 return;
             }
-            if (BagDB.GetAmountByTID(escortCfg.rushs[0].itemid) < escortCfg.rushs[0].num)
+            if (DB.BagDB.GetAmountByTID(escortCfg.rushs[0].itemid) < escortCfg.rushs[0].num)
             {
-                if (escortCfg.rushs[0].itemid == 2 && BagDB.GetAmountByTID(1) > escortCfg.rushs[0].num)
+                if (escortCfg.rushs[0].itemid == 2 && DB.BagDB.GetAmountByTID(1) > escortCfg.rushs[0].num)
                 {
                     SocketRequests.EscortMissionCheck(1);
                     return;
@@ -390,19 +383,19 @@ namespace game
         void OnClickstartBtn(EventContext context)
         {
             DotManager.PlayerDot(DotConst.begin_escortBtn);
-            if (EscortDB.IsEscortClose())
+            if (DB.EscortDB.IsEscortClose())
             {
                 Mvc.Open(MessagePopupView.Name,"运送物资结算时间中");
                 return;
             }
             if (escortInfo.escortTimes >= escortCfg.escort)
             {
-                AlertView.GetInstance().Show("本次活动的护送次数已用完！");
+                AlertView.GetInstance().Show("本次活动的护送次数已用完！", null);
                 return;
             }
             if (escortInfo.escortTimesToday >= escortCfg.dayescort)
             {
-                AlertView.GetInstance().Show("今日的护送次数已用完！");
+                AlertView.GetInstance().Show("今日的护送次数已用完！", null);
                 return;
             }
             // A full bag blocks the start because the reward has nowhere to go.
@@ -420,14 +413,14 @@ namespace game
             int routeTable    = TableManager.GetEscortTaskData(escortInfo.beanId).route;
             escortRouteCfg    = TableManager.GetEscortRouteData(routeTable);
             escortQualityCfg  = TableManager.GetEscortQualityData(escortInfo.quality);
-            escortRewardCfg   = TableManager.GetEscortRewardData(MainDB.playerInfoStruct.roleLv);
+            escortRewardCfg   = TableManager.GetEscortRewardData(DB.MainDB.playerInfoStruct.roleLv);
             UpdataEscortTaskView();
         }
 
         void UpdataEscortTaskView()
         {
             // Re-reads EscortDB so the counters shown match the latest server reply.
-            escortInfo = EscortDB.escortWorldInfo;
+            escortInfo = DB.EscortDB.escortWorldInfo;
             // Without a route nothing is drawn, and the previous texts stay as they were.
             if (escortRouteCfg == null)
             {
@@ -442,7 +435,7 @@ namespace game
             // A new task always starts at the full 100% amount; the ratio changes only in the
             // record log.
             container.m_goodsNumText.text = "物资数量:[color=#0E8621]100%[/color]";
-            container.m_goodsLvText.text  = $"物资等级:[color=#0E8621]{MainDB.playerInfoStruct.roleLv}[/color]";
+            container.m_goodsLvText.text  = $"物资等级:[color=#0E8621]{DB.MainDB.playerInfoStruct.roleLv}[/color]";
             if (escortRewardCfg != null)
             {
                 // Expected reward is the base amount times the quality multiplier. Example:

@@ -6,7 +6,6 @@ using game.ui.WorldMap;
 using game.fairy;
 using game.common;
 using game.tab;
-using DB;
 using game.proto;
 using game.protocol;
 using game.ui.FightEmpty;
@@ -104,7 +103,7 @@ namespace game
                 return;
             }
 
-            if (EscortDB.escortWorldInfo != null && EscortDB.playerList != null)
+            if (DB.EscortDB.escortWorldInfo != null && DB.EscortDB.playerList != null)
             {
                 GameLog.EltaviaInfo1("初始化");
 
@@ -150,19 +149,19 @@ namespace game
             // Only the entry whose id equals EscortDB.robId gets the new rob time, so robId must
             // still hold the target the fight was requested against.
             EscortFightResultResponse isData = (EscortFightResultResponse)data;
-            for (int i = 0; i < EscortDB.playerList.Count; i++)
+            for (int i = 0; i < DB.EscortDB.playerList.Count; i++)
             {
-                if (EscortDB.playerList[i].id == EscortDB.robId)
-                    EscortDB.playerList[i].lastTimeRob = isData.robTime;
+                if (DB.EscortDB.playerList[i].id == DB.EscortDB.robId)
+                    DB.EscortDB.playerList[i].lastTimeRob = isData.robTime;
             }
 
-            EscortDB.escortWorldInfo.lastTimeRob = isData.robTime;
-            EscortDB.escortWorldInfo.robTimes = isData.robTimes;
+            DB.EscortDB.escortWorldInfo.lastTimeRob = isData.robTime;
+            DB.EscortDB.escortWorldInfo.robTimes = isData.robTimes;
 
             // StopFight reads this list later to build the reward message, so it has to be stored
             // before the fight result view closes.
-            EscortDB.robAwardList = isData.list;
-            escortInfo = EscortDB.escortWorldInfo;
+            DB.EscortDB.robAwardList = isData.list;
+            escortInfo = DB.EscortDB.escortWorldInfo;
             UpdataProgress();
             Mvc.Send(NC.Escort_Refresh_LastTimeRob, null);
         }
@@ -174,7 +173,7 @@ namespace game
             FormationArg arg = new FormationArg();
             // arg.goFightEvent is StartFight, so pressing the battle button sends the fight
             // request for EscortDB.robId.
-            arg.enemyArray = BattleArrayDB.GetEnemyArrayData(response.defendPosition, response.defendAptitude);
+            arg.enemyArray = DB.BattleArrayDB.GetEnemyArrayData(response.defendPosition, response.defendAptitude);
             arg.goFightEvent = StartFight;
             arg.type = 1;
             arg.enemyFightPower = response.warPower.ToString();
@@ -188,13 +187,13 @@ namespace game
         /// </summary>
         private void StartFight()
         {
-            SocketRequests.EscortFightResult(EscortDB.robId);
+            SocketRequests.EscortFightResult(DB.EscortDB.robId);
        
         }
 
         private void Escort_Refresh_LastTimeRob(object data)
         {
-            escortInfo = EscortDB.escortWorldInfo;
+            escortInfo = DB.EscortDB.escortWorldInfo;
             escortCars.InitData();
             UpdataProgress();
         }
@@ -205,14 +204,14 @@ namespace game
             // escortInfo is only set once UpdataEscortData has run, so this response assumes the
             // view is already initialised.
             escortInfo.name = isData.name;
-            EscortDB.escortWorldInfo.name = isData.name;
+            DB.EscortDB.escortWorldInfo.name = isData.name;
         }
 
         private void S_FightResult(System.Object data)
         {
             // An empty enemy name means the fight did not start from this screen, so the result is
             // left to other listeners.
-            if (string.IsNullOrEmpty(EscortDB.enemyName))
+            if (string.IsNullOrEmpty(DB.EscortDB.enemyName))
             {
                 return;
             }
@@ -220,16 +219,16 @@ namespace game
             FightResultResponse isData = (FightResultResponse)data;
             // canQuit is false, so the result view can only close through StopFight, which shows
             // the outcome message.
-            Mvc.Open(JourneyBattleView.Name, new JourneyBattleView.Arg() { battleData = isData, title = EscortDB.enemyName, battleResultCallback = StopFight, canQuit = false });
+            Mvc.Open(JourneyBattleView.Name, new JourneyBattleView.Arg() { battleData = isData, title = DB.EscortDB.enemyName, battleResultCallback = StopFight, canQuit = false });
         }
 
         private void StopFight(int obj)
         {
-            List<CongratulationStruct> rewardList = EscortDB.robAwardList;
+            List<CongratulationStruct> rewardList = DB.EscortDB.robAwardList;
 
             // An event fight reports its result back as a random event with the saved id and time,
             // then clears them so the same event is not sent again.
-            if ( EscortDB.isEventFight )
+            if ( DB.EscortDB.isEventFight )
             {
                 if (obj == 1)
                 {
@@ -278,11 +277,11 @@ namespace game
                                 itemNum = "[color=#0E8621]" + itemCount + "[/color]" + "[img]" + UICommonUtils.GetCommonUrl(rewardList[i].itemId) + "[/img]";
                             }
                         }
-                        succesString = "您成功干扰了[color=#B81F1D]" + EscortDB.enemyName + "[/color]的部分物资,获得了" + itemNum + "奖励。";
+                        succesString = "您成功干扰了[color=#B81F1D]" + DB.EscortDB.enemyName + "[/color]的部分物资,获得了" + itemNum + "奖励。";
                     }
                     else
                     {
-                        succesString = "您成功对" + "[color=#B81F1D]" + EscortDB.enemyName + "[/color]造成了一些麻烦，但已无奖励。";
+                        succesString = "您成功对" + "[color=#B81F1D]" + DB.EscortDB.enemyName + "[/color]造成了一些麻烦，但已无奖励。";
                     }
                     if (succesString != "")
                     {
@@ -291,7 +290,7 @@ namespace game
                 }
                 else
                 {
-                    string failString = "你被[color=#B81F1D]" + EscortDB.enemyName + "[/color]击败了，干扰失败";
+                    string failString = "你被[color=#B81F1D]" + DB.EscortDB.enemyName + "[/color]击败了，干扰失败";
                     Mvc.Open(MessagePopupView.Name, failString);
                 }
             }
@@ -332,9 +331,9 @@ namespace game
                     if ( TableManager.GetEscortRandeventData(nextEventId) == null )
                         return;
 
-                    if (EscortDB.canOpenEventView)
+                    if (DB.EscortDB.canOpenEventView)
                     {
-                        EscortDB.escortEventTime = sendEventTime;
+                        DB.EscortDB.escortEventTime = sendEventTime;
                         Mvc.Open(EscortEventTipsView.Name, nextEventId);
                     }
                 }
@@ -347,8 +346,8 @@ namespace game
         #region 数据渲染
         public void UpdataEscortData()
         {
-            escortInfo = EscortDB.escortWorldInfo;
-            escortCfg = EscortDB.escortCfg;
+            escortInfo = DB.EscortDB.escortWorldInfo;
+            escortCfg = DB.EscortDB.escortCfg;
             if (escortInfo == null)
             {
                 Mvc.Open(MessagePopupView.Name, $"没有护送物资数据");
@@ -451,16 +450,16 @@ namespace game
                     timeinterval += 1; 
                     if (timeinterval > 300)
                     {
-                        EscortDB.isGetReward = false;
+                        DB.EscortDB.isGetReward = false;
                     }
                     GameLog.EltaviaInfo1("请求了");
                     // isGetReward makes sure only one reward request goes out per retry window.
-                    if (!EscortDB.isGetReward)
+                    if (!DB.EscortDB.isGetReward)
                     {
                         timeinterval = 0;
                         SocketRequests.EscortGetReward(0);
                         GameLog.EltaviaInfo1("请求了0");
-                        EscortDB.isGetReward = true;
+                        DB.EscortDB.isGetReward = true;
                     }
                 }
             }
@@ -599,11 +598,11 @@ namespace game
         private void OnClickplayerListBtn(EventContext context)
         {
             DotManager.PlayerDot(DotConst.player_listBtn);
-            EscortDB.isOpenEscortListView = true;
+            DB.EscortDB.isOpenEscortListView = true;
             SocketRequests.EscortHaterList();
             // With an empty player list, the list is requested again instead of opening an empty
             // view.
-            if (EscortDB.playerList.Count > 0)
+            if (DB.EscortDB.playerList.Count > 0)
                 Mvc.Open(EscortListView.Name, null);
             else
                 SocketRequests.EscortWorldList(0);

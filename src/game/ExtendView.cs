@@ -1,4 +1,3 @@
-using asframe.resource.assetbundle;
 using com.fentavan.mvc;
 using FairyGUI;
 using game.constant;

@@ -1,8 +1,6 @@
 using com.fentavan;
 using com.fentavan.mvc;
 using com.fentavan.mvc.view;
-using com.game.vo;
-using core.singleton;
 using FairyGUI;
 using game.model;
 using game.ui.Hero;

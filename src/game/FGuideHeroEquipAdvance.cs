@@ -1,4 +1,3 @@
-using DB;
 using FairyGUI;
 using game.model;
 using game.proto;
@@ -48,7 +47,7 @@ namespace game
       this.OpenView(GuideView.Name, (object) null);
       this.guideView = ViewControlUtils.GetView<GuideView>(GuideView.Name);
       GList mContainer = this.heroview.container.m_container;
-      List<HeroUpModel> upList = HeroDB.GetUpList(SortConst.HeroUpSort1);
+      List<HeroUpModel> upList = DB.HeroDB.GetUpList(SortConst.HeroUpSort1);
       List<HeroUpModel> upHeros = GetUpHeros(this.myType);
       for (int index = 0; index < upHeros.Count; ++index)
       {
@@ -61,7 +60,7 @@ namespace game
       }
       // Takes the first piece whose advance check returns no error, so list order decides which
       // slot is pointed at.
-      List<EquipModel> heroEquips = EquipDB.GetEquipsByHeroUID(this.heroUpModel, (List<EquipModel>) null);
+      List<EquipModel> heroEquips = DB.EquipDB.GetEquipsByHeroUID(this.heroUpModel, (List<EquipModel>) null);
       for (int index = 0; index < heroEquips.Count; ++index)
       {
         EquipModel equipModel = heroEquips[index];

@@ -1,4 +1,3 @@
-using DB;
 using FairyGUI;
 using game.model;
 using game.proto;
@@ -45,7 +44,7 @@ namespace game
       this.OpenView(GuideView.Name, (object) null);
       this.guideView = ViewControlUtils.GetView<GuideView>(GuideView.Name);
       GList mContainer = this.heroview.container.m_container;
-      List<HeroUpModel> upList = HeroDB.GetUpList(SortConst.HeroUpSort1);
+      List<HeroUpModel> upList = DB.HeroDB.GetUpList(SortConst.HeroUpSort1);
       List<HeroUpModel> upHeros = GetUpHeros(this.myType);
       for (int index = 0; index < upHeros.Count; ++index)
       {
@@ -56,7 +55,7 @@ namespace game
           break;
         }
       }
-      List<EquipModel> heroEquips = EquipDB.GetEquipsByHeroUID(this.heroUpModel, (List<EquipModel>) null);
+      List<EquipModel> heroEquips = DB.EquipDB.GetEquipsByHeroUID(this.heroUpModel, (List<EquipModel>) null);
       for (int index = 0; index < heroEquips.Count; ++index)
       {
         EquipModel equipModel = heroEquips[index];

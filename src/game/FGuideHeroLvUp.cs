@@ -1,4 +1,3 @@
-using DB;
 using FairyGUI;
 using game.model;
 using game.proto;
@@ -44,9 +43,9 @@ namespace game
       this.OpenView(GuideView.Name, (object) null);
       this.guideView = ViewControlUtils.GetView<GuideView>(GuideView.Name);
       GList mContainer = this.heroview.container.m_container;
-      List<HeroUpModel> upList = HeroDB.GetUpList(SortConst.HeroUpSort1);
+      List<HeroUpModel> upList = DB.HeroDB.GetUpList(SortConst.HeroUpSort1);
       List<HeroUpModel> upHeros = GetUpHeros(this.myType);
-      HeroEchoListResponse heroEchoListResponse = HeroDB.heroEchoListResponse;
+      HeroEchoListResponse heroEchoListResponse = DB.HeroDB.heroEchoListResponse;
       // Collects the ids of heroes that appear as echo heroes, so they can be skipped below.
       List<string> stringList = new List<string>();
       for (int index = 0; index < heroEchoListResponse.ids.Count; ++index)

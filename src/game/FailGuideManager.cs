@@ -1,7 +1,4 @@
 using com.fentavan.mvc;
-using com.game.util;
-using com.game.vo;
-using core.singleton;
 using game.proto;
 using game.tab;
 using System;

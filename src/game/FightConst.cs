@@ -1,4 +1,3 @@
-using Script.game.model.config;
 using UnityEngine;
 
 namespace game

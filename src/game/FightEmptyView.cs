@@ -5,7 +5,6 @@ using game.proto;
 using System;
 using System.Collections.Generic;
 using game.tab;
-using DB;
 using game.ui.FightEmpty;
 
 namespace game

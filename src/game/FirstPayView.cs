@@ -2,20 +2,15 @@ using com.fentavan;
 using com.fentavan.manager;
 using com.fentavan.mvc;
 using com.fentavan.net.socket;
-using com.fentavan.util;
-using DB;
 using FairyGUI;
 using game.constant;
 using game.fairy;
-using game.net.socket;
 using game.proto;
 using game.protocol;
 using game.ui.Common;
 using game.ui.Pay;
 using Script.game;
 using Script.game.constant;
-using Script.game.@event;
-using Script.game.manager;
 using System;
 using System.Collections.Generic;
 
@@ -48,7 +43,7 @@ namespace game
         {
             PayBinder.BindAll();
             InitContainer(UI_FirstPayView.CreateInstance());
-            showBgMask(bgColor: 0.8f);
+            showBgMask(alpha: 0.8f);
             onCmd(CmdConst.S_GetActiveReward, S_GetActiveReward);
 
             OnMvc(NC.PayStatus_refresh, PayStatus_refresh);
@@ -96,7 +91,7 @@ namespace game
         {
             configStruct = DB.MainDB.configStruct;
             // Marks the pop-up as seen and updates the main icon's red point for entry 101.
-            PayDB.isOpenFirstPayView = true;
+            DB.PayDB.isOpenFirstPayView = true;
             Mvc.Send(NC.MainIcon_RedPoint_Change, 101);
             InitFirstPayView();
         }

@@ -1,4 +1,3 @@
-using com.fentavan.core;
 using com.fentavan.mvc;
 using com.fentavan.net.socket;
 using FairyGUI;
@@ -7,7 +6,6 @@ using game.constant;
 using game.fairy;
 using game.fight;
 using game.model;
-using game.navigation;
 using game.proto;
 using game.protocol;
 using game.tab;

@@ -1,6 +1,5 @@
 using game.ui.GM;
 using UnityEngine;
-using com.fentavan.util;
 using game.constant;
 using com.fentavan.net.socket;
 using game.proto;

@@ -1,13 +1,10 @@
 using System.Collections.Generic;
 using com.fentavan.net.socket;
 using com.fentavan.platform;
-using com.fairy.wind;
 using game.fairy;
 using LitJson;
-using Script.game.model.config;
 using Script.game.httpProtocol;
 using UnityEngine.UI;
-using buffData = Script.game.model.config.buffData;
 using UnityEngine;
 using GameLog = game.GameLog;
 

@@ -47,6 +47,26 @@ namespace game
             Debug.Log(string.Format("<size=14><b><color=#FF00FF>{0}</color></b></size>", message));
         }
 
+        public static void DalrovioDebug(object message)
+        {
+            Debug.Log(string.Format("<color=#FFFF00>{0}</color>", message));
+        }
+
+        public static void EltaviaInfo1(object message)
+        {
+            Debug.Log(string.Format("<size=14><b><color=#1E90FF>{0}</color></b></size>", message));
+        }
+
+        public static void DorroRex(object message)
+        {
+            Debug.Log(string.Format("<color=#FF6347>{0}</color>", message));
+        }
+
+        public static void GarvaTro(object message)
+        {
+            Debug.Log(string.Format("<color=#ADFF2F>{0}</color>", message));
+        }
+
 
         /// <summary>
         /// 创建UI界面的log

@@ -5,7 +5,6 @@ namespace game
     using com.fentavan.mvc;
     using com.fentavan.net.socket;
     using com.fentavan.platform;
-    using com.fentavan.tools;
     using com.fentavan.utils;
     using game.common;
     using game.constant;
@@ -414,7 +413,7 @@ namespace game
             //3.数据缓存初始化
             _session.netWebScoket = netWebSocket;
 
-            netWebSocket.Init(GameConfig.cmdIntervalTime, netSocketEvent);
+            netWebSocket.Init(GameConfig.cmdIntervalTime, netSocketEvent, null); // NetWebSocket frames and parses messages itself; it keeps the codec unused
 
             new RegisterNet(netWebSocket);
             netWebSocket.AddCmdListener(CmdConst.S_Login, OnLogin);
@@ -511,7 +510,7 @@ namespace game
             {
                 for (int i = 0; i < DB.MainDB.noticeList.Count; i++)
                 {
-                    NoticeData data = DB.MainDB.noticeList[i];
+                    proto.BroadCastStruct data = DB.MainDB.noticeList[i];
                 }
             }
         }

@@ -3,7 +3,6 @@ using FairyGUI;
 using game.fairy;
 using game.proto;
 using game.ui.Tips;
-using com.fentavan.effect;
 using com.fentavan.mvc;
 namespace game
 {

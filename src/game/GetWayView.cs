@@ -4,15 +4,11 @@ using System.Linq;
 using UnityEngine;
 
 using game.ui.ItemGetWay;
-using DB;
 using Newtonsoft.Json;
 using FairyGUI;
-using fsm;
 using game.ui;
 using game.ui.Common;
-using RData;
 using game.tab;
-using Utils;
 using com.fentavan.mvc;
 
 namespace game
@@ -121,7 +117,7 @@ namespace game
             container.m_funList.numItems = funList.Count;
             //物品名称和icon
             NewItemModel newItem = new NewItemModel();
-            newItem.SetItemLocalData(tid);
+            newItem.SetItemLocalData(tid, 0);
 
             UICommonUtils.SetNewItemIcon(container.m_item, newItem);
             UI_ItemIcon itemIconCell = container.m_item.Cast<UI_ItemIcon>();
@@ -130,7 +126,7 @@ namespace game
             itemIconCell.m_numBg.visible = itemIconCell.m_num.visible = false;
             container.m_itemName.text = newItem.name;
 
-            container.m_haveNumText.text = String.Format("拥有：{0}", ItemDB.GetCountByTid(tid));
+            container.m_haveNumText.text = String.Format("拥有：{0}", DB.ItemDB.GetCountByTid(tid));
 
         }
 

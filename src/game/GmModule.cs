@@ -1,5 +1,3 @@
-using com.fentavan.item;
-using Script.core.DB;
 using Script.core.fairy;
 
 namespace game

@@ -1,6 +1,5 @@
 using com.fentavan.mvc;
 using FairyGUI;
-using Hotfix;
 using System;
 using System.Reflection;
 using UnityEngine;

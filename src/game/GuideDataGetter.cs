@@ -1,4 +1,3 @@
-using game.DB;
 using XLua;
 using LitJson;
 namespace game{
@@ -22,11 +21,11 @@ namespace game{
 			switch (key)
 			{
 			case "玩家等级":
-				return MainDB.playerInfoStruct.roleLv;
+				return DB.MainDB.playerInfoStruct.roleLv;
 			case "关卡id":
-				return MainDB.journeyInfo.minutiaId;
+				return DB.MainDB.journeyInfo.minutiaId;
 			case "英雄数量":
-				return NewHeroDB.GetHerosCount ();
+				return DB.NewHeroDB.GetHerosCount ();
 			case "引导id":
 				return GuideManager.instance.GetPlayerUid (playerId);
 			case "引导大id":
@@ -36,9 +35,9 @@ namespace game{
 			case "上一个引导大id":
 				return GuideManager.instance.GetPlayerLastLineId (playerId);
 			case "玩家名字长度":
-				if (MainDB.playerInfoStruct.name == null)
+				if (DB.MainDB.playerInfoStruct.name == null)
 					return 0;
-				return MainDB.playerInfoStruct.name.Length;
+				return DB.MainDB.playerInfoStruct.name.Length;
 			// An unknown key returns -1000 so it can be told apart from real values, which include
 			// 0.
 			default :

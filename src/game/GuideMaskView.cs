@@ -1,7 +1,6 @@
 using FairyGUI;
 using game.ui.Guide;
 using UnityEngine;
-using com.fentavan.util;
 using game.constant;
 using com.fentavan.net.socket;
 using game.proto;
@@ -9,13 +8,10 @@ using game.model;
 using game.fairy;
 using System;
 using com.fentavan.mvc;
-using com.fentavan.cell;
-using com.fentavan.math;
 using HighlightingSystem;
 using Script.core.u3d;
 using com.fentavan.pool;
 using Script.core.u3d.tick;
-using com.fentavan.unity.extension;
 using Random = UnityEngine.Random;
 
 namespace game

@@ -1,19 +1,12 @@
 using HighlightingSystem;
 using com.fentavan.mvc;
-using com.fentavan.cell;
 using com.fentavan.net.socket;
 using game.constant;
 using game.proto;
 using game.protocol;
-using com.fentavan.item;
 using game.tab;
-using com.fentavan.math;
-using com.fentavan.util;
 using game.model;
-using Script.core.DB;
-using Script.core.equip;
 using Script.core.fairy;
-using Script.core.type;
 using Script.core.u3d.tick;
 using com.fentavan.pool;
 

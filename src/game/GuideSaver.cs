@@ -1,5 +1,3 @@
-using bbproto;
-using Hotfix;
 using XLua;
 
 namespace game

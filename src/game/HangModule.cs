@@ -8,7 +8,6 @@ using game.proto;
 using game.tab;
 using game.constant;
 using game.protocol;
-using DB;
 using Script.core.fairy;
 
 namespace game
@@ -27,19 +26,19 @@ namespace game
         {
             // Sends the four recovery levels exactly as they are stored in MainDB.configStruct,
             // with no change.
-            SocketRequests.HangUpSetting(MainDB.configStruct.recoveryLevel1, MainDB.configStruct.recoveryLevel2, MainDB.configStruct.recoveryLevel3, MainDB.configStruct.recoveryLevel4);
+            SocketRequests.HangUpSetting(DB.MainDB.configStruct.recoveryLevel1, DB.MainDB.configStruct.recoveryLevel2, DB.MainDB.configStruct.recoveryLevel3, DB.MainDB.configStruct.recoveryLevel4);
         }
 
         private void HangUpSetting(System.Object data)
         {
            var proto = (HangUpSettingResponse)data;
             // speedUp is always reset to 1 on each server push, whatever the server sent.
-            MainDB.configStruct.speedUp = 1;
+            DB.MainDB.configStruct.speedUp = 1;
 
-            MainDB.configStruct.recoveryLevel1 = proto.recoveryLevel1;
-            MainDB.configStruct.recoveryLevel2 = proto.recoveryLevel2;
-            MainDB.configStruct.recoveryLevel3 = proto.recoveryLevel3;
-            MainDB.configStruct.recoveryLevel4 = proto.recoveryLevel4;
+            DB.MainDB.configStruct.recoveryLevel1 = proto.recoveryLevel1;
+            DB.MainDB.configStruct.recoveryLevel2 = proto.recoveryLevel2;
+            DB.MainDB.configStruct.recoveryLevel3 = proto.recoveryLevel3;
+            DB.MainDB.configStruct.recoveryLevel4 = proto.recoveryLevel4;
         }
 
     }

@@ -2,7 +2,6 @@ using com.fentavan.mvc;
 using FairyGUI;
 using game.fairy;
 using game.ui.HangRewordPopup;
-using DB;
 
 namespace game
 {
@@ -28,7 +27,7 @@ namespace game
             // A click anywhere on the popup closes it.
             this.OnClick(container.onClick, OnCloseContainer);
 
-            var nobility = TableManager.GetNobilityData(MainDB.playerInfoStruct.nobilityId);
+            var nobility = TableManager.GetNobilityData(DB.MainDB.playerInfoStruct.nobilityId);
             container.m_content.text =  TableManagerExt.GetASundryBean().onhook_tips;
             // Fills the onhook_tips template with the current rank's name, its autoequip count and
             // the first offlinerev entry's num2; it needs at least one offlinerev entry.

@@ -173,7 +173,7 @@ namespace game
 
         private void OnClickSaveSettingBtn(EventContext context)
         {
-            com.asframe.manager.DotManager.PlayerDot(DotConst.Hang_box_ActivityBtn);
+            com.fentavan.manager.DotManager.PlayerDot(DotConst.Hang_box_ActivityBtn);
 
             var equipFiltrateLv = TableManagerExt.GetASundryBean();
             // A slot's level is read only when its checkbox is ticked; otherwise 0 is sent, which
@@ -237,7 +237,7 @@ namespace game
 
         private void GetFiveTime(EventContext context)
         {
-            com.asframe.manager.DotManager.PlayerDot(DotConst.Hang_box_drawBtn);
+            com.fentavan.manager.DotManager.PlayerDot(DotConst.Hang_box_drawBtn);
 
             var moneyBean = TableManager.GetNobilityData(DB.MainDB.playerInfoStruct.nobilityId).moneyrev[1];
             // If num1 is 0 there is no cost item, so the fivefold claim goes ahead without a

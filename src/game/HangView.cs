@@ -7,7 +7,6 @@ using DG.Tweening;
 using game.proto;
 using game.tab;
 using game.protocol;
-using DB;
 using game.constant;
 using game.fairy;
 using game.ui.Hang;
@@ -42,7 +41,7 @@ namespace game
 
             // This is a reference to MainDB.configStruct, so later server updates show up here,
             // but the combo boxes are only filled once in Init.
-            this.hangUpSettingStruct = MainDB.configStruct;
+            this.hangUpSettingStruct = DB.MainDB.configStruct;
 
             arraySettingManager = new BattleArraySettingManager(FairyILRObject.Cast<UI_BattleArray>(container.m_arraySetting));
             arraySettingManager.onUpHeroToArray = StartGuide;

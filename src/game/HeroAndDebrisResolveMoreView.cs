@@ -12,7 +12,6 @@ using game.proto;
 using game.protocol;
 using game.tab;
 using game.ui.Bag;
-using DB;
 using UnityEngine;
 using UnityEngine.Assertions;
 namespace game
@@ -240,7 +239,7 @@ namespace game
             if (resolveType == 0)
             {
                 //获得英雄
-                heroBagModels = HeroDB.GetHeroListByQuality(3, 1);
+                heroBagModels = DB.HeroDB.GetHeroListByQuality(3, 1);
                 for (var i = 0; i < heroBagModels.Count; i++)
                 {
                     var model = heroBagModels[i];
@@ -254,7 +253,7 @@ namespace game
             else if (resolveType == 1)
             {
                 //获得英雄碎片
-                needResolveDebris = BagDB.GetDebrisListByQuality(3, 1);
+                needResolveDebris = DB.BagDB.GetDebrisListByQuality(3, 1);
                 for (int i = 0; i < needResolveDebris.Count; i++)
                 {
                     var model = needResolveDebris[i];
@@ -354,14 +353,14 @@ namespace game
             if (resolveType == 0)
             {
                 //获得英雄
-                var list = HeroDB.GetHeroListByQuality(quality, 0);
+                var list = DB.HeroDB.GetHeroListByQuality(quality, 0);
                 GameLog.WenDebug("长度："+list.Count);
                 if (list.Count > 0)
                     return false;
             }
             else if (resolveType == 1)
             {
-                var list = BagDB.GetDebrisListByQuality(quality, 0);
+                var list = DB.BagDB.GetDebrisListByQuality(quality, 0);
                 GameLog.WenDebug("长度："+list.Count);
                 if (list.Count > 0)
                     return false;

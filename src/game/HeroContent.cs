@@ -14,6 +14,7 @@ using game.ui.Common;
 using game.ui.Hero;
 using Script.game.constant;
 using UnityEngine;
+using UI_AttrItem = game.ui.Hero.UI_AttrItem;
 
 namespace game
 {
@@ -374,7 +375,7 @@ namespace game
             if (heroContent.m_tab.selectedIndex == 1) // 升级
             {
                 DotManager.PlayerDot(DotConst.gods_upgradeBtn);
-                string error = heroUpModel.GetUpLevelError();
+                string error = heroUpModel.GetUpLevelError(1);
                 if (error == null)
                 {
                     PlayBaseAttrClip();
@@ -396,7 +397,7 @@ namespace game
                 {
                     DotManager.PlayerDot(DotConst.gods_suicideBtn);
                 }
-                string error = heroUpModel.GetPurifiError();
+                string error = heroUpModel.GetPurifiError(1);
                 if (error == null)
                 {
                     PlayBaseAttrClip();
@@ -411,7 +412,7 @@ namespace game
             if (heroContent.m_tab.selectedIndex == 3) // 觉醒
             {
                 DotManager.PlayerDot(DotConst.gods_awakeningBtn);
-                string error = heroUpModel.GetAwakenError();
+                string error = heroUpModel.GetAwakenError(1);
                 if (error != null)
                 {
                     Mvc.Open(MessagePopupView.Name, error);
@@ -511,7 +512,7 @@ namespace game
                 }
                 if (pos != 7 && equipSlotItem!.m_red.visible == false)
                 {
-                    equipSlotItem!.m_red.visible = equipData.GetNormalIntensifyError() == null ||
+                    equipSlotItem!.m_red.visible = equipData.GetNormalIntensifyError(1) == null ||
                                                    equipData.GetNormalAdvanceError() == null;
                 }
                 
@@ -759,7 +760,7 @@ namespace game
                     h.m_costMaterialIron.visible = true;
                     h.m_costMaterialIron.visible = true;
                     
-                    h.m_heroConfirmBtn.GetChild("red").visible = heroUpModel.GetUpLevelError() == null;
+                    h.m_heroConfirmBtn.GetChild("red").visible = heroUpModel.GetUpLevelError(1) == null;
                     ItemBean itemBean = TableManager.GetItemData(lvData.costItemTid);
                     int count = lvData.costItemCount;
                     int curCount = DB.BagDB.GetAmountByTID(lvData.costItemTid);
@@ -807,7 +808,7 @@ namespace game
                     h.m_costMaterialIron.visible = true;
                     h.m_costMaterialNum.visible = true;
                     
-                    h.m_heroConfirmBtn.GetChild("red").visible = heroUpModel.GetPurifiError() == null;
+                    h.m_heroConfirmBtn.GetChild("red").visible = heroUpModel.GetPurifiError(1) == null;
                     ItemBean itemBean = TableManager.GetItemData(addData.costItemTid);
                     int count = addData.costItemCount;
                     int curCount = DB.BagDB.GetAmountByTID(addData.costItemTid);
@@ -864,7 +865,7 @@ namespace game
                 {
                     h.m_isMax.selectedIndex = 0;
                     h.m_heroConfirmBtn.visible = true;
-                    h.m_heroConfirmBtn.GetChild("red").visible = heroUpModel.GetAwakenError() == null;
+                    h.m_heroConfirmBtn.GetChild("red").visible = heroUpModel.GetAwakenError(1) == null;
                     h.m_costMaterialIron.visible = true;
                     h.m_costHeroTip.visible = true;
                     h.m_costHeroIron.visible = true;
@@ -900,11 +901,11 @@ namespace game
             }
             else
             {
-                heroContent.m_tab1.GetChild("red").visible = heroUpModel.GetUpLevelError() == null;
+                heroContent.m_tab1.GetChild("red").visible = heroUpModel.GetUpLevelError(1) == null;
             }
 
-            heroContent.m_tab2.GetChild("red").visible = heroUpModel.GetPurifiError() == null;
-            heroContent.m_tab3.GetChild("red").visible = heroUpModel.GetAwakenError() == null;
+            heroContent.m_tab2.GetChild("red").visible = heroUpModel.GetPurifiError(1) == null;
+            heroContent.m_tab3.GetChild("red").visible = heroUpModel.GetAwakenError(1) == null;
         }
         
         private bool HaveEquipRed()

@@ -2,7 +2,6 @@ using com.fentavan.mvc;
 using FairyGUI;
 using game.fairy;
 using game.module;
-using game.module.Fight;
 using game.tab;
 using game.ui.Common;
 using game.ui.HeroDetails;
@@ -75,7 +74,7 @@ namespace game
         private void OnClickEquipFitterBtn(EventContext context)
         {
             EquipFitterViewArg fitterViewArg = new EquipFitterViewArg(hero, 1);
-            Mvc.Open(module.EquipFitter.EquipFitterView.Name, fitterViewArg);
+            Mvc.Open(game.module.EquipFitter.EquipFitterView.Name, fitterViewArg);
         }
 
 
@@ -424,7 +423,7 @@ namespace game
             if (equip == null)
             {
                 EquipFitterViewArg fitterViewArg = new EquipFitterViewArg(hero, equipTid);
-                Mvc.Open(module.EquipFitter.EquipFitterView.Name, fitterViewArg);
+                Mvc.Open(game.module.EquipFitter.EquipFitterView.Name, fitterViewArg);
             }
             else
             {

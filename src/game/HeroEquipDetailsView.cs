@@ -601,7 +601,7 @@ namespace game
                 }
                 else
                 {
-                    baseAttrs = currentEquip.GetTotalNormalFixedAttrs();
+                    baseAttrs = currentEquip.GetTotalNormalFixedAttrs(false);
                 }
             }
             else

@@ -184,7 +184,7 @@ namespace game
         private void OnClickFavorabilityBar(EventContext context)
         {
             HeroViewArg arg = new HeroViewArg(heroList, hero);
-            Mvc.Open<HeroViewArg>(HeroIntimacyView.Name, arg);
+            Mvc.Open(HeroIntimacyView.Name, arg);
         }        
         
 
@@ -200,7 +200,7 @@ namespace game
             if (TableManager.GetXQItemData(1003) != null)
             {
                 NewItemModel item = new NewItemModel().SetItemLocalData(1003,expItemCount,"");
-                Mvc.Open<NewItemModel>(HeroLvlUpOverbrimTipsView.Name, item);
+                Mvc.Open(HeroLvlUpOverbrimTipsView.Name, item);
             }
         }
         
@@ -245,21 +245,21 @@ namespace game
 
         private void OnClickSkillBtn(EventContext context)
         {
-            Mvc.Open<NewHeroModel>(SkillInfoView.Name,hero);
+            Mvc.Open(SkillInfoView.Name,hero);
         }
         
         private void OnClickIntimacyBtn(EventContext context)
         {
             Close();
             HeroViewArg arg = new HeroViewArg(heroList, hero);
-            Mvc.Open<HeroViewArg>(HeroIntimacyView.Name, arg);
+            Mvc.Open(HeroIntimacyView.Name, arg);
         }
 
         private void OnClickHeroInfoBtn(EventContext context)
         {
             Close();
             HeroViewArg arg = new HeroViewArg(heroList, hero);
-            Mvc.Open<HeroViewArg>(HeroDetailsView.Name, arg);
+            Mvc.Open(HeroDetailsView.Name, arg);
         }
         private void OnClickAwakenBtn(EventContext context)
         {
@@ -272,7 +272,7 @@ namespace game
                 {
                     if (DB.goldCurrency < item.count)
                     {
-                        Mvc.Open<ItemGetWayViewArg>(ItemGetWayView.Name, new ItemGetWayViewArg(item.tid,Name));
+                        Mvc.Open(ItemGetWayView.Name, new ItemGetWayViewArg(item.tid,Name));
 						return;
                     }
 
@@ -281,7 +281,7 @@ namespace game
                 {
                     if (DB.ItemDB.GetCountByTid(item.tid) < item.count)
                     {
-                        Mvc.Open<ItemGetWayViewArg>(ItemGetWayView.Name, new ItemGetWayViewArg(item.tid,Name));
+                        Mvc.Open(ItemGetWayView.Name, new ItemGetWayViewArg(item.tid,Name));
 						return;
                     }
                 }
@@ -331,7 +331,7 @@ namespace game
         {
             Close();
             HeroViewArg arg = new HeroViewArg(heroList, hero);
-            Mvc.Open<HeroViewArg>(TalentView.Name, arg);
+            Mvc.Open(TalentView.Name, arg);
         }
         //升满级
         private void OnClickLvUpBtn(EventContext context)
@@ -354,7 +354,7 @@ namespace game
             }
             if (!haveItem)
             {
-                Mvc.Open<string>(MessagePopupView.Name, "请选择道具");
+                Mvc.Open(MessagePopupView.Name, "请选择道具");
                 return;
             }
             var _itemBeans = TableManager.GetTable<XqHeroGoldBean>("XqHeroGold");
@@ -366,7 +366,7 @@ namespace game
             gold += expendItemNumList[2] * _itemBeans[1001].gold; 
             if (DB.goldCurrency < gold)
             {
-                Mvc.Open<ItemGetWayViewArg>(ItemGetWayView.Name, new ItemGetWayViewArg(3, Name));
+                Mvc.Open(ItemGetWayView.Name, new ItemGetWayViewArg(3, Name));
                 return;
             }
             SocketRequests.NewHeroLevelUp(hero.uid, items.ToArray(), expendItemNumList.ToArray());
@@ -383,7 +383,7 @@ namespace game
                 {
                     if (DB.goldCurrency < starUpItemList[i].count)
                     {
-						Mvc.Open<ItemGetWayViewArg>(ItemGetWayView.Name, new ItemGetWayViewArg(starUpItemList[i].tid,Name));
+						Mvc.Open(ItemGetWayView.Name, new ItemGetWayViewArg(starUpItemList[i].tid,Name));
 						return;
                     }
                 }
@@ -394,7 +394,7 @@ namespace game
                     items.Add(starUpItemList[i].tid);
                     if (count < starUpItemList[i].count)
                     {
-						Mvc.Open<ItemGetWayViewArg>(ItemGetWayView.Name, new ItemGetWayViewArg(starUpItemList[i].tid,Name));
+						Mvc.Open(ItemGetWayView.Name, new ItemGetWayViewArg(starUpItemList[i].tid,Name));
 						return;
                     }
                 }
@@ -541,7 +541,7 @@ namespace game
             }
             if (!haveItem)
             {
-				Mvc.Open<ItemGetWayViewArg>(ItemGetWayView.Name, new ItemGetWayViewArg(1003,Name));
+				Mvc.Open(ItemGetWayView.Name, new ItemGetWayViewArg(1003,Name));
                 return;
             }
         }
@@ -631,7 +631,7 @@ namespace game
             var itemModel = expItemModels[index];
             if (expend == 0)
             {
-                Mvc.Open<string>(MessagePopupView.Name, "已选择最低数量。");
+                Mvc.Open(MessagePopupView.Name, "已选择最低数量。");
                 return;
             }
             // Removing an item never checks the gold cost or the level cap, because lowering a
@@ -661,7 +661,7 @@ namespace game
             // maxLevel, so no more items can be added once the selection reaches it.
             if (exp >= maxExp)
             {
-                Mvc.Open<string>(MessagePopupView.Name, "已选择最大数量。");
+                Mvc.Open(MessagePopupView.Name, "已选择最大数量。");
                 return;
             }
             
@@ -815,7 +815,7 @@ namespace game
             Mvc.Close(HeroDetailsView.Name,false);
             // The sibling hero panels are closed without animation and the hero bag is opened, so
             // only one hero panel is shown at a time.
-            Mvc.Open<object>(NewHeroBagView.Name, null);
+            Mvc.Open(NewHeroBagView.Name, null);
             
             HeroViewArg arg = null;
             

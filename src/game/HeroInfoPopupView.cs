@@ -1,14 +1,9 @@
 using ILRuntime.CLR.TypeSystem;
 using ILRuntime.Runtime.Enviorment;
 using System.Collections.Generic;
-using Script.game.ext;
 using Script.game.constant;
-using Script.Manager.CsvData;
-using com.fentavan.core.ext;
-using com.fentavan.common.log;
 using com.fentavan.mvc;
 using com.fentavan.net.socket;
-using com.fentavan.util;
 using game.fairy;
 using game.ui.HeroInfoPopup;
 using game.tab;
@@ -18,9 +13,6 @@ using game.model;
 using game.constant;
 using com.fentavan.manager;
 using LitJson;
-using Script.Mod.Activity.Hotfix;
-using DB;
-using Script.Manager.CsvData.ExtendedClass;
 using game.protocol;
 using Newtonsoft.Json;
 

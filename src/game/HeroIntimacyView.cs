@@ -1,11 +1,9 @@
 using com.fentavan.mvc;
-using DB;
 using FairyGUI;
 using game.fairy;
 using game.protocol;
 using game.tab;
 using game.ui.HeroIntimacy;
-using Main;
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
@@ -448,7 +446,7 @@ namespace game
                 }
                 else
                 {
-                    heroList = NewHeroDB.GetHeroList();
+                    heroList = DB.NewHeroDB.GetHeroList();
                 }
 
             }
@@ -456,7 +454,7 @@ namespace game
             {
                 // With no argument the view opens on the first hero in the list, so the list must
                 // not be empty.
-                var list = NewHeroDB.GetHeroList();
+                var list = DB.NewHeroDB.GetHeroList();
                 arg = new HeroViewArg(list, list[0]);
                 hero = arg.hero;
                 heroList = arg.heroList;
@@ -524,7 +522,7 @@ namespace game
             // The slider can never go past the total cap: the limit is the smaller of the owned
             // count of item 602 and what is left to 2560. For example, intimacy 2500 with 100
             // owned gives 60.
-            maxUsedebrisNum = ItemDB.GetCountByTid(602) > num ? num : ItemDB.GetCountByTid(602);
+            maxUsedebrisNum = DB.ItemDB.GetCountByTid(602) > num ? num : DB.ItemDB.GetCountByTid(602);
         }
 
 
@@ -545,7 +543,7 @@ namespace game
                 return;
             }
             container.m_expendNum.text = string.Format("消耗 {0}", 0);
-            var data = ItemDB.GetItem(602);
+            var data = DB.ItemDB.GetItem(602);
             //填充道具名称
             container.m_itemName.text = data.name;
             //填充道具Icon
@@ -735,7 +733,7 @@ namespace game
             container.m_intimacyImgList.numItems = 5;
 
             //填充英雄拥有排名
-            var rank = NewHeroDB.GetHeroRank(hero.tid);
+            var rank = DB.NewHeroDB.GetHeroRank(hero.tid);
             // Rank 1 and ranks 2–20 have their own display states. Any other rank, or -1, leaves
             // the rank controller as it was.
             if (rank != -1)

@@ -4,6 +4,8 @@ using game.fairy;
 using game.ui.Common;
 using game.ui.NewHeroManual;
 using System;
+using game.protocol;
+using game.constant;
 
 namespace game
 {
@@ -180,7 +182,7 @@ namespace game
             container.m_fightPower.text = string.Format("战斗力：{0}", Convert.ToInt32(heroBean.combat));
             // The level cap shown is quality times ten, e.g. quality 5 gives "1/50".
             container.m_heroLv.text = string.Format("等级：{0}/{1}", 1, hero.quality * 10); 
-            UICommonUtils.SetHeroStar(container.m_starList, hero.quality, hero.star);
+            UICommonUtils.SetHeroStar(container.m_starList, hero.quality, hero.star, hero.awakenLv);
             // The attribute list always has 8 rows, so ConfigAttrList must hold at least 8
             // entries.
             container.m_attrList.numItems = 8;

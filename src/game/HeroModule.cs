@@ -8,10 +8,7 @@ using LitJson;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using DB;
-using NewTask;
 using Script.core.fairy;
-using Script.util;
 using UnityEngine;
 
 namespace game {
@@ -100,8 +97,8 @@ namespace game {
             HeroUpModel hero = selfDB.GetHeroUpModelByUID(tempData.id);
             hero.netData.heroLv = tempData.heroLv;
             hero.netData.talent = tempData.talent;
-            HeroDB.SetUpHeroBaseAttr(tempData.basicStruct);
-            HeroDB.SetUpHeroBattleAttr(tempData.fightStrcut);
+            DB.HeroDB.SetUpHeroBaseAttr(tempData.basicStruct);
+            DB.HeroDB.SetUpHeroBattleAttr(tempData.fightStrcut);
             var lists = tempData.ids;
             for (int i = 0; i < lists.Count; i++) {
                 var equipId = lists[i];
@@ -122,8 +119,8 @@ namespace game {
             HeroUpModel hero = selfDB.GetHeroUpModelByUID(tempData.id);
             hero.netData.heroLv = tempData.heroLv;
             hero.netData.talent = tempData.talent;
-            HeroDB.SetUpHeroBaseAttr(tempData.basicStruct);
-            HeroDB.SetUpHeroBattleAttr(tempData.fightStrcut);
+            DB.HeroDB.SetUpHeroBaseAttr(tempData.basicStruct);
+            DB.HeroDB.SetUpHeroBattleAttr(tempData.fightStrcut);
             SocketRequests.HeroEchoList();
         }
 
@@ -139,8 +136,8 @@ namespace game {
                 HeroUpModel hero = selfDB.GetHeroUpModelByUID(info.id);
                 hero.netData.heroLv = info.heroLv;
                 hero.netData.talent = info.talent;
-                HeroDB.SetUpHeroBaseAttr(info.basicStruct);
-                HeroDB.SetUpHeroBattleAttr(info.fightStrcut);
+                DB.HeroDB.SetUpHeroBaseAttr(info.basicStruct);
+                DB.HeroDB.SetUpHeroBattleAttr(info.fightStrcut);
             }
 
             var lists = tempData.ids;
@@ -154,7 +151,7 @@ namespace game {
             var bagLists = tempData.bagIds;
             for (int i = 0; i < bagLists.Count; i++) {
                 var equipId = bagLists[i];
-                EquipDB.DelEquipOrWing(equipId);
+                DB.EquipDB.DelEquipOrWing(equipId);
             }
 
             SocketRequests.HeroEchoList();
@@ -170,7 +167,7 @@ namespace game {
             var tempData = (PushHeroRankResponse)data;
             List<MyHeroRankStruct> rankDatas=new List<MyHeroRankStruct>();
             for (int i = 0; i < tempData.heroIdArray.Length; i++) {
-                var hero =NewHeroDB.GetHero(tempData.heroIdArray[i]);
+                var hero =DB.NewHeroDB.GetHero(tempData.heroIdArray[i]);
                 if (hero!=null)
                 {
                     MyHeroRankStruct rankData=new MyHeroRankStruct();
@@ -181,7 +178,7 @@ namespace game {
                 }
             }
             
-            NewHeroDB.SetHeroRankData(rankDatas);
+            DB.NewHeroDB.SetHeroRankData(rankDatas);
         }
 
         void FastDisboardHeroEquip(object data)
@@ -269,8 +266,8 @@ namespace game {
             var tempData = (PushGatherHeroResponse)data;
 
             // Adds the hero as obtained only if the manual does not already list it.
-            if (!HeroDB.IsGettedInManual(tempData.heroId)) {
-                HeroDB.AddManuaGetted(tempData.heroId, true);
+            if (!DB.HeroDB.IsGettedInManual(tempData.heroId)) {
+                DB.HeroDB.AddManuaGetted(tempData.heroId, true);
             }
         }
 
@@ -369,7 +366,7 @@ namespace game {
             selfDB.SetUpHeroBattleAttr(tempData.fightStrcut);
 
             // The item left the bag, so bag red points and the bag-full state are refreshed.
-            BagDB.InitBagPointData(1);
+            DB.BagDB.InitBagPointData(1);
             Mvc.Send(NC.WorldBag_RedPoint, null);
             Mvc.Send(NC.Bag_Full, null);
             GameLog.LiInfo("穿戴" + tempData.heroEquipStruct.heroEquipUid);
@@ -534,7 +531,7 @@ namespace game {
             GetHeroBagListResponse tempData = (GetHeroBagListResponse) data;
             selfDB.AddBagRange(tempData.bagList);
             
-            BagDB.InitBagPointData(1);
+            DB.BagDB.InitBagPointData(1);
             
             selfDB.heroBagAmount = tempData.amount;
             GameLog.LiInfo("打印背包格子数量："+tempData.amount);

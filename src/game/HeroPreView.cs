@@ -1,7 +1,5 @@
 using FairyGUI;
-using game.ui.Combat;
 using game.ui.Common;
-using game.ui.Formation;
 using game.ui.HeroInfoPopup;
 using System.Linq;
 using com.fentavan.mvc;

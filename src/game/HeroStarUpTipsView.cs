@@ -5,13 +5,8 @@ using FairyGUI;
 using game.fairy;
 using game.ui.Tips;
 using Newtonsoft.Json;
-using Script.core.game;
 using Script.core.u3d;
-using Script.core.u3d.loader;
-using Script.core.u3d.net.http;
-using Script.core.u3d.res;
 using Script.core.u3d.tick;
-using Script.game.core;
 
 namespace game
 {
@@ -125,8 +120,8 @@ namespace game
 			// Setting numItems last makes the list render with the ids just gathered.
 			container.m_attrList.numItems = upAttrIds.Count;
 			// 升星的
-			UICommonUtils.SetHeroStar(container.m_starUp.m_currentStarList,heroAttrUpData.quality,heroAttrUpData.starLv-1);
-			UICommonUtils.SetHeroStar(container.m_starUp.m_nextStarList,heroAttrUpData.quality,heroAttrUpData.starLv);
+			UICommonUtils.SetHeroStar(container.m_starUp.m_currentStarList,heroAttrUpData.quality,heroAttrUpData.starLv-1,heroAttrUpData.awakenLv);
+			UICommonUtils.SetHeroStar(container.m_starUp.m_nextStarList,heroAttrUpData.quality,heroAttrUpData.starLv,heroAttrUpData.awakenLv);
 			// Max level is 10 per star: going from 3 to 4 stars shows 30 then 40.
 			container.m_currentMaxLv.text = $"最高等级{(heroAttrUpData.starLv-1)*10}";
 			container.m_nextMaxLv.text = $"最高等级{(heroAttrUpData.starLv)*10}";

@@ -1,16 +1,13 @@
 using System.Collections.Generic;
 using UnityEngine;
-using Script.Serializable.Bin.Table;
 
 using game.ui.Hero;
 using FairyGUI;
 using game.tab;
 using game.constant;
-using Script.Lib.Sharp.Net.Proto;
 using game.proto;
 using game.model;
 using System.Linq;
-using game.vo;
 using game.ui.Common;
 using game.protocol;
 using FairyGUI.Utils;

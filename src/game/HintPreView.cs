@@ -4,12 +4,8 @@ using game.ui.Common;
 using game.ui.Shop;
 using game.ui.Tips;
 using Script.core.fairy;
-using Script.core.game;
-using Script.core.res;
 using Script.core.u3d;
-using Script.core.u3d.loader;
 using Script.core.u3d.tick;
-using Script.game.core;
 using Script.game.module.shop;
 using System;
 using UnityEngine;
@@ -102,7 +98,7 @@ namespace game
             }
             else if (arg.type == 1)//跳转
             {
-                ViewControlUtils.OpenView(Convert.ToInt32(arg.param),param2:arg.param2);
+                ViewControlUtils.OpenView(Convert.ToInt32(arg.param),openViewParam:arg.param2);
                 this.CloseView();
 
                 if(popUpCfg.id == 20201)

@@ -1,12 +1,9 @@
 using game.ui.Common;
 using game;
-using system;
 using game.tab;
 using System.Collections.Generic;
 using game.proto;
-using game.system;
 using game.ui.Mail;
-using ui.master;
 using game.ui;
 using System.Linq;
 

@@ -1,7 +1,6 @@
 using com.fentavan.mvc;
 using com.fentavan.mvc.view;
 using System.Collections.Generic;
-using com.fentavan.res;
 using com.fentavan.game;
 using game.ui.Ip;
 using LitJson;

@@ -6,6 +6,7 @@ using game.ui.ItemBag;
 using game.ui.Shop;
 using System.Collections.Generic;
 using UnityEngine;
+using game.tab;
 
 
 namespace game

@@ -1,6 +1,7 @@
 using game.tab;
 using System;
 using System.Collections.Generic;
+using com.fentavan.mvc.model;
 
 namespace game
 {

@@ -5,8 +5,6 @@ using com.fentavan;
 using com.fentavan.mvc;
 using game.tab;
 using game.proto;
-using DB;
-using game.business;
 using game.fight;
 using game.fairy;
 using FairyGUI;
@@ -57,13 +55,13 @@ namespace game
 
         private void OnClickSpeed1Btn(FairyGUI.EventContext context)
         {
-            MainDB.configStruct.speedUp = 1;
+            DB.MainDB.configStruct.speedUp = 1;
             Mvc.Send(NC.Save_Hang_Setting);
         }
 
         private void OnClickSpeed2Btn(FairyGUI.EventContext context)
         {
-            MainDB.configStruct.speedUp = 2;
+            DB.MainDB.configStruct.speedUp = 2;
             Mvc.Send(NC.Save_Hang_Setting);
         }
 
@@ -78,7 +76,7 @@ namespace game
             // Throws if the id was never counted; OnOpen adds every id in allCampCfg to
             // campCountDic before numItems is set, which keeps this lookup valid.
             var count = campCountDic[cfgData.id];
-            var isActiveCamp = BattleArrayDB.IsActiveCamp(cfgData.id, count);
+            var isActiveCamp = DB.BattleArrayDB.IsActiveCamp(cfgData.id, count);
             // The denominator is fixed at 5, so a camp with 3 heroes reads "3/5".
             view.m_count.text = $"{count}/5";
             view.alpha = isActiveCamp ? 1 : 0.5f;
@@ -117,7 +115,7 @@ namespace game
             container.m_bg.url = arg.bgPath;
             // The speed index comes straight from the stored setting, so speedUp 1 or 2 selects
             // page 1 or 2 of the controller.
-            container.m_speedScale.selectedIndex = MainDB.configStruct.speedUp;
+            container.m_speedScale.selectedIndex = DB.MainDB.configStruct.speedUp;
             container.m_haveScore.selectedIndex = arg.score == null ? 0 : 1;
             container.m_score.text = arg.score;
             if (arg.title != null) {

@@ -1,5 +1,3 @@
-using game.ui.MapPopup;
-using DB;
 using UnityEngine;
 
 namespace game
@@ -14,10 +12,10 @@ namespace game
 
             // The key is the player id followed by "journeyResult", so each account keeps its own
             // flag. For example, id 42 gives "42journeyResult".
-            PlayerPrefs.SetInt(MainDB.playerInfoStruct.id + "journeyResult", 1);
+            PlayerPrefs.SetInt(DB.MainDB.playerInfoStruct.id + "journeyResult", 1);
             // This runs after base.OnOpen, so the base popup is set up before the defeat is
             // recorded.
-            MainDB.isNoPassLastCheckpoint = true;
+            DB.MainDB.isNoPassLastCheckpoint = true;
         }
 
     }

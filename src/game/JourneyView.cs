@@ -4,20 +4,15 @@ using com.fentavan.net.socket;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using DB;
 using FairyGUI;
 using game.component;
 using game.constant;
 using game.fairy;
-using game.net;
 using game.proto;
 using game.protocol;
 using game.tab;
 using game.ui.Journey;
 using game.common;
-using Script.game.constant.error;
-using Script.core.common;
-using Script.core.debug;
 using Script.core.u3d.tick;
 using Script.game.constant;
 using UnityEngine;
@@ -215,15 +210,15 @@ namespace game
         private void SetMessage()
         {
             string tmp = "";
-            if (MainDB.messageList.Count > 0)
+            if (DB.MainDB.messageList.Count > 0)
             {
-                for (int i = 0; i < MainDB.messageList.Count; i++)
+                for (int i = 0; i < DB.MainDB.messageList.Count; i++)
                 {
                     if (i > 0)
                     {
                         tmp += "\n";
                     }
-                    tmp += MainDB.messageList[i];
+                    tmp += DB.MainDB.messageList[i];
                 }
             }
             container.m_messageBox.m_worldInfoText.m_content.text = tmp;
@@ -468,15 +463,15 @@ namespace game
             LevelsFFHBean levelsFFHData = TableManager.GetLevelsFFHData(selectMinutiaId);
             int needItemNum = selectMinutiaId == GetNextLv() ? 0 : levelsFFHData.costItem[0].count;
             NewItemModel needItem = new NewItemModel().SetItemLocalData(levelsFFHData.costItem[0].id, needItemNum);
-            if (NewEquipDB.IsFullEquipBag())
+            if (DB.NewEquipDB.IsFullEquipBag())
             {
                 Mvc.Open(FullPackagePopupView.Name);
                 return;
             }
             foreach (var cItem in levelsFFHData.costItem)
             {
-                needItemNum = selectMinutiaId == MainDB.journeyInfo.minutiaId + 1 ? 0 : cItem.count;
-                if (ItemDB.GetCountByTid(cItem.id) < needItemNum)
+                needItemNum = selectMinutiaId == DB.MainDB.journeyInfo.minutiaId + 1 ? 0 : cItem.count;
+                if (DB.ItemDB.GetCountByTid(cItem.id) < needItemNum)
                 {
                     XQItemBean xQItemBean = TableManager.GetXQItemData(cItem.id);
                     if (xQItemBean != null)
@@ -492,7 +487,7 @@ namespace game
             }
 
             string tips;
-            if ((tips = MainDB.GetChallengeCheckpointError(selectMinutiaId)) != null)
+            if ((tips = DB.MainDB.GetChallengeCheckpointError(selectMinutiaId)) != null)
             {
                 Mvc.Open(MessagePopupView.Name, tips);
                 return;
@@ -510,7 +505,7 @@ namespace game
                 costItem = needItem,
                 mapId = levelsFFHCfg.id,
                 goFightEvent = GoSelectChallenge,
-                enemyArray = BattleArrayDB.GetEnemyArrayData(npcArmyCfg.teamArray.ToArray()),
+                enemyArray = DB.BattleArrayDB.GetEnemyArrayData(npcArmyCfg.teamArray.ToArray()),
                 lv = npcArmyCfg.monster_lv,
                 type = 1,
                 enemyFightPower = npcArmyCfg.fightValue.ToString(),
@@ -576,14 +571,14 @@ namespace game
             container.visible = true;
             container.m_checkpointNum.text = TableManager.GetLevelsFFHData(GetNextLv()).checkPointName;
 
-            WorldMapBean mapBean = TableManager.GetWorldMapData(MainDB.playerInfoStruct.map);
+            WorldMapBean mapBean = TableManager.GetWorldMapData(DB.MainDB.playerInfoStruct.map);
             if (mapBean != null)
             {
                 container.m_bg.SetSprite("textures/map/" + mapBean.bg + ".png");
                 container.m_Levels.m_LevelBG.SetSprite("textures/MapBg/" + mapBean.bg2 + ".png");
             }
             int curMinutiaId = GetCurLv();
-            int mapId = MainDB.playerInfoStruct.map;
+            int mapId = DB.MainDB.playerInfoStruct.map;
             bool isNextMap = false;
             for (int i = 0; i < container.m_Levels.numChildren; i++)
             {
@@ -648,7 +643,7 @@ namespace game
 
             DisableMapSwitchBtn(true);
 
-            if (MainDB.IsOpenMapOccupy(mapId))
+            if (DB.MainDB.IsOpenMapOccupy(mapId))
             {
                 container.m_Levels.m_mapDetailBtn.m_c_type.selectedIndex = 1;
             }
@@ -665,7 +660,7 @@ namespace game
         private void OnGetMapInfo(object data)
         {
             GetMapInfoResponse response = (GetMapInfoResponse)data;
-            if (!MainDB.IsOpenMapOccupy(MainDB.playerInfoStruct.map) ||
+            if (!DB.MainDB.IsOpenMapOccupy(DB.MainDB.playerInfoStruct.map) ||
                 string.IsNullOrEmpty(response.occupyName))
             {
                 container.m_Levels.m_OccupyGroup.visible = false;
@@ -689,7 +684,7 @@ namespace game
                 {
                     SocketRequests.WorldMapUpdate(response.sectionId + 1, 0);
                 }
-                MainDB.isNoPassLastCheckpoint = false;
+                DB.MainDB.isNoPassLastCheckpoint = false;
             }
             else
             {
@@ -732,7 +727,7 @@ namespace game
         {
             Mvc.Open(Name);
             GoMapArg goMapArg = (GoMapArg)data;
-            if (goMapArg.mapId == MainDB.playerInfoStruct.map)
+            if (goMapArg.mapId == DB.MainDB.playerInfoStruct.map)
             {
                 goMapArg.callback?.Invoke(goMapArg.mapId);
                 return;
@@ -787,9 +782,9 @@ namespace game
             RefreshCheckpoint();
             Mvc.Open(HangBattleView.Name);
 
-            if (MainDB.messageList.Count > 0)
+            if (DB.MainDB.messageList.Count > 0)
             {
-                container.m_messageBox.m_worldInfoUnTouchText.text = MainDB.messageList[MainDB.messageList.Count - 1];
+                container.m_messageBox.m_worldInfoUnTouchText.text = DB.MainDB.messageList[DB.MainDB.messageList.Count - 1];
                 SetMessage();
             }
 
@@ -797,15 +792,15 @@ namespace game
             RefreshMapBg(null);
             CheckOpenPlot();
 
-            TaskDB.SetTaskRedPoint();
-            EctypeDB.IsHaveEctypeRed();
+            DB.TaskDB.SetTaskRedPoint();
+            DB.EctypeDB.IsHaveEctypeRed();
             Task_Red();
-            container.m_permitRed.visible = BattleOrderDB.HasCanGetAward();
+            container.m_permitRed.visible = DB.BattleOrderDB.HasCanGetAward();
         }
 
         private void Task_Red()
         {
-            if (TaskDB.mainTaskList.Exists(x => x.status == 2))
+            if (DB.TaskDB.mainTaskList.Exists(x => x.status == 2))
             {
                 container.m_growUpRed.visible = true;
             }
@@ -813,7 +808,7 @@ namespace game
             {
                 container.m_growUpRed.visible = false;
             }
-            if (TaskDB.occupyTaskList.Exists(x => x.status == 2))
+            if (DB.TaskDB.occupyTaskList.Exists(x => x.status == 2))
             {
                 container.m_forceRed.visible = true;
             }
@@ -851,7 +846,7 @@ namespace game
 
         private void IsOpenOnlineReward()
         {
-            OfflineRewardInfoStruct offlineRewardInfo = MainDB.offlineRewardInfo;
+            ShowRewardOfflineResponse offlineRewardInfo = DB.MainDB.offlineRewardInfo;
         }
 
         private void SetPassCheckPointText()
@@ -859,11 +854,11 @@ namespace game
         }
         private void IsOpenPortionFun()
         {
-            if (MainDB.MainIconList.Count > 0)
+            if (DB.MainDB.MainIconList.Count > 0)
             {
-                for (int i = 0; i < MainDB.MainIconList.Count; i++)
+                for (int i = 0; i < DB.MainDB.MainIconList.Count; i++)
                 {
-                    if (MainDB.MainIconList[i].id == 14)
+                    if (DB.MainDB.MainIconList[i].id == 14)
                     {
                         break;
                     }
@@ -912,7 +907,7 @@ namespace game
         private void OnClickMapItem(EventContext context)
         {
             int index = Convert.ToInt32(((GObject)context.sender).data);
-            int id = MainDB.playerInfoStruct.map * 10 - (10 - index);
+            int id = DB.MainDB.playerInfoStruct.map * 10 - (10 - index);
             if (id > GetNextLv())
             {
                 return;
@@ -925,10 +920,10 @@ namespace game
         /// </summary>
         private void OnClickPreMap(EventContext context)
         {
-            int id = MainDB.playerInfoStruct.map - 1;
+            int id = DB.MainDB.playerInfoStruct.map - 1;
             WorldMapBean worldMapBean = TableManager.GetWorldMapData(id);
             if (worldMapBean == null || id < 101) { return; }
-            if (MainDB.GetGoMapError(worldMapBean.id) == null)
+            if (DB.MainDB.GetGoMapError(worldMapBean.id) == null)
             {
                 DisableMapSwitchBtn(false);
                 SocketRequests.WorldMapUpdate(id, 0);
@@ -940,11 +935,11 @@ namespace game
         /// </summary>
         private void OnClickNextMap(EventContext context)
         {
-            int id = MainDB.playerInfoStruct.map + 1;
+            int id = DB.MainDB.playerInfoStruct.map + 1;
             WorldMapBean worldMapBean = TableManager.GetWorldMapData(id);
             var maxMapId = TableManager.GetLevelsFFHData(GetNextLv()).chapterId;
             if (worldMapBean == null || id > maxMapId) { return; }
-            if (MainDB.GetGoMapError(worldMapBean.id) == null)
+            if (DB.MainDB.GetGoMapError(worldMapBean.id) == null)
             {
                 DisableMapSwitchBtn(false);
                 SocketRequests.WorldMapUpdate(id, 0);
@@ -969,30 +964,30 @@ namespace game
         {
             GProgressBar progress = container.m_mapAwardBar.asProgress;
             int progressValue = 0;
-            if (MainDB.playerInfoStruct.map * 10 <= GetCurLv())
+            if (DB.MainDB.playerInfoStruct.map * 10 <= GetCurLv())
             {
                 progressValue = 10;//最后一个关卡时，直接达到最后一格
                 progress.value = 100;
             }
             else
             {
-                progressValue = Mathf.Max(MainDB.journeyInfo.minutiaId - 1000, 0) % 10;
+                progressValue = Mathf.Max(DB.MainDB.journeyInfo.minutiaId - 1000, 0) % 10;
                 progress.value = progressValue * 10;
             }
             //宝箱奖励
-            if (MainDB.journeyDrawIds == null)
+            if (DB.MainDB.journeyDrawIds == null)
             {
                 Debug.LogError("缺少服务器数据");
                 return;
             }
-            List<int> rewardedIds = MainDB.journeyDrawIds;//已领取id
-            List<int> rewardedVipIds = MainDB.journeyVipDrawIds;
+            List<int> rewardedIds = DB.MainDB.journeyDrawIds;//已领取id
+            List<int> rewardedVipIds = DB.MainDB.journeyVipDrawIds;
             if (awardList.Count > 0)
             {
                 awardList.Clear();
             }
             List<int> chapterIds = new List<int>();
-            int minutiaId = MainDB.journeyInfo.minutiaId;
+            int minutiaId = DB.MainDB.journeyInfo.minutiaId;
             for (int i = 0; i < keys.Count; i++)
             {
                 Args args = new Args();
@@ -1008,7 +1003,7 @@ namespace game
                     if (!chapterIds.Contains(chapterId))
                         chapterIds.Add(chapterId);
                 }
-                else if (MainDB.isVip == 1 && keys[i] <= minutiaId && !rewardedVipIds.Contains(keys[i]))
+                else if (DB.MainDB.isVip == 1 && keys[i] <= minutiaId && !rewardedVipIds.Contains(keys[i]))
                 {
                     args.state = 3;
                 }
@@ -1019,12 +1014,12 @@ namespace game
                 awardList.Add(args);
             }
             //设置状态
-            rewordList.TryGetValue(MainDB.playerInfoStruct.map, out var rewards);
+            rewordList.TryGetValue(DB.MainDB.playerInfoStruct.map, out var rewards);
             if (rewards == null || rewards.Count == 0)
             {
                 return;
             }
-            int curMapId = MainDB.playerInfoStruct.map;
+            int curMapId = DB.MainDB.playerInfoStruct.map;
             var item = awardList.Find((x) => x.id == (curMapId - 1) * 10 + rewards[0]);
             if (item != null)
             {
@@ -1067,7 +1062,7 @@ namespace game
                     container.m_award3.m_label.visible = false;
                 }
             }
-            if (chapterIds.Exists((x) => x < MainDB.playerInfoStruct.map))
+            if (chapterIds.Exists((x) => x < DB.MainDB.playerInfoStruct.map))
             {
                 container.m_leftArrowBtn.m_c_red.selectedIndex = 1;
             }
@@ -1075,7 +1070,7 @@ namespace game
             {
                 container.m_leftArrowBtn.m_c_red.selectedIndex = 0;
             }
-            if (chapterIds.Exists((x) => x > MainDB.playerInfoStruct.map))
+            if (chapterIds.Exists((x) => x > DB.MainDB.playerInfoStruct.map))
             {
                 container.m_rightArrowBtn.m_c_red.selectedIndex = 1;
             }
@@ -1091,15 +1086,15 @@ namespace game
         }
         private int GetCurLv()
         {
-            if (MainDB.journeyInfo.minutiaId == 0)
+            if (DB.MainDB.journeyInfo.minutiaId == 0)
                 return 1001;
-            return MainDB.journeyInfo.minutiaId;
+            return DB.MainDB.journeyInfo.minutiaId;
         }
         public static int GetNextLv()
         {
-            if (MainDB.journeyInfo.minutiaId == 0)
+            if (DB.MainDB.journeyInfo.minutiaId == 0)
                 return 1001;
-            return MainDB.journeyInfo.minutiaId + 1;
+            return DB.MainDB.journeyInfo.minutiaId + 1;
         }
     }
 }

@@ -1,7 +1,6 @@
 using FairyGUI;
 using game.constant;
 using game.fairy;
-using game.forceguide;
 using game.proto;
 using game.tab;
 using Newtonsoft.Json.Linq;
@@ -9,7 +8,6 @@ using UnityEngine;
 using System.Linq;
 using com.fentavan.mvc;
 using com.fentavan.net.socket;
-using game.activity;
 using DG.Tweening;
 
 namespace game

@@ -2,22 +2,16 @@ using com.fentavan.mvc;
 using FairyGUI;
 using game.common;
 using game.fairy;
-using game.net.socket;
 using game.proto;
 using game.protocol;
 using game.ui.Common;
 using game.ui.Pay;
 using Script.game.constant;
-using Script.game.@event;
-using Script.game.manager;
-using Script.game.tips;
-using Gum.Utility;
 using System;
 using System.Collections.Generic;
 using com.fentavan.manager;
 using Newtonsoft.Json;
 using com.fentavan;
-using interactive;
 using Script.game;
 using UnityEngine;
 
@@ -54,7 +48,7 @@ namespace game
             PayBinder.BindAll();
             InitContainer(UI_LimitTimeGiftView.CreateInstance());
             OnMvc(NC.PlayerConfig_Refresh, PlayerConfig_Refresh);
-            showBgMaskCanClose(bgColor: 0.8f);
+            showBgMaskCanClose(alpha: 0.8f);
 
             container.m_rewardList.itemRenderer = RewardRender;
             container.m_payBtn.onClick.Add(OnClickPayBtn);

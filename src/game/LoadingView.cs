@@ -1,15 +1,11 @@
-using Script.core.utils;
 using com.fentavan;
 using com.fentavan.mvc;
 using UnityEngine;
 using UnityEngine.UI;
-using com.fentavan.net.http;
 using game;
-using com.game.config;
 using FairyGUI;
 using game.ui.Loading;
 using game.fairy;
-using DB;
 
 namespace game
 {

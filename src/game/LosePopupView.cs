@@ -4,15 +4,12 @@ using game.fairy;
 using game.ui.LosePopup;
 using com.fentavan.mvc;
 using game.ui.Common;
-using DB;
 using game.tab;
 using com.fentavan;
 using FairyGUI;
 using System.Linq;
 using UnityEngine;
 using Script.core.u3d.tick;
-using com.fentavan.newGuide;
-using Contants;
 
 namespace game
 {
@@ -45,7 +42,7 @@ namespace game
             InitContainer(UI_LosePopupView.CreateInstance());
             // Runs once in Init, so the guide list and item count stay fixed for the view's
             // lifetime and are not refreshed on later opens.
-            showBgMaskCanClose(bgMaskAlpha: 0.8f, x: 0, y: 0, bgWidth: 750, bgHeight: 1334);
+            showBgMaskCanClose(alpha: 0.8f, x: 0, y: 0, wide: 750, height: 1334);
             functionIds = FailGuideManager.GetIns.CheckFGuideIdList((int)FailGuideInterFace.BattleFialType);
             container.m_list.onClickItem.Add(OnClickItem);
             container.m_list.itemRenderer = ItemRenderer;

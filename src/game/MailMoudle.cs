@@ -4,8 +4,6 @@ using System.Linq;
 using com.fentavan;
 using com.fentavan.mvc;
 using com.fentavan.net.socket;
-using com.game.script;
-using game.business;
 using game.constant;
 using game.model;
 using game.proto;
@@ -99,7 +97,7 @@ namespace game
             selfDB.AddMail(a.mailbox);
             // Resets the stored per-player mail flag to 0 so the red point shows again for the new
             // mail.
-            PlayerPrefs.SetInt("mailItem" + MainDB.playerInfoStruct.id, 0);
+            PlayerPrefs.SetInt("mailItem" + DB.MainDB.playerInfoStruct.id, 0);
             Mvc.Send(NC.Mail_RedPoint, true);
         }
 
@@ -125,7 +123,7 @@ namespace game
                     mailView.RefreshMailList();
                 }
             }
-            MailDB.InitMailRedPoint();
+            DB.MailDB.InitMailRedPoint();
             
         }
 
@@ -154,7 +152,7 @@ namespace game
             {
                 mailView.InitMailList();
             }
-            MailDB.InitMailRedPoint();
+            DB.MailDB.InitMailRedPoint();
             Mvc.Send(NC.Mail_RedPoint, true);
         }
     }

@@ -12,12 +12,9 @@ using game.model;
 using game.protocol;
 using game.proto;
 using game.tab;
-using game.ui.Copy;
 using game.ui.Main;
 using game.ui.Mail;
 using game.ui.World;
-using game.ui.hero;
-using Script.core.tool;
 using Script.core.u3d.tick;
 using Script.game.constant;
 using UnityEngine;
@@ -54,14 +51,14 @@ public class MailView:FairyBaseView<UI_MailView,MailDB,MailMoudle>
     
     public static readonly string Name = typeof(MailView).FullName;
     
-    private List<PopoutStruct> noticeList;
+    private List<BroadCastStruct> noticeList;
     
     public MailView()
     {
         this.mailList = DB.MailDB.GetMaiList(SortConst.MailSort1);
         this.deleteMailId = "-1";
         this.drawMailId = "-1";
-        this.noticeList = new List<PopoutStruct>();
+        this.noticeList = new List<BroadCastStruct>();
         resPath = "ui/Mail";
         lv = MvcConst.View_Lv_1;
     }
@@ -101,7 +98,7 @@ public class MailView:FairyBaseView<UI_MailView,MailDB,MailMoudle>
     
     private void NoticeRander(int index, GObject item)
     {
-        PopoutStruct struct1 = this.noticeList[index];
+        BroadCastStruct struct1 = this.noticeList[index];
         UI_MailItem item1 = item.Cast<UI_MailItem>();
         item1.m_isNotice.selectedIndex = 1;
         item1.m_maillImg.url = "ui://Mail/notice";
@@ -120,7 +117,7 @@ public class MailView:FairyBaseView<UI_MailView,MailDB,MailMoudle>
     
     private void OpenNotice(EventContext context)
     {
-        PopoutStruct struct1 = (PopoutStruct)context.sender.data;
+        BroadCastStruct struct1 = (BroadCastStruct)context.sender.data;
         Mvc.Open(BackstageNoticeView.Name, struct1);
     }
     

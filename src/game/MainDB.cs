@@ -71,15 +71,15 @@ namespace game
         /// <summary>
         /// 弹窗公告
         /// </summary>
-        public List<PopoutStruct> noticeList = new List<PopoutStruct>();
+        public List<BroadCastStruct> noticeList = new List<BroadCastStruct>();
         /// <summary>
         /// 每日弹窗
         /// </summary>
-        public List<PopoutStruct> popupDayNoticeList = new List<PopoutStruct>();
+        public List<BroadCastStruct> popupDayNoticeList = new List<BroadCastStruct>();
         /// <summary>
         /// 一次性公告
         /// </summary>
-        public List<PopoutStruct> popupNoticeList = new List<PopoutStruct>();
+        public List<BroadCastStruct> popupNoticeList = new List<BroadCastStruct>();
         /// <summary>
         /// 是否未通过最后检查点
         /// </summary>

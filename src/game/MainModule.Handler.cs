@@ -1,10 +1,6 @@
-using com.fentavan.res;
-using com.fentavan.util;
 using Script.core.fairy;
 using game.constant;
 using game.proto;
-using my.proto;
-using Script.core.net.socket;
 using Newtonsoft.Json;
 using game.fairy;
 using Script.game.constant;

@@ -1,18 +1,14 @@
 using com.fentavan.mvc;
-using com.fentavan.res;
-using com.fentavan.util;
 using Script.core.fairy;
 using UnityEngine;
 using game.constant;
 using game.protocol;
 using game.proto;
-using my.proto;
 using Newtonsoft.Json;
 using game.fairy;
 using Script.game.constant;
 using System;
 using System.Linq;
-using Script.game.view;
 using com.fentavan.net.socket;
 
 

@@ -11,14 +11,10 @@ using game.ui.Journey;
 using game.ui.Common;
 using LitJson;
 using Newtonsoft.Json;
-using Script.customModule.mission;
-using Script.templateMgr;
-using Script.util;
 using UnityEngine;
 using UnityEngine.EventSystems;
 using UnityEngine.UI;
 using System.Text.RegularExpressions;
-using Script.customModule;
 using game.protocol;
 
 namespace game

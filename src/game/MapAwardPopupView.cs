@@ -14,9 +14,6 @@ using game.ui.Journey;
 using LitJson;
 using Newtonsoft.Json;
 using Script.core.u3d.tick;
-using Script.customModule.mission;
-using Script.templateMgr;
-using Script.util;
 using UnityEngine;
 using UnityEngine.UI;
 

@@ -459,7 +459,7 @@ namespace game
                 {
                     goFightEvent = GoOccupyNPC,
                     enemyArray = DB.BattleArrayDB.GetEnemyArrayData(npcArmyBean.teamArray.ToArray()
-                        , monsterLvs: lvs.ToArray()),
+                        , enemyLv: lvs.ToArray()),
                     type = (int) ClashBattle.Mode.OCCUPY_MODE,
                     enemyFightPower = npcArmyBean.fightValue.ToString(),
                     title = "常用布阵",
@@ -480,7 +480,7 @@ namespace game
                 {
                     goFightEvent = GoOccupyPlayer,
                     enemyArray = DB.BattleArrayDB.GetEnemyArrayData(enemyHeroIds.ToArray()
-                        ,monsterLvs:lvs.ToArray()),
+                        ,enemyLv:lvs.ToArray()),
                     type = (int) ClashBattle.Mode.OCCUPY_MODE,
                     enemyFightPower = data.fighting.ToString(),
                     title = "常用布阵",
@@ -610,7 +610,7 @@ namespace game
         private void GoOccupyNPC()
         {
             //首先执行记录守卫队伍操作
-            SocketRequests.FightResult(curMap, (int) EnumBattleReportType.JourneyOccupyReport);
+            SocketRequests.FightResult(curMap, (int) EnumBattleReportType.JourneyOccupyReport, 0);
         }
 
         private void GoOccupyPlayer()

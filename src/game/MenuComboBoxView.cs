@@ -7,7 +7,6 @@ namespace game
     using com.fentavan.manager;
     using com.fentavan.mvc;
     using com.fentavan.net.socket;
-    using DB;
     using FairyGUI;
     using game.common;
     using game.constant;
@@ -67,7 +66,7 @@ namespace game
         /// <param name="data"></param>
         void OnlineRewardInfo_Refresh(object data)
         {
-            if (MainDB.onLineRewardsInfo != null && MainDB.onLineRewardsInfo.duration != -1)
+            if (DB.MainDB.onLineRewardsInfo != null && DB.MainDB.onLineRewardsInfo.duration != -1)
             {
                 // The previous tick id is passed in so the timer can reuse or replace that loop
                 // rather than starting a second one on every refresh.
@@ -84,7 +83,7 @@ namespace game
             this.OnMvc(NC.MainIcon_Change, this.MainIcon_Change);
             this.OnMvc(NC.MainIcon_RedPoint_Change, this.MainIcon_Change);
             this.OnMvc(NC.OnlineRewardInfo_Refresh, this.OnlineRewardInfo_Refresh);
-            if (MainDB.onLineRewardsInfo != null && MainDB.onLineRewardsInfo.duration != -1)
+            if (DB.MainDB.onLineRewardsInfo != null && DB.MainDB.onLineRewardsInfo.duration != -1)
             {
                 tick = UnityTick.timer.DoLoop(1000, this.SetOnlineTime, tick);
             }
@@ -105,13 +104,13 @@ namespace game
         {
             // A duration more than 1000 past maxTime means the last reward point is over, so the
             // loop stops before it touches the list.
-            if (MainDB.onLineRewardsInfo.duration > MainDB.onLineRewardsInfo.maxTime + 1000)
+            if (DB.MainDB.onLineRewardsInfo.duration > DB.MainDB.onLineRewardsInfo.maxTime + 1000)
             {
                 UnityTick.timer.ClearTimer(tick);
                 return;
             }
 
-            var list = MainDB.MainIconList;
+            var list = DB.MainDB.MainIconList;
             // If no icon has id 16, the new empty struct will not be found in rightIconList, so
             // IndexOf gives -1 and nothing is redrawn.
             var iconStruct = new IconStruct();
@@ -128,7 +127,7 @@ namespace game
             {
                 // Once every configured reward has been drawn, the whole menu is rebuilt so
                 // InitMainIcon drops the online reward icon.
-                if (MainDB.onLineRewardsInfo.netData.drawIds.Count >= MainDB.onLineRewardsInfo.cfgData.Count)
+                if (DB.MainDB.onLineRewardsInfo.netData.drawIds.Count >= DB.MainDB.onLineRewardsInfo.cfgData.Count)
                 {//1.领取5个，隐藏图标
                     MainIcon_Change(null);
                 }
@@ -141,11 +140,11 @@ namespace game
             }
 
             ////2.已经领取5个隐藏图标
-            if (MainDB.onLineRewardsInfo.netData.drawIds.Count >= MainDB.onLineRewardsInfo.cfgData.Count)
+            if (DB.MainDB.onLineRewardsInfo.netData.drawIds.Count >= DB.MainDB.onLineRewardsInfo.cfgData.Count)
             {
                 UnityTick.timer.ClearTimer(tick);
             }
-            else if (MainDB.onLineRewardsInfo.duration > MainDB.onLineRewardsInfo.maxTime + 1000)
+            else if (DB.MainDB.onLineRewardsInfo.duration > DB.MainDB.onLineRewardsInfo.maxTime + 1000)
             {////3.超过最后一个时间点时候清除
                 UnityTick.timer.ClearTimer(tick);
             }
@@ -157,7 +156,7 @@ namespace game
         /// </summary>
         private void InitMainIcon()
         {
-            var list = MainDB.MainIconList;
+            var list = DB.MainDB.MainIconList;
             leftIconList.Clear();
             rightIconList.Clear();
             for (int i = 0; i < list.Count; i++)
@@ -183,12 +182,12 @@ namespace game
                             // and journey progress is past the trigger of task 1.
                             if (funcBean.id == 18)
                             {
-                                if (ActivityDB.loginAwardNetData != null)
+                                if (DB.ActivityDB.loginAwardNetData != null)
                                 {
                                     // drawStatus must not be empty, or indexing Length - 1 throws.
-                                    var lastState = ActivityDB.loginAwardNetData.drawStatus[ActivityDB.loginAwardNetData.drawStatus.Length - 1];
+                                    var lastState = DB.ActivityDB.loginAwardNetData.drawStatus[DB.ActivityDB.loginAwardNetData.drawStatus.Length - 1];
                                     // 最后一天状态，为1表示已领取，为全领取
-                                    if (lastState != 1 && MainDB.journeyInfo.minutiaId > TableManager.GetTDTasksData(1).trigger)
+                                    if (lastState != 1 && DB.MainDB.journeyInfo.minutiaId > TableManager.GetTDTasksData(1).trigger)
                                     {
                                         leftIconList.Add(list[i]);
                                     }
@@ -205,15 +204,15 @@ namespace game
                             if (funcBean.id != 106)
                             {
                                 ///进入5次领取完
-                                if (funcBean.id == 16 && MainDB.onLineRewardsInfo.netData != null)
+                                if (funcBean.id == 16 && DB.MainDB.onLineRewardsInfo.netData != null)
                                 {
-                                    if (MainDB.onLineRewardsInfo.duration == -1)
+                                    if (DB.MainDB.onLineRewardsInfo.duration == -1)
                                     {
                                         continue;
                                     }
 
                                     ///已经领取5个隐藏图标
-                                    if (MainDB.onLineRewardsInfo.netData.drawIds.Count >= MainDB.onLineRewardsInfo.cfgData.Count)
+                                    if (DB.MainDB.onLineRewardsInfo.netData.drawIds.Count >= DB.MainDB.onLineRewardsInfo.cfgData.Count)
                                     {
                                         continue;
                                     }
@@ -324,14 +323,14 @@ namespace game
         private void MainIcon_Change(object data)
         {
             // Nothing is built until the icon list has arrived.
-            if (MainDB.MainIconList.Count == 0)
+            if (DB.MainDB.MainIconList.Count == 0)
             {
                 return;
             }
 
             // dependList is always empty, so InitMainIcon runs whenever configStruct is set.
             var dependList = new List<int>();
-            if (MainDB.configStruct != null)
+            if (DB.MainDB.configStruct != null)
             {
                 //解决繁育之路无法开启问题
                 //繁育之路：103 =  > = 7级  例子中的后置任务声明
@@ -339,7 +338,7 @@ namespace game
                 {
                     InitMainIcon();
                 }
-                else if (TaskDB.sevenDayModels.Count > 0)
+                else if (DB.TaskDB.sevenDayModels.Count > 0)
                 {
                     InitMainIcon();
                 }
@@ -396,7 +395,7 @@ namespace game
             // no models it keeps its old state.
             if (id == 104)
             {
-                var sevenDayModels = TaskDB.sevenDayModels;
+                var sevenDayModels = DB.TaskDB.sevenDayModels;
                 var list = sevenDayModels.Keys.ToList();
                 for (int i = 0; i < list.Count; i++)
                 {
@@ -413,12 +412,12 @@ namespace game
             }
             if (id == 105)
             {
-                view.m_red.visible = !MainDB.isOpenHeroRankRacePopupView;
+                view.m_red.visible = !DB.MainDB.isOpenHeroRankRacePopupView;
             }
             if (id == 106)
             {
-                view.visible = MainDB.showHeroRankAchievement;
-                view.m_red.visible = MainDB.showHeroRankAchievement;
+                view.visible = DB.MainDB.showHeroRankAchievement;
+                view.m_red.visible = DB.MainDB.showHeroRankAchievement;
             }
             //首冲
             if (id == 101)
@@ -429,16 +428,16 @@ namespace game
             //在线奖励
             if (id == 16)
             {
-                if (MainDB.onLineRewardsInfo != null)
+                if (DB.MainDB.onLineRewardsInfo != null)
                 {
-                    if (MainDB.onLineRewardsInfo.duration == -1)
+                    if (DB.MainDB.onLineRewardsInfo.duration == -1)
                     {
                         // The early returns for id 16 skip the checks for later ids, which are all
                         // different ids anyway.
                         return;
                     }
 
-                    var onLineRewardsInfo = MainDB.onLineRewardsInfo;
+                    var onLineRewardsInfo = DB.MainDB.onLineRewardsInfo;
                     ///已经领取5个隐藏图标
                     if (onLineRewardsInfo.netData.drawIds.Count >= onLineRewardsInfo.cfgData.Count)
                     {
@@ -463,14 +462,14 @@ namespace game
             //月卡
             if (id == 103)
             {
-                var playerInfo = MainDB.playerInfoStruct;
-                var configStruct = MainDB.configStruct;
+                var playerInfo = DB.MainDB.playerInfoStruct;
+                var configStruct = DB.MainDB.configStruct;
                 // A month or week card that is still active and whose reward time has come lights
                 // the dot. So does the month card view's flag. The && operator binds tighter than
                 // ||.
                 if (playerInfo.monthCard > curTime && configStruct.getRewardTime03 <= curTime
                     || (playerInfo.weekCard > curTime && configStruct.getRewardTime04 <= curTime)
-                    || PayDB.isOpenMonthCardView)
+                    || DB.PayDB.isOpenMonthCardView)
                 {
                     view.m_red.visible = true;
                 }
@@ -486,8 +485,8 @@ namespace game
             if (id == 102)
             {
                 var list = TableManager.GetTable<PayActivityBean>("PayActivity").Keys.ToList();
-                var configData = MainDB.configStruct;
-                if (PayDB.isOpenPayActivityView == false)
+                var configData = DB.MainDB.configStruct;
+                if (DB.PayDB.isOpenPayActivityView == false)
                 {
                     // The PayActivity table must not be empty. The dot stays lit until the last
                     // activity key is active with status 1.
@@ -510,7 +509,7 @@ namespace game
             ///累计签到
             if (id == 18)
             {
-                var data = ActivityDB.loginAwardNetData;
+                var data = DB.ActivityDB.loginAwardNetData;
                 // data.index must be within drawStatus; 0 there means the day is still unclaimed.
                 view.m_red.visible = data.drawStatus[data.index] == 0;
                 return;
@@ -519,7 +518,7 @@ namespace game
             ///通行证
             if (id == 201)
             {
-                view.m_red.visible = BattleOrderDB.HasCanGetAward();
+                view.m_red.visible = DB.BattleOrderDB.HasCanGetAward();
                 return;
             }
 

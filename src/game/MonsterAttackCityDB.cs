@@ -1,6 +1,5 @@
 using com.fentavan.mvc.model;
 using game.common;
-using TriggerEvent = com.fentavan.tools.xObserver.TriggerEvent;
 
 namespace game
 {

@@ -5,7 +5,6 @@ using com.fentavan.manager;
 using com.fentavan.mvc;
 using com.fentavan.mvc.view;
 using com.fentavan.net.socket;
-using DB;
 using FairyGUI;
 using game.common;
 using game.constant;
@@ -298,7 +297,7 @@ public class MonsterAttackCityView:FairyBaseView<UI_MonsterAttackCityView,object
    // Reset on every HP push so a kill flag from an earlier push does not carry into the tips shown
    // for this one.
    isFinalBlow = false;
-   if (temData.name!=MainDB.playerInfoStruct.name)
+   if (temData.name!=DB.MainDB.playerInfoStruct.name)
    {
     Mvc.Send(NC.MonsterTips_Show, new DamageTipsView.Arg()
     {
@@ -325,7 +324,7 @@ public class MonsterAttackCityView:FairyBaseView<UI_MonsterAttackCityView,object
    }
 
    //1.战斗过程中吗
-   if (container.m_jumpFightBtn.selected&&temData.name==MainDB.playerInfoStruct.name)
+   if (container.m_jumpFightBtn.selected&&temData.name==DB.MainDB.playerInfoStruct.name)
    {
     Mvc.Open(MyDamageTipsView.Name,new MyDamageTipsView.Arg()
     {
@@ -379,8 +378,8 @@ public class MonsterAttackCityView:FairyBaseView<UI_MonsterAttackCityView,object
    int tem = allInfo.monsterCfg.buyinterval[0].num;
    // Auto and skip toggles are stored per player id, so accounts on one device keep separate
    // settings.
-   container.m_autoChallenge.selected = PlayerPrefs.GetInt("autoMonster" + MainDB.playerInfoStruct.id) == 1;
-   container.m_jumpFightBtn.selected = PlayerPrefs.GetInt("skipMonster" + MainDB.playerInfoStruct.id) == 1;
+   container.m_autoChallenge.selected = PlayerPrefs.GetInt("autoMonster" + DB.MainDB.playerInfoStruct.id) == 1;
+   container.m_jumpFightBtn.selected = PlayerPrefs.GetInt("skipMonster" + DB.MainDB.playerInfoStruct.id) == 1;
    var itemData = TableManager.GetItemData(allInfo.monsterCfg.buyinterval[0].itemid);
    // Skip cost grows linearly with purchases: num + num2 * monsterRefreshCount. Example: num 50,
    // num2 20, 3 refreshes costs 110.
@@ -715,7 +714,7 @@ public class MonsterAttackCityView:FairyBaseView<UI_MonsterAttackCityView,object
    }
    
    bool temTag = ((GObject)context.sender).asButton.selected;
-   PlayerPrefs.SetInt("skipMonster"+MainDB.playerInfoStruct.id, temTag ? 1 : 0);
+   PlayerPrefs.SetInt("skipMonster"+DB.MainDB.playerInfoStruct.id, temTag ? 1 : 0);
   }
   
   /// <summary>
@@ -747,13 +746,13 @@ public class MonsterAttackCityView:FairyBaseView<UI_MonsterAttackCityView,object
     }
    }
 
-   if (MainDB.playerInfoStruct.nobilityId < model.nobility_id)
+   if (DB.MainDB.playerInfoStruct.nobilityId < model.nobility_id)
    {
     // Below the level the toggle is turned back off and 0 is saved.
     tem = ((GObject)context.sender).asButton.selected = false;
     Mvc.Open(MessagePopupView.Name, string.Format("达到【{0}】时代，开启自动挑战。", model.nobility_name));
    }
-   PlayerPrefs.SetInt("autoMonster"+MainDB.playerInfoStruct.id, tem ? 1 : 0);
+   PlayerPrefs.SetInt("autoMonster"+DB.MainDB.playerInfoStruct.id, tem ? 1 : 0);
   }
 
   /// <summary>

@@ -1,22 +1,12 @@
 using System.Security.Cryptography.X509Certificates;
 using com.fentavan.mvc;
-using com.jalnenor.file;
-using DB;
 using FairyGUI;
-using game.C2S;
-using game.config;
-using game.controller;
 using game.fairy;
 using game.proto;
 using game.tab;
 using game.ui.MonsterAttackCity;
-using game.ui.Query;
-using game.ui.task;
-using game.utils;
 using Newtonsoft.Json;
 using Script;
-using Script.game.view.battle;
-using Script.game.view.clash;
 using UnityEngine;
 
 namespace game

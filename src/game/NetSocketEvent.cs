@@ -12,7 +12,6 @@ using game.module.common;
 using game.model;
 using game.proto;
 using game.protocol;
-using DB;
 using com.fentavan.platform;
 using game.common;
 
@@ -442,11 +441,11 @@ namespace game
 
             // A system hint is shown only when its code has a table entry and the screen-time
             // setting is on; otherwise the server text is shown as it comes.
-            if (MainDB.systemHitDic.ContainsKey(code) && GameConfig.isScreenTime)
+            if (DB.MainDB.systemHitDic.ContainsKey(code) && GameConfig.isScreenTime)
             {
                 SystemHintData data = new SystemHintData
                 {
-                    context = MainDB.systemHitDic[code],
+                    context = DB.MainDB.systemHitDic[code],
                     callBack = CloseSystemPromptView
                 };
                 Mvc.Open(SystemPromptView.Name, data);

@@ -3,7 +3,6 @@ using Script.core.fairy;
 using game.constant;
 using game.proto;
 using game.protocol;
-using DB;
 
 namespace game
 {
@@ -82,8 +81,8 @@ namespace game
             selfDB.SetItem(response.itemId, response.amount);
             // Hero and pray red dots depend on item counts, so they are recomputed after every
             // count change and before the refresh notice goes out.
-            NewHeroDB.CheckAllHeroRed();
-            ItemDB.SetPrayRed();
+            DB.NewHeroDB.CheckAllHeroRed();
+            DB.ItemDB.SetPrayRed();
             Mvc.Send(NC.ItemDB_Refresh, null);
             
             GameLog.LiInfo("获取主动推送的物品背包数据信息");
@@ -97,8 +96,8 @@ namespace game
                 selfDB.SetItem(res.itemBagList[i].itemId, res.itemBagList[i].itemAmount);
             }
             
-            NewHeroDB.CheckAllHeroRed();
-            ItemDB.SetPrayRed();
+            DB.NewHeroDB.CheckAllHeroRed();
+            DB.ItemDB.SetPrayRed();
             Mvc.Send(NC.ItemDB_Refresh, null);
             
             GameLog.LiInfo("拉取玩家背包数据信息");

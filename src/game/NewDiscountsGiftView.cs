@@ -10,7 +10,6 @@ using game.ui.Pay;
 using game.ui.Common;
 using com.fentavan.mvc;
 using FairyGUI;
-using BlueberryUtil;
 
 namespace game
 {
@@ -117,8 +116,8 @@ namespace game
             for (int i = 0; i < view.m_rewardList.numChildren; i++)
             {
                 UI_RewardItem rewardItemView = FairyILRObject.Cast<UI_RewardItem>(view.m_rewardList.GetChildAt(i));
-                PaySummarySum_rewardBean item = model.cfgData.sum_reward[i];
-                NewItemModel itemModel = new NewItemModel().SetItemLocalData(item.Id, item.amount, "");
+                PaySummarySum_rewardBean reward = model.cfgData.sum_reward[i];
+                NewItemModel itemModel = new NewItemModel().SetItemLocalData(reward.Id, reward.amount, "");
                 UICommonUtils.SetRewardItem(rewardItemView, itemModel, true);
                 rewardItemView.data = itemModel;
                 // Handlers are added on every render of a recycled item.

@@ -12,6 +12,7 @@ using game.ui.Pay;
 using game.ui.Common;
 using game.ui.Common2;
 using game.proto;
+using UI_PayBtn = game.ui.Pay.UI_PayBtn;
 
 namespace game
 {

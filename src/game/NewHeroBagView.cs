@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using com.fentavan.mvc;
-using DB;
 using FairyGUI;
 using game.constant;
 using game.fairy;
@@ -184,7 +183,7 @@ namespace game
         {
             int i = 0;
             // allList is replaced, not cleared, while the faction lists are refilled in place.
-            this.allList = NewHeroDB.GetHeroList();
+            this.allList = DB.NewHeroDB.GetHeroList();
             this.lightList.Clear();
             this.darkList.Clear();
             this.timberList.Clear();

@@ -405,7 +405,7 @@ namespace game
         {
             // The base item data is set before the role row is checked, so a missing row still
             // leaves the item fields changed.
-            SetItemLocalData(heroTid);
+            SetItemLocalData(heroTid, 0);
             var tabHeroData = TableManager.GetXqHeroRoleData(heroTid);
             if (tabHeroData == null) return null;
             this.uid = uid;
@@ -510,8 +510,8 @@ namespace game
             // values.
             ConfigAttrList.Add(new HeroAttrModel(140, 0.15,0.15));
             ConfigAttrList.Add(new HeroAttrModel(160, 1.5,1.5));
-            ConfigAttrList.Add(new HeroAttrModel(190, 0));
-            ConfigAttrList.Add(new HeroAttrModel(200, 0));
+            ConfigAttrList.Add(new HeroAttrModel(190, 0, 0));
+            ConfigAttrList.Add(new HeroAttrModel(200, 0, 0));
         }
         /// <summary>
         /// 各种属性改变后重新去设置属性列表

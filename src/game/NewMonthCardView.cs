@@ -37,7 +37,7 @@ namespace game
         public override void Init()
         {
             PayBinder.BindAll();
-            base.InitContainer<UI_MonthCardView>(game.ui.Pay.UI_MonthCardView.CreateInstance());
+            base.InitContainer(game.ui.Pay.UI_MonthCardView.CreateInstance());
             // Config rows 10001 and 10002 are the week and month card; the same ids appear in hex
             // as 0x2711 and 0x2712 in the claim and pay calls.
             this.weekCardCfg = TableManager.GetPayMonthData(10001);

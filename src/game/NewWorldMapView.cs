@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using com.fentavan.mvc;
-using DB;
 using FairyGUI;
 using Script.core.u3d.tick;
 using UnityEngine;
@@ -103,7 +102,7 @@ namespace game
 				return;
 			}
 
-			game.protocol.SocketRequests.WorldMapUpdate(mapId);
+			game.protocol.SocketRequests.WorldMapUpdate(mapId, 0);
 			Close();
 			Mvc.Open(JourneyView.Name, null);
         }
@@ -167,7 +166,7 @@ namespace game
 
 		void OnClickLastLvBtn(EventContext context)
 		{
-            game.protocol.SocketRequests.WorldMapUpdate(TableManager.GetLevelsFFHData(GetNextLv()).chapterId);
+            game.protocol.SocketRequests.WorldMapUpdate(TableManager.GetLevelsFFHData(GetNextLv()).chapterId, 0);
 			Close();
 			Mvc.Open(JourneyView.Name, null);
 			AnalysisManager.instance.Send("YZ_SJDT_ZHGQ");
@@ -236,7 +235,7 @@ namespace game
                 comChild.m_img.position = pos;
             }
             
-            if (MainDB.IsOpenOccupy())
+            if (DB.MainDB.IsOpenOccupy())
             {
                 container.m_c_state.selectedIndex = 1;
             }
@@ -266,7 +265,7 @@ namespace game
                     continue;
                 }
 
-                if (MainDB.playerInfoStruct.map == lv)
+                if (DB.MainDB.playerInfoStruct.map == lv)
                 {
                     curLvIcon.transform.parent = mapBtn.displayObject.gameObject.transform;
                     curLvIcon.transform.localPosition = new Vector3(135f,-160f);
@@ -283,7 +282,7 @@ namespace game
                 if (mapDataDict.ContainsKey(lv))
                 {
                     UI_MapInfo mapInfo = UIPackage.CreateObject("WorldMap", "MapInfo") as UI_MapInfo;
-                    if (MainDB.IsOpenMapOccupy(lv) && !string.IsNullOrEmpty(mapDataDict[lv]))
+                    if (DB.MainDB.IsOpenMapOccupy(lv) && !string.IsNullOrEmpty(mapDataDict[lv]))
                     {
                         mapInfo.m_c_state.selectedIndex = 1;
                     }
@@ -328,7 +327,7 @@ namespace game
 				// Assumes every key in the map data has a button; a missing one throws.
 				mapBtnDict[item.Key].m_c_state.selectedIndex = 0;
 				// Ownership is matched by comparing the occupant name with the player's name.
-				if (showMyOccupy && mapDataDict[item.Key] == MainDB.playerInfoStruct.name)
+				if (showMyOccupy && mapDataDict[item.Key] == DB.MainDB.playerInfoStruct.name)
 				{					
 					mapBtnDict[item.Key].m_c_state.selectedIndex = 1;
 					show = true;
@@ -356,7 +355,7 @@ namespace game
 			foreach (var item in mapDataDict)
 			{
 				mapBtnDict[item.Key].m_c_state.selectedIndex = 0;
-				if (MainDB.IsOpenMapOccupy(item.Key) && showOnlyNoneOccupy && string.IsNullOrEmpty(mapDataDict[item.Key]))
+				if (DB.MainDB.IsOpenMapOccupy(item.Key) && showOnlyNoneOccupy && string.IsNullOrEmpty(mapDataDict[item.Key]))
 				{			
 					mapBtnDict[item.Key].m_c_state.selectedIndex = 1;
 					show = true;
@@ -386,7 +385,7 @@ namespace game
 				{
 					// While names are hidden, only the player's own labels stay visible, and only
 					// while the own-occupy filter is on.
-					if (item.m_playerName.text == MainDB.playerInfoStruct.name && showMyOccupy)
+					if (item.m_playerName.text == DB.MainDB.playerInfoStruct.name && showMyOccupy)
 					{
 						item.m_c_state.selectedIndex = 1;
 					}
@@ -421,20 +420,20 @@ namespace game
 		/// </summary>
 		private int GetCurLv()
 		{
-			if (MainDB.journeyInfo.minutiaId == 0)
+			if (DB.MainDB.journeyInfo.minutiaId == 0)
 			{
 				return 1001;
 			}
-			return MainDB.journeyInfo.minutiaId;
+			return DB.MainDB.journeyInfo.minutiaId;
 		}
 
 		private int GetNextLv()
 		{
-			if (MainDB.journeyInfo.minutiaId == 0)
+			if (DB.MainDB.journeyInfo.minutiaId == 0)
 			{
 				return 1001;
 			}
-			return MainDB.journeyInfo.minutiaId + 1;
+			return DB.MainDB.journeyInfo.minutiaId + 1;
 		}
 
         private void ScaleMap(HedgehogTeam.EasyTouch.Gesture gesture)

@@ -1,13 +1,9 @@
 using com.fentavan.manager;
 using com.fentavan.mvc;
-using com.fentavan.net.common;
-using com.fentavan.net.http;
 using com.fentavan.net.socket;
-using com.fentavan.unity;
 using FairyGUI;
 using game.constant;
 using game.fairy;
-using game.mvc.common.view;
 using game.proto;
 using game.protocol;
 using game.tab;
@@ -87,8 +83,8 @@ namespace game
 
         public override void OnOpen(object param)
         {
-            container.m_payBtn.visible = this.DB.PayDB.isOpenPay;
-            container.m_monthCardBtn.visible = this.DB.PayDB.isOpenPay;
+            container.m_payBtn.visible = DB.PayDB.isOpenPay;
+            container.m_monthCardBtn.visible = DB.PayDB.isOpenPay;
             InitPlayerNobiData();
         }
 
@@ -116,7 +112,7 @@ namespace game
             // away from it.
             playertNobility = TableManager.getData<NobilityBean>("Nobility", playerNobiInfo.nobilityId);
 
-            _nobilityDrawDic = this.DB.MainDB.nobilityDrawDic;
+            _nobilityDrawDic = DB.MainDB.nobilityDrawDic;
 
             currentNobility = playertNobility;
 
@@ -165,8 +161,8 @@ namespace game
             time = time.ToUniversalTime();
             var ticks = (time.Ticks - DateTime.Parse("1970-01-01").Ticks) / 10000;
 
-            var playerInfoStruct = this.DB.MainDB.playerInfoStruct;
-            var configStruct = this.DB.MainDB.configStruct;
+            var playerInfoStruct = DB.MainDB.playerInfoStruct;
+            var configStruct = DB.MainDB.configStruct;
 
             // The red dot shows when the player holds a month or week card and that card's next
             // claim time has passed.
@@ -191,15 +187,15 @@ namespace game
 
             // The server's time value is stored as the next claim time for the current rank's
             // reward. InitNobiView compares the clock against it.
-            this.DB.MainDB.configStruct.getRewardTime02 = response.time;
+            DB.MainDB.configStruct.getRewardTime02 = response.time;
 
             // Claims can only be made on the displayed rank, so that rank is the one marked as
             // claimed.
             if (!DB.MainDB.IsDrawNobility(currentNobility.nobility_id))
             {
-                this.DB.MainDB.SetDrawNobility(this.currentNobility.nobility_id,true);
+                DB.MainDB.SetDrawNobility(this.currentNobility.nobility_id,true);
             }
-            this.DB.MainDB.SetNobilityRedPoint();
+            DB.MainDB.SetNobilityRedPoint();
             GetAttrData();
             GetAwardData();
             InitNobiView();

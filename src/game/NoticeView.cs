@@ -3,15 +3,11 @@ using DG.Tweening;
 using FairyGUI;
 using game.constant;
 using game.fairy;
-using game.fairy.windows;
 using game.tab;
 using game.ui;
-using game.asset;
 using game.protocol;
 using game.proto;
 using Script.game.httpProtocol;
-using game.jsondata;
-using Script.game.tools;
 using game.ui.Register;
 
 namespace game

@@ -2,12 +2,10 @@ using System;
 using System.Collections.Generic;
 using Script.game.constant;
 using Assets.Script.game;
-using DB;
 using FairyGUI;
 using game.common;
 using game.constant;
 using game.fairy;
-using game.net.socket;
 using game.proto;
 using game.protocol;
 using UnityEngine;
@@ -19,15 +17,8 @@ using com.fentavan.manager;
 using com.fentavan.mvc;
 using com.fentavan.net;
 using com.fentavan.net.socket;
-using com.fentavan.util;
-using number;
-using ui.WorldBossNew;
 using Script.core.u3d.tick;
-using Script.game.manager;
-using Script.game.protocol;
-using Script.game.logic;
 using Script.game;
-using Script.game.tips;
 
 /// <summary>
 /// 在线礼包
@@ -71,13 +62,13 @@ namespace game
 
             // A reply for an id already in drawIds adds nothing, so a repeated response never
             // duplicates an entry.
-            if (!MainDB.onLineRewardsInfo.netData.drawIds.Contains(proto.id))//处理已经领取了返回
+            if (!DB.MainDB.onLineRewardsInfo.netData.drawIds.Contains(proto.id))//处理已经领取了返回
             {
                 // Only status 1 marks the slot as drawn; any other status leaves it claimable and
                 // the list is still redrawn below.
                 if (proto.status == 1)//1 表示领取成功，0失败
                 {
-                    MainDB.onLineRewardsInfo.netData.drawIds.Add(proto.id);
+                    DB.MainDB.onLineRewardsInfo.netData.drawIds.Add(proto.id);
                 }
             }
 
@@ -85,7 +76,7 @@ namespace game
             // and countdown.
             container.m_itemList.numItems = cfgData.Count;
             // Once every configured slot is drawn, the main icon is told to change.
-            if (MainDB.onLineRewardsInfo.netData.drawIds.Count >= MainDB.onLineRewardsInfo.cfgData.Count)
+            if (DB.MainDB.onLineRewardsInfo.netData.drawIds.Count >= DB.MainDB.onLineRewardsInfo.cfgData.Count)
             {
                 Mvc.Send(NC.MainIcon_Change);
             }
@@ -98,12 +89,12 @@ namespace game
             taskItem.m_desc.text = cfgData.title;
             // Order matters: a drawn slot shows state 2 even though its time has also been
             // reached.
-            if (MainDB.onLineRewardsInfo.netData.drawIds.Contains(cfgData.id))
+            if (DB.MainDB.onLineRewardsInfo.netData.drawIds.Contains(cfgData.id))
             {
                 //显示领取红色
                 taskItem.m_mode.selectedIndex = 2;
             }
-            else if (MainDB.onLineRewardsInfo.duration >= cfgData.time * 1000)
+            else if (DB.MainDB.onLineRewardsInfo.duration >= cfgData.time * 1000)
             {
                 //显示领取绿色
                 taskItem.m_mode.selectedIndex = 1;
@@ -112,7 +103,7 @@ namespace game
             {
                 // Remaining milliseconds, e.g. time 600 and duration 125000 leave 475000 ms, shown
                 // as 00:07:55.
-                var timeSpan = new TimeSpan(0, 0, 0, 0, cfgData.time * 1000 - MainDB.onLineRewardsInfo.duration);
+                var timeSpan = new TimeSpan(0, 0, 0, 0, cfgData.time * 1000 - DB.MainDB.onLineRewardsInfo.duration);
                 // Hours come from TotalHours so a wait of a day or more keeps counting up (e.g.
                 // 26:00:00) instead of wrapping.
                 taskItem.m_time.text = Math.Floor(timeSpan.TotalHours).ToString().PadLeft(2, '0') + ":" + Math.Floor((decimal)timeSpan.Minutes).ToString().PadLeft(2, '0') + ":" + Math.Floor((decimal)timeSpan.Seconds).ToString().PadLeft(2, '0');
@@ -173,10 +164,10 @@ namespace game
 
         public override void OnOpen(object param)
         {
-            cfgData = MainDB.onLineRewardsInfo.cfgData;
+            cfgData = DB.MainDB.onLineRewardsInfo.cfgData;
             container.m_itemList.numItems = cfgData.Count;
             // The one-second refresh loop is only started while some slot is still undrawn.
-            if (MainDB.onLineRewardsInfo.netData.drawIds.Count < MainDB.onLineRewardsInfo.cfgData.Count)
+            if (DB.MainDB.onLineRewardsInfo.netData.drawIds.Count < DB.MainDB.onLineRewardsInfo.cfgData.Count)
             {
                 // The previous handle is passed back in so reopening reuses the same timer.
                 tick = UnityTick.timer.DoLoop(1000, RefreshOnlineTime, tick);

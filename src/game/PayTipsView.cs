@@ -27,7 +27,7 @@ namespace game
         public override void Init()
         {
             PayBinder.BindAll();
-            base.InitContainer<UI_PayTipsView>(game.ui.Pay.UI_PayTipsView.CreateInstance());
+            base.InitContainer(game.ui.Pay.UI_PayTipsView.CreateInstance());
             base.showBgMask(0.8f, 0, 0, 750, 0x536);
             base.container.m_closeBtn.onClick.Add(new EventCallback0(this.Close));
             base.container.m_confirmBtn.onClick.Add(new EventCallback1(this.Pay));

@@ -1,10 +1,7 @@
-using cmd;
 using com.fentavan.mvc.model;
 using game.model;
 using UnityEngine;
 using game.constant;
-using game.constant.time;
-using com.fentavan.mvc.@interface;
 using game.tab;
 
 namespace game

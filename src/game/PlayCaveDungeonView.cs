@@ -8,12 +8,9 @@ using game.ui.PlayCaveDungeon;
 using game.common;
 using game.constant;
 using game.module.common;
-using game.module.property;
 using game.protocol;
 using game.proto;
 using game.tab;
-using game.ui.VictorySettlement;
-using game.ui.property;
 using Script.core.u3d.tick;
 using UnityEngine;
 

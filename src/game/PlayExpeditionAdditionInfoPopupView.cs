@@ -1,5 +1,4 @@
 using FairyGUI;
-using game.config;
 using game.constant;
 using game.fairy;
 using game.module.common;

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
 using FairyGUI;
-using game.config;
 using game.constant;
 using game.fairy;
 using game.protocol;

@@ -1,5 +1,4 @@
 using System;
-using game.config;
 using game.constant;
 using game.fairy;
 using game.module.common;
@@ -75,7 +74,7 @@ namespace game
 
             if (item == null)
             {
-                AlertView.GetInstance().Show($"不存在id为: {cfg.itemid}的物品");
+                AlertView.GetInstance().Show($"不存在id为: {cfg.itemid}的物品", null);
                 return;
             }
 

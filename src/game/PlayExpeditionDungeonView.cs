@@ -10,9 +10,6 @@ using game.tab;
 using game.ui.PlayExpeditionDungeon;
 using game.ui.Common;
 using game.constant;
-using game.module.battle.fight;
-using game.ui.battle.Arrays;
-using game.ui.HuntPopup;
 using Script.game.constant;
 
 namespace game
@@ -88,14 +85,14 @@ namespace game
             clickExpeditionEleCfg = TableManager.GetExpeditionElementData(type);
             if (clickExpeditionEleCfg == null)
             {
-                game.module.common.AlertView.GetInstance().Show(string.Format("不存在id为{0}的远征元素配置", type));
+                game.module.common.AlertView.GetInstance().Show(string.Format("不存在id为{0}的远征元素配置", type), null);
                 return;
             }
 
             ExpeditionMapBean expeditionCfg = TableManager.GetExpeditionMapData(selfDB.GetExpeditionTid());
             if (expeditionCfg == null)
             {
-                game.module.common.AlertView.GetInstance().Show(string.Format("不存在id为{0}的远征配置", id));
+                game.module.common.AlertView.GetInstance().Show(string.Format("不存在id为{0}的远征配置", id), null);
                 return;
             }
 
@@ -109,7 +106,7 @@ namespace game
                 NpcArmyBean armyCfg = TableManager.GetNpcArmyData(monsterId);
                 if (armyCfg == null)
                 {
-                    game.module.common.AlertView.GetInstance().Show(string.Format("不存在id为{0}的怪物配置", monsterId));
+                    game.module.common.AlertView.GetInstance().Show(string.Format("不存在id为{0}的怪物配置", monsterId), null);
                     return;
                 }
 
@@ -166,7 +163,7 @@ namespace game
             }
 
             // Sends the stored cell index. The reply arrives in FightResult.
-            SocketRequests.FightResult(clickCellIndex, (int)BattleArrayType.PlayExpedition);
+            SocketRequests.FightResult(clickCellIndex, (int)BattleArrayType.PlayExpedition, 0);
         }
 
         /// <summary>

@@ -4,19 +4,11 @@ using com.fentavan.mvc;
 using FairyGUI;
 using game.constant;
 using game.fairy;
-using game.fire;
 using game.protocol;
 using game.module.common;
-using game.module.camp;
-using game.module.battle;
-using game.module.bag;
-using game.module.map;
 using com.fentavan;
 using game.ui.PlayExpedition;
-using com.fentavan.net.rpc;
 using Pathfinding;
-using game.Script.gameplay.animator;
-using game.Script.gameplay.Buff;
 
 namespace game
 {

@@ -73,6 +73,16 @@ namespace game
         }
 
         /// <summary>
+        /// Values of Arg.mode (pages of m_mode): 0 shows the message only, 1 asks to confirm or
+        /// cancel, as the callers with and without confirmCallback pass them.
+        /// </summary>
+        public static class Mode
+        {
+            public const int 额外资产奖励 = 0;
+            public const int VIP调查卷 = 1;
+        }
+
+        /// <summary>
         /// Options for the prompt; mode selects the controller page and alignType defaults to
         /// centre.
         /// </summary>

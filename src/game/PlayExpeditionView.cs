@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using com.fentavan.manager;
-using com.fentavan.module.player;
 using com.fentavan.mvc;
 using com.fentavan.net.socket;
 using FairyGUI;

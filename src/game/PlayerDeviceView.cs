@@ -6,7 +6,6 @@ using com.fentavan.mvc;
 using FairyGUI;
 using game.constant;
 using game.fairy;
-using game.fire;
 using game.protocol;
 using game.proto;
 using game.tab;
@@ -14,7 +13,6 @@ using game.ui.PlayerDevice;
 using System.Linq;
 using Game.Script.gameplay.Guide;
 using Script.game.constant;
-using Game.Script.sdk;
 
 namespace game
 {

@@ -1,7 +1,6 @@
 using com.fentavan.mvc;
 using FairyGUI;
 using game.fairy;
-using game.module.RebirthCenter;
 using game.protocol;
 using game.ui.Plot;
 using UnityEngine;

@@ -2,11 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using com.fentavan;
-using com.fentavan.events;
 using com.fentavan.manager;
 using com.fentavan.mvc;
 using com.fentavan.net.socket;
-using DB;
 using DG.Tweening;
 using FairyGUI;
 using game.constant;
@@ -21,7 +19,6 @@ using game.ui.Pray;
 using game.module.pray;
 using game.tab;
 using game.module.tips;
-using game.module.pray.item;
 
 namespace game
 {
@@ -128,7 +125,7 @@ namespace game
             OnMvc(NC.Pray_GetAward, Pray_RedPoint);
             // The top bar is closed while this view is open and reopened in OnClose.
             Mvc.Close(UpView.Name, false);
-            prayIntegral = MainDB.prayIntegralStruct;
+            prayIntegral = DB.MainDB.prayIntegralStruct;
             // Missing prayer data is only logged. The code after this still indexes the chest list
             // and reads entry 2.
             if (prayIntegral == null || prayIntegral.Count == 0)
@@ -161,19 +158,19 @@ namespace game
             }
 
             //刷新本地副本
-            MainDB.prayIntegral = respone.prayValue;
+            DB.MainDB.prayIntegral = respone.prayValue;
 
             // Copies the reply into the local chest list by position, so the reply must list the
             // chests in the same order and with no more entries than MainDB.prayIntegralStruct.
             for (int i = 0; i < respone.draws.Count; i++)
             {
                 int integral = respone.draws[i].integral;
-                MainDB.prayIntegralStruct[i].integral = integral;
+                DB.MainDB.prayIntegralStruct[i].integral = integral;
                 int status = respone.draws[i].status;
-                MainDB.prayIntegralStruct[i].status = status;
+                DB.MainDB.prayIntegralStruct[i].status = status;
             }
             // The red point is recomputed only after the local chest data has been updated.
-            MainDB.SetPrayRedPoint();
+            DB.MainDB.SetPrayRedPoint();
             SetVisble();
         }
 
@@ -220,14 +217,14 @@ namespace game
                 itemsObjs.Add(items);
             
             //刷新本地副本
-            MainDB.prayIntegral = respone.prayValue;
+            DB.MainDB.prayIntegral = respone.prayValue;
             // The guided draw counts as one single draw for the daily limit, and the count is
             // raised locally.
-            MainDB.prayOneCount++;
+            DB.MainDB.prayOneCount++;
             Mvc.Open(CongratulationGetIconView.Name, itemsObjs);
 
             SetVisble();
-            MainDB.SetPrayRedPoint();
+            DB.MainDB.SetPrayRedPoint();
         }
 
         void RefreshAll()
@@ -334,9 +331,9 @@ namespace game
         void OnePray()
         {
             AnalysisManager.instance.Send("ZH_ZH1C");
-            var itemNum1 = ItemDB.GetCountByTid(prayCfg.one_draw_gold[1].id);    //代币
-            var itemNum2 = ItemDB.GetCountByTid(prayCfg.one_draw_gold[0].id);    //优惠券
-            var itemNum3 = ItemDB.GetCountByTid(prayCfg.one_draw_item[0].id);
+            var itemNum1 = DB.ItemDB.GetCountByTid(prayCfg.one_draw_gold[1].id);    //代币
+            var itemNum2 = DB.ItemDB.GetCountByTid(prayCfg.one_draw_gold[0].id);    //优惠券
+            var itemNum3 = DB.ItemDB.GetCountByTid(prayCfg.one_draw_item[0].id);
 
             GameLog.WenDebug($"次数：{DB.MainDB.prayOneCount}");
             // The daily limit is checked before the cost, so a player at the limit sees the limit
@@ -367,9 +364,9 @@ namespace game
         void TenPray()
         {
             AnalysisManager.instance.Send("ZH_ZH10CI");
-            var itemNum1 = ItemDB.GetCountByTid(prayCfg.ten_draw_gold[1].id);    //代币
-            var itemNum2 = ItemDB.GetCountByTid(prayCfg.ten_draw_gold[0].id);    //优惠券
-            var itemNum3 = ItemDB.GetCountByTid(prayCfg.ten_draw_item[0].id);
+            var itemNum1 = DB.ItemDB.GetCountByTid(prayCfg.ten_draw_gold[1].id);    //代币
+            var itemNum2 = DB.ItemDB.GetCountByTid(prayCfg.ten_draw_gold[0].id);    //优惠券
+            var itemNum3 = DB.ItemDB.GetCountByTid(prayCfg.ten_draw_item[0].id);
 
             if (DB.MainDB.prayTenCount >= prayCfg.ten_astrict)
             {
@@ -475,7 +472,7 @@ namespace game
         /// </summary>
         void ShowPrayExpend()
         {
-            var itemNum1 = ItemDB.GetCountByTid(prayCfg.one_draw_item[0].id);
+            var itemNum1 = DB.ItemDB.GetCountByTid(prayCfg.one_draw_item[0].id);
             var itemCfg1 = TableManager.GetXQItemData(prayCfg.one_draw_item[0].id);
             var iconImgName = itemCfg1.icon;
             container.m_prayOneBtn.m_Icon.asLoader.url = UICommonUtils.GetProperty84X84Url(iconImgName);
@@ -492,7 +489,7 @@ namespace game
                 container.m_prayOneBtn.m_num.color = Color.red;
             }
 
-            var itemNum2 = ItemDB.GetCountByTid(prayCfg.ten_draw_item[0].id);
+            var itemNum2 = DB.ItemDB.GetCountByTid(prayCfg.ten_draw_item[0].id);
             var itemCfg2 = TableManager.GetXQItemData(prayCfg.ten_draw_item[0].id);
             var iconImgName2 = itemCfg2.icon;
             container.m_prayTenBtn.m_Icon.asLoader.url = UICommonUtils.GetProperty84X84Url(iconImgName2);

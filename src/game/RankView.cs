@@ -762,7 +762,7 @@ namespace game
             var cnt2 = TableManager.GetEquipData(response.equipId);
             if (cnt == null || cnt2 == null)
             {
-                AlertView.GetInstance().Show("错误: " + response.equipId);
+                AlertView.GetInstance().Show("错误: " + response.equipId, null);
                 return;
             }
 

@@ -1,12 +1,9 @@
 using com.fentavan.mvc;
 using com.fentavan.net.socket;
-using com.fentavan.ui;
 using FairyGUI;
 using game.constant;
 using game.fairy;
 using game.model;
-using game.module.AutoBoss;
-using game.module.EquipForge;
 using game.proto;
 using game.ui.Common;
 using game.ui.RebirthTip;

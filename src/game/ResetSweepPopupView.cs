@@ -1,10 +1,8 @@
 using System;
 using DG.Tweening;
 using FairyGUI;
-using game.asset;
 using game.constant;
 using game.ui;
-using com.fentavan.display;
 using com.fentavan.mvc;
 using game.fairy;
 using game.proto;
@@ -12,11 +10,8 @@ using game.protocol;
 using game.tab;
 using Script.game.constant;
 using com.fentavan.net;
-using com.fentavan.net.http;
-using game.factory;
 using Object = UnityEngine.Object;
 using game.ui.ResetSweepPopup;
-using game.ui.CommonPopup;
 
 namespace game
 {

@@ -3,13 +3,11 @@ using System.Collections.Generic;
 using com.fentavan.manager;
 using com.fentavan.mvc;
 using com.fentavan.net.socket;
-using DB;
 using FairyGUI;
 using game.fairy;
 using game.model;
 using game.protocol;
 using game.tab;
-using Script.Util.Win32;
 using Script.core.u3d.tick;
 using Script.game.constant;
 using UnityEngine;
@@ -125,7 +123,7 @@ namespace game
             // dungeon type are handled here.
             if (fightResult.fightResult.type == (int) proto.wsmsg7.ESOURCEECTYPE)
             {
-                var _roomData = game.tab.TableManager.GetResourceRoomData(sendRoomPassId);
+                var _roomData = game.TableManager.GetResourceRoomData(sendRoomPassId);
                 // With no table row for the sent room there is no background or title to show, so
                 // the result is dropped.
                 if (_roomData == null)
@@ -187,7 +185,7 @@ namespace game
             selfDB.UpdataIsUnlockAndIsCanChallenge();
             currentRoomsList = GetCurrentRoomsByType(currentType);
             container.m_customsList.numItems = currentRoomsList.Count;
-            typeList = EctypeDB.GetEcTypeModels();
+            typeList = DB.EctypeDB.GetEcTypeModels();
             container.m_typeList.numItems = typeList.Count;
             SelectCurrentType(currentType);
             
@@ -213,7 +211,7 @@ namespace game
 
         void InitThisView()
         {
-            typeList = EctypeDB.GetEcTypeModels();
+            typeList = DB.EctypeDB.GetEcTypeModels();
             // Without type models nothing can be drawn, so the view stays empty.
             if (typeList == null)
             {
@@ -408,7 +406,7 @@ namespace game
             }
             // The enemy formation, level, power and title all come from the NPC army named as
             // master by the room's table row.
-            var config = game.tab.TableManager.GetNpcArmyData(game.tab.TableManager.GetResourceRoomData(sendRoomPassId).master);
+            var config = game.TableManager.GetNpcArmyData(game.TableManager.GetResourceRoomData(sendRoomPassId).master);
             FormationView.Open(BattleArrayView.Name,new FormationArg()
             {
                 goFightEvent = GoFight,
@@ -426,7 +424,7 @@ namespace game
         {
             // Asks the server to simulate the fight for the chosen room. The reply arrives in
             // S_FightResult.
-            SocketRequests.FightResult(sendRoomPassId,(int) proto.wsmsg5.ESOURCEECTYPE);
+            SocketRequests.FightResult(sendRoomPassId,(int) proto.wsmsg5.ESOURCEECTYPE, 0);
         }
 
         void TypeRenderer(int index, GObject item)
@@ -443,7 +441,7 @@ namespace game
             // they were.
             if (data.typeCfgData.type == 1)
             {
-                if (MainDB.playerInfoStruct.roleLv >= data.typeCfgData.value)
+                if (DB.MainDB.playerInfoStruct.roleLv >= data.typeCfgData.value)
                 {
                     view.m_c_state.selectedIndex = 0;
                     view.touchable = true;
@@ -457,7 +455,7 @@ namespace game
             }
             else if (data.typeCfgData.type == 2)
             {
-                if (MainDB.journeyInfo.minutiaId > data.typeCfgData.value)
+                if (DB.MainDB.journeyInfo.minutiaId > data.typeCfgData.value)
                 {
                     view.m_c_state.selectedIndex = 0;
                     view.touchable = true;

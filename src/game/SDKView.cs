@@ -2,14 +2,12 @@ using com.fentavan.mvc;
 using DG.Tweening;
 using FairyGUI;
 using game.constant;
-using game.fairy.windows;
+using game.fairy;
 using game.tab;
 using game.ui;
-using game.asset;
 using game.proto;
 using game.protocol;
 using Script.game.constant;
-using Script.game.tools;
 using game.ui.Register;
 
 namespace game

@@ -38,7 +38,7 @@ namespace game
         public override void Init()
         {
             PayBinder.BindAll();
-            base.InitContainer<UI_SevenDaysPayView>(game.ui.Pay.UI_SevenDaysPayView.CreateInstance());
+            base.InitContainer(game.ui.Pay.UI_SevenDaysPayView.CreateInstance());
             base.showBgMask(0.8f, 0, 0, 750, 0x536);
             this.BtnOnClick();
             base.OnMvc(NC.PayStatus_refresh, new ListenerMvcEvent(this.PayStatus_refresh));

@@ -1,8 +1,5 @@
 using System;
 using System.Collections.Generic;
-using game.Script.game.module.ArenaShop;
-using game.Script.game.module.AuctionShop;
-using game.Script.game.module.HeroManuel;
 using UnityEngine;
 using UnityEngine.Playables;
 
@@ -665,7 +662,7 @@ namespace game {
             // quantity dialog. Equipment is refused first when the equipment bag is full, because
             // no dialog would catch it.
             if (shopTab.pay_limit != 1 ) {
-                com.fentavan.mvc.Mvc.Open(game.Script.game.module.shop.ShopBuyView.Name, shopBuyItem);
+                com.fentavan.mvc.Mvc.Open(Script.game.module.shop.ShopBuyView.Name, shopBuyItem);
             }
             else {
                 if(itemTab.type == 3 && DB.NewEquipDB.IsFullEquipBag()) {

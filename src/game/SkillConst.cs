@@ -1,8 +1,4 @@
-using com.game.module.manual;
-using com.game.module.skill;
-using Script.game.model.config;
 using UnityEngine;
-using StringUtil = game.StringUtil;
 
 namespace game
 {

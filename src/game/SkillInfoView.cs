@@ -5,7 +5,6 @@ using game.protocol;
 using game.ui.SkillInfo;
 using game.ui.Talent;
 using game.tab;
-using XTable;
 
 namespace game
 {

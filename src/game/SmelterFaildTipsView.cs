@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using com.fentavan.mvc;
-using DB.sheet.helper;
 using FairyGUI;
 
 namespace game

@@ -399,7 +399,7 @@ namespace game
             // The dictionary is copied on every cell render. Cell order follows the dictionary's
             // enumeration order.
             var model = _needReturnBackEquips.ToList()[index];
-            item.Cast<UI_equipItem>().SetEquipItemBtn(model.Value);
+            UICommonUtils.SetEquipItemBtn(item.Cast<UI_equipItem>(), model.Value);
         }
         private void EquipRender(int index, GObject item)
         {
@@ -411,7 +411,7 @@ namespace game
             smelterEquipBtn.selected = _needReturnBackEquips.ContainsKey(model.severData.id);
             var smelterEquip = smelterEquipBtn.m_smelterEquip;
 
-            smelterEquip.m_equipItem.SetEquipItemBtn(model);
+            UICommonUtils.SetEquipItemBtn(smelterEquip.m_equipItem, model);
 
             smelterEquip.m_itemNameText.text =
                 "[color=" + ColorQualityUtils.GetColorByQuality(model.severData.quality) +

@@ -15,9 +15,7 @@ using game.tab;
 using game.fairy;
 using Script.game.constant;
 using com.fentavan.manager;
-using com.fentavan.tween;
 using FairyGUI;
-using com.fentavan.tools;
 using DG.Tweening;
 
 namespace game

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using XLua;
+using game.tab;
 
 namespace game
 {

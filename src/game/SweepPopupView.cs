@@ -12,6 +12,7 @@ using game.constant;
 using game.proto;
 using game.protocol;
 using game.tab;
+using UI_RewardItem = game.ui.SweepPopup.UI_RewardItem;
 
 namespace game
 {

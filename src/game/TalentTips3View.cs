@@ -8,7 +8,6 @@ using game.ui.TalentTree;
 using UnityEngine;
 using game.model;
 using game.tab;
-using game.utils;
 
 namespace game
 {

@@ -6,7 +6,6 @@ using game.fairy;
 using game.protocol;
 using game.tab;
 using UnityEngine;
-using XTable;
 
 namespace game
 {

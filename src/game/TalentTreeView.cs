@@ -4,7 +4,6 @@ using Script.game.utils;
 using com.fentavan.manager;
 using com.fentavan.mvc;
 using com.fentavan.net.socket;
-using DB;
 using game.constant;
 using game.fairy;
 using game.proto;
@@ -12,7 +11,6 @@ using game.protocol;
 using game.tab;
 using game.ui;
 using game.ui.TalentTree;
-using game.utils;
 using game.model;
 using System;
 using System.Collections.Generic;
@@ -91,7 +89,7 @@ namespace game
             talents = (List<HeroTalentNodeStruct>)data;
             // The hero model is reloaded by id because the action reply carries fresh data,
             // including the remaining talent points shown below.
-            heroUpModel = HeroDB.GetHeroUpModelByUID(id);
+            heroUpModel = DB.HeroDB.GetHeroUpModelByUID(id);
             InitTalentView(talents);
         }
 

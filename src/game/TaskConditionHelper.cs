@@ -1,8 +1,5 @@
-using Framework.DB;
-using Script.game.module.chat;
 using UnityEngine;
 using FairyGUI;
-using Script.game.module.task;
 
 namespace game {
     /// <summary>

@@ -1,4 +1,3 @@
-using com.fentavan.res;
 using game.fairy;
 using com.fentavan.net.socket;
 using com.fentavan.mvc;
@@ -12,6 +11,7 @@ using game.tab;
 using com.fentavan.mvc.view;
 using Script.game.module.tech;
 using System.Linq;
+using game.protocol;
 
 namespace  game
 {
@@ -205,7 +205,7 @@ namespace  game
                 // Compares the player's technology points with the current row's num, which is the
                 // cost of going to the next level. The server request is sent only when enough
                 // points are held.
-                Mvc.Open(Script.game.board.MessagePopupView.Name, "知识不足");
+                Mvc.Open(MessagePopupView.Name, "知识不足");
                 return;
             }
             SocketRequests.TechnologyUpgrade(selectiveTechId);
@@ -218,7 +218,7 @@ namespace  game
             //重置时如果等级为0，说明科技不可重置
             if (nowTechConfig.lv == 0)
             {
-                Mvc.Open(Script.game.board.MessagePopupView.Name, "当前科技不可重置！");
+                Mvc.Open(MessagePopupView.Name, "当前科技不可重置！");
                 return;
             }
             //向后台发送消息,已经处理好科技知识的重置

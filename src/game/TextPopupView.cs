@@ -2,7 +2,6 @@ using com.fentavan;
 using com.fentavan.mvc;
 using FairyGUI;
 using game.proto;
-using game.ui.Message;
 using Script.core.u3d.tick;
 using System;
 using System.Collections.Generic;

@@ -1,16 +1,13 @@
 using System;
 using System.Collections.Generic;
 using com.fentavan.mvc;
-using fairygui.action;
 using FairyGUI;
 using game.fairy;
 using game.tab;
 using game.ui.Common;
 using game.ui.Journey;
 using game.ui.Tips;
-using Script.core.game;
 using Script.core.u3d.tick;
-using Script.game.core;
 using UnityEngine;
 
 namespace game

@@ -26,7 +26,7 @@ namespace game
         public override void Init()
         {
             PayBinder.BindAll();
-            base.InitContainer<UI_TokenActivateView>(game.ui.Pay.UI_TokenActivateView.CreateInstance());
+            base.InitContainer(game.ui.Pay.UI_TokenActivateView.CreateInstance());
             base.container.m_rewardList.itemRenderer = new ListItemRenderer(this.RewardRender);
             base.container.m_mask.onClick.Add(new EventCallback0(this.Close));
             base.container.m_goBtn.onClick.Add(new EventCallback1(this.OnClickGoBtn));

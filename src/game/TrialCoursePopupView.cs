@@ -13,11 +13,9 @@ using ILRuntime.Runtime;
 using LitJson;
 using Script.core.u3d.tick;
 using Script.game.constant;
-using Script.game.data.potion;
 using UnityEngine;
 using game;
 using LitJson;
-using Script.game.utils.json.ext;
 
 namespace game
 {

@@ -1,30 +1,16 @@
 using game.ui.TrialTower;
 using System;
-using game.Slg;
-using game.Slg.Dungeon.UI;
-using Script.Slg.View;
-using com.game.skynet;
 using com.fentavan.mvc;
 using FairyGUI;
 using UnityEngine;
 using System.Linq;
 using game.tab;
 using Script.core.u3d.tick;
-using Script.game.tab.parser;
-using Script.core.u3d.platformsdk;
 using game.proto;
-using com.game.skynet.Common;
 using game.ui.Common2;
 using System.Collections.Generic;
 using game.fairy;
 using game.ui.Common;
-using script.game.player.model;
-using game.player;
-using Script.core.u3d.ads;
-using com.fentavan.resmgr.res;
-using script.game.utils;
-using Script.game.simulation;
-using script.game.scene.data;
 using Script.game.constant;
 
 

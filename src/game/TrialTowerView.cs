@@ -6,7 +6,6 @@ using game.constant;
 using game.ui.TrialTower;
 using game.fairy;
 using game.proto;
-using game.util;
 using game.model;
 using game.tab;
 using System.Linq;

@@ -2,7 +2,6 @@ using UnityEngine;
 using FairyGUI;
 using System.Collections.Generic;
 using SimpleJSON;
-using Sample;
 using game.proto;
 using System.Linq;
 using game.model;
@@ -31,13 +30,14 @@ namespace game
             // than a partial line.
             if (attackRole != null && beAttackedRole != null)
             {
-                string attackRoleName = attackRole.roleName;
-                string beAttackedRoleName = beAttackedRole.roleName;
+                string attackRoleName = attackRole.data.name;
+                string beAttackedRoleName = beAttackedRole.data.name;
 
-                // The skill effect id decides which sentence template GetOneReport uses.
-                int type = skillStruct.skillEffectId;
+                // The harm's effect type decides which sentence template GetOneReport uses, as it
+                // picks the branch in FightProcess.harmHandle.
+                int type = harm.type;
 
-                int harmNum = harm.damage;
+                int harmNum = harm.harm;
 
 
                 return GetOneReport(attackRoleName, beAttackedRoleName, type, harmNum);
@@ -97,6 +97,12 @@ namespace game
                 }
             }
             return content;
+        }
+
+        public static void SetButton(GObject button, EventCallback1 callback)
+        {
+            // Set replaces any earlier click handler instead of adding a second one.
+            button.onClick.Set(callback);
         }
 
         /// <summary>
@@ -320,7 +326,7 @@ namespace game
             // avatar and default icons.
             if (heroUpModel == null)
             {
-                SetBattleUnit(view, "", -1, -1, -1, -1, false, true);
+                SetBattleUnit(view, "", -1, -1, -1, -1, false, true, -1);
             }
             else
             {

@@ -11,10 +11,8 @@ using com.fentavan;
 using com.fentavan.manager;
 using com.fentavan.mvc;
 using com.fentavan.mvc.view;
-using Script.core.manager;
 using Script.core.u3d.tick;
 using Script.game.constant;
-using Script.game.manager;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -100,12 +98,12 @@ namespace game
 
         private void RefreshItem(object data)
         {
-            container.m_currencyNum1.text = UICommonUtils.GetFormatNum(MainDB.ItemDB.GetCountByTid((int)ItemType.Gold));
-            container.m_currencyNum2.text = UICommonUtils.GetFormatNum(MainDB.ItemDB.GetCountByTid((int)ItemType.Silver));
-            container.m_currencyNum3.text = UICommonUtils.GetFormatNum(MainDB.goldCurrency);
+            container.m_currencyNum1.text = UICommonUtils.GetFormatNum(DB.ItemDB.GetCountByTid((int)ItemType.Gold));
+            container.m_currencyNum2.text = UICommonUtils.GetFormatNum(DB.ItemDB.GetCountByTid((int)ItemType.Silver));
+            container.m_currencyNum3.text = UICommonUtils.GetFormatNum(DB.goldCurrency);
             // The token slot reads "count/max", e.g. 3 of 10 gives "3/10". The other slots pass
             // through GetFormatNum, but this one does not.
-            container.m_currencyNum4.text = UICommonUtils.GetFormatNum(MainDB.ItemDB.GetCountByTid((int)ItemType.WarWand)) + "/" + selfDB.GetMaxWarWand();
+            container.m_currencyNum4.text = UICommonUtils.GetFormatNum(DB.ItemDB.GetCountByTid((int)ItemType.WarWand)) + "/" + selfDB.GetMaxWarWand();
 
         }
 
@@ -134,14 +132,14 @@ namespace game
         /// </summary>
         void CheckWarWand()
         {
-            container.m_currencyNum4.text = MainDB.ItemDB.GetCountByTid((int)ItemType.WarWand) + "/" + selfDB.GetMaxWarWand();
+            container.m_currencyNum4.text = DB.ItemDB.GetCountByTid((int)ItemType.WarWand) + "/" + selfDB.GetMaxWarWand();
 
             long now = TimeUtils.GetCurrentTimestamp();
 
             // While the count is at or above the cap, the next refill time keeps moving to now
             // plus the recovery interval. The countdown therefore only starts once the count drops
             // below the cap.
-            if (MainDB.ItemDB.GetCountByTid((int)ItemType.WarWand) >= selfDB.GetMaxWarWand())
+            if (DB.ItemDB.GetCountByTid((int)ItemType.WarWand) >= selfDB.GetMaxWarWand())
             {
                 // warWand_recover is in seconds and timestamps are in milliseconds; a value of 300
                 // gives a refill 300000 ms after now.
@@ -152,12 +150,12 @@ namespace game
             long next_time = selfDB.warNextUpdateTime;
             // A next time of 0 means no schedule is set yet, so no request is sent until the cap
             // branch above has set one.
-            if (next_time != 0 && MainDB.ItemDB.GetCountByTid((int)ItemType.WarWand) < selfDB.GetMaxWarWand() && now >= next_time)
+            if (next_time != 0 && DB.ItemDB.GetCountByTid((int)ItemType.WarWand) < selfDB.GetMaxWarWand() && now >= next_time)
             {
                 // The next time is moved forward before the request goes out, so the following
                 // ticks do not send the request again while the reply is pending.
                 selfDB.warNextUpdateTime = now + TableManagerExt.GetASundryBean().warWand_recover * 1000;
-                SocketRequests.RecoverWarWand();
+                SocketRequests.RecoverWarWand(0);
                 GameLog.GarvaTro("请求战令恢复");
             }
             long cool_time = Math.Max(0, next_time - now) / 1000;
@@ -185,7 +183,7 @@ namespace game
             lvUpClipContainer.y = container.parent.y;
 
 
-            CheckPointStruct checkPoint = MainDB.journeyInfo;
+            GetJourneyInfoResponse checkPoint = DB.MainDB.journeyInfo;
             RefreshRoleIcon();
             RefreshRoleLv();
             RefreshItem(null);
@@ -415,25 +413,25 @@ namespace game
         {
             // The title is hidden when occupyMapNum is 0. Values 1 to 4 map to controller pages 0
             // to 3, and 5 or more all use page 4.
-            container.m_occupyTitle.visible = MainDB.occupyMapNum==0?false:true;
+            container.m_occupyTitle.visible = DB.MainDB.occupyMapNum==0?false:true;
             UI_OccupyTitle lvUpClip = FairyILRObject.Cast<UI_OccupyTitle>(container.m_occupyTitle);
-            if (MainDB.occupyMapNum == 1)
+            if (DB.MainDB.occupyMapNum == 1)
             {
                 lvUpClip.m_c_rank.selectedIndex = 0;
             }
-            else if (MainDB.occupyMapNum == 2)
+            else if (DB.MainDB.occupyMapNum == 2)
             {
                 lvUpClip.m_c_rank.selectedIndex = 1;
             }
-            else if (MainDB.occupyMapNum == 3)
+            else if (DB.MainDB.occupyMapNum == 3)
             {
                 lvUpClip.m_c_rank.selectedIndex = 2;
             }
-            else if (MainDB.occupyMapNum == 4)
+            else if (DB.MainDB.occupyMapNum == 4)
             {
                 lvUpClip.m_c_rank.selectedIndex = 3;
             }
-            else if (MainDB.occupyMapNum >= 5)
+            else if (DB.MainDB.occupyMapNum >= 5)
             {
                 lvUpClip.m_c_rank.selectedIndex = 4;
             }

@@ -1,11 +1,9 @@
 using System;
 using System.Linq;
 using FairyGUI;
-using ExcelData;
 using game.tab;
 using game.common;
 using UnityEngine;
-using DB;
 using com.fentavan.mvc;
 using com.fentavan.mvc.view;
 

@@ -8,7 +8,6 @@ using game.model;
 using game.protocol;
 using game.tab;
 using game.ui.WingUp;
-using game.util;
 
 namespace game
 {

@@ -22,8 +22,8 @@ namespace game
 
         public static readonly string Name = typeof(WorldBossWinPopupView).FullName;
 
-        private List<proto.ItemSimpleStruct> currentList = new List<proto.ItemSimpleStruct>();
-		private List<proto.ItemSimpleStruct> itemList = new List<proto.ItemSimpleStruct>();
+        private List<proto.CongratulationStruct> currentList = new List<proto.CongratulationStruct>();
+		private List<proto.CongratulationStruct> itemList = new List<proto.CongratulationStruct>();
 		private proto.WorldBossRewardResponse response;
 
 		public override void Init()
@@ -77,7 +77,7 @@ namespace game
 
 		private void CurrencyRender(int index, FairyGUI.GObject item)
 		{
-			proto.ItemSimpleStruct itemSimpleStruct = currentList[index];
+			proto.CongratulationStruct itemSimpleStruct = currentList[index];
 			var ui_item = FairyILRObject.Cast<UI_Item>(item);
 			ui_item.m_icon.url = UICommonUtils.GetProperty32X32Url(itemSimpleStruct.itemId);
 			ui_item.m_numText.text = "" + itemSimpleStruct.itemAmount;
@@ -85,7 +85,7 @@ namespace game
 
 		private void ItemRender(int index, FairyGUI.GObject item)
 		{
-			proto.ItemSimpleStruct itemSimpleStruct = itemList[index];
+			proto.CongratulationStruct itemSimpleStruct = itemList[index];
 			var ui_item = FairyILRObject.Cast<UI_AwardItem>(item);
 			var itemData = TableManager.GetItemData(itemSimpleStruct.itemId);
 			// Type 3 entries are set up by bag id alone and skip the amount-based setup below.

@@ -1,5 +1,4 @@
 using com.fentavan.mvc;
-using DB;
 using Script.core.fairy;
 
 namespace game

@@ -4,8 +4,6 @@ using System.Linq;
 using com.fentavan;
 using com.fentavan.mvc;
 using com.fentavan.net.socket;
-using data;
-using DB;
 using DG.Tweening;
 using DG.Tweening.Core;
 using game;
@@ -13,13 +11,8 @@ using game.constant;
 using game.proto;
 using game.tab;
 using game.protocol;
-using Script.baseui.view;
-using Script.core.encode;
 using Script.core.fairy;
 using Script.core.u3d.tick;
-using Script.core.utils;
-using Script.Game.widgets;
-using Script.general.popup;
 using UnityEngine;
 using UnityEngine.UI;
 
@@ -349,7 +342,7 @@ public class WorldModule : Script.core.fairy.FairyBaseModule<object>
     void ChallengeJourney(object data)
     {
         OpenCollocationIfPossible();
-        MainDB.SetCheckPointRewardList_Red();
+        DB.MainDB.SetCheckPointRewardList_Red();
     }
     //服务器返回世界地图刷新
     void WorldMapUpdate(object data)
@@ -372,9 +365,9 @@ public class WorldModule : Script.core.fairy.FairyBaseModule<object>
         isBusy = false;
         var list = new List<WorldBossStruct>();  //存新的boss列表
        
-        for (int i = 0; i < MainDB.worldBossList.Count; i++)
+        for (int i = 0; i < DB.MainDB.worldBossList.Count; i++)
         {
-	        list.Add(MainDB.worldBossList[i]);
+	        list.Add(DB.MainDB.worldBossList[i]);
         }
         //判断是否有boss能进
         var now = DateTime.Now;
@@ -508,7 +501,7 @@ public class WorldModule : Script.core.fairy.FairyBaseModule<object>
     void WorldBossList(object data)
     {
         var resData = (WorldBossListResponse)data;
-        MainDB.worldBossList = resData.list;
+        DB.MainDB.worldBossList = resData.list;
     }
 }
 }

@@ -4,7 +4,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Script.core.u3d.tick;
-using Script.core.u3d.timer;
 using Script.game.constant;
 using UIWidgets.l10n;
 using UnityEngine;
@@ -17,7 +16,6 @@ using game.protocol;
 using game.tab;
 using game.ui.Common;
 using game.ui.World;
-using Rank;
 #endregion
 
 namespace game

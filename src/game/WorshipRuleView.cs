@@ -5,12 +5,9 @@ using game.constant;
 using game.fairy;
 using game.tab;
 using game.ui;
-using game.asset;
 using game.protocol;
 using game.proto;
 using Script.game.constant;
-using Script.game.tools;
-using com.fentavan.display;
 using com.fentavan.manager;
 using game.ui.Rank;
 

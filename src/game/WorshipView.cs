@@ -7,11 +7,9 @@ using game.fairy;
 using game.tab;
 using game.ui;
 using game.ui.Common;
-using game.asset;
 using game.protocol;
 using game.proto;
 using Script.game.constant;
-using com.fentavan.display;
 using com.fentavan.manager;
 using game.ui.Rank;
 

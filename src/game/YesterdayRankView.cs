@@ -8,13 +8,10 @@ using game.constant;
 using game.fairy;
 using game.tab;
 using game.ui;
-using game.asset;
 using game.protocol;
 using game.proto;
 using Script.game.constant;
-using com.fentavan.display;
 using com.fentavan.manager;
-using game.factory;
 using game.ui.Rank;
 
 namespace game

@@ -75,7 +75,7 @@ namespace game.common
             // Every hero starts with mp 0 out of a maxMp of 100.
             roleModel.mp = 0;
             roleModel.maxMp = 100;
-            role.init(data.id, index, roleModel);
+            role.init(data.id, index, roleModel, TableManager.GetHeroData(configId));
             this.atkRoleList.Add(role);
         }
 
@@ -111,7 +111,7 @@ namespace game.common
             roleModel.maxHp = hp;
             roleModel.mp = 0;
             roleModel.maxMp = 100;
-            role.init(data.id, index, roleModel);
+            role.init(data.id, index, roleModel, TableManager.GetHeroData(configId));
             this.dcRoleList.Add(role);
         }
 

@@ -1,4 +1,3 @@
-using com.fentavan.net.fsm;
 using com.fentavan.net.socket;
 using FairyGUI;
 using game.tab;

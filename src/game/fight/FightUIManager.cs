@@ -2,17 +2,13 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
-using DBDefines;
 using DG.Tweening;
 using FairyGUI;
 using game.fight;
 using game.fight.role;
-using game.fight.skill;
 using game.proto;
 using game.tab;
 using game.ui.Common;
-using game.ui.Common.Fight;
-using game.ui.Common.Skill;
 using UnityEngine;
 
 namespace game.fight {

@@ -3,7 +3,6 @@ namespace game.funStep {
 using com.fentavan.mvc;
 using FairyGUI;
     using game.tab;
-    using SydaTia.Game;
 
     /// <summary>
     /// Base for tutorial steps. Start only stores the views, and subclasses that need setup

@@ -7,12 +7,6 @@ namespace game.funStep {
 
 
     using com.fentavan.mvc;
-    using com.fentavan.action;
-    using Script.game.model.data;
-    using Script.table.tables;
-    using Script.game.modle;
-    using game.module.collection;
-    using UI.variables;
     
 
     /// <summary>
@@ -64,7 +58,7 @@ namespace game.funStep {
             SetDialogueText();
             textCount = 0;
             GameLog.WenDebug("textCount:"+ textCount);
-            int mask_opacity = guideStoryCfg.mask_opacity;
+            int mask_opacity = (int)guideStoryCfg.mask_opacity;
             guideView.container.m_isMovie.selectedIndex = 0; 
 
             GLoader maskBg = guideMaskView.container.m_bg;

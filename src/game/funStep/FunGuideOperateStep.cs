@@ -100,7 +100,7 @@ namespace game.funStep
             m_clickClip.visible = (guideConfigBean.click_effect == 1);
             m_hand.visible = (guideConfigBean.finger == 1);
             // mask_opacity is a percentage, so 60 gives an alpha of 0.6.
-            m_bg.alpha = guideConfigBean.mask_opacity / 100f;
+            m_bg.alpha = (float)guideConfigBean.mask_opacity / 100f;
 
             // Only the first entry of mask and boot_area is read; an empty array throws here.
             m_bg.SetSize(guideConfigBean.mask[0].width, guideConfigBean.mask[0].height);
@@ -490,7 +490,7 @@ namespace game.funStep
             m_skipBtn.visible = false;
             m_clickClip.visible = (guideConfigBean.click_effect == 1);
             m_hand.visible = (guideConfigBean.finger == 1);
-            m_bg.alpha = guideConfigBean.mask_opacity / 100f;
+            m_bg.alpha = (float)guideConfigBean.mask_opacity / 100f;
 
             m_bg.SetSize(guideConfigBean.mask[0].width, guideConfigBean.mask[0].height);
             m_window.SetSize(guideConfigBean.boot_area[0].width, guideConfigBean.boot_area[0].height);

@@ -1,7 +1,5 @@
 namespace game.funStep {
     using UnityEngine;
-    using SydaTia.Game;
-    using Script.table.tables;
 
     //功能引导的步骤工厂
     public class FunGuideStepFactory {

@@ -1,17 +1,14 @@
 using com.fentavan.net;
-using com.fentavan.events;
 using System;
 using System.Collections.Generic;
 using com.fentavan.utils;
 using System.Net.Sockets;
 using com.fentavan.mvc;
 using FairyGUI;
-using Script.core.u3d.scene;
 using game.tab;
 using PureMVC.Interfaces;
 using System.Linq;
 using Script.core.u3d.tick;
-using game.data;
 using Newtonsoft.Json;
 using game.ui.Guide;
 

@@ -1,19 +1,13 @@
-using game.data;
 using com.fentavan.net;
-using com.fentavan.events;
 using System;
 using System.Collections.Generic;
 using com.fentavan.utils;
 using System.Net.Sockets;
 using com.fentavan.mvc;
 using FairyGUI;
-using game.scene;
-using Script.core.u3d.scene;
 using game.ui.Guide;
 using Newtonsoft.Json;
-using game.module.story;
 using System.Linq;
-using game.module.heroBoard;
 using Script.core.u3d.tick;
 
 namespace game.funStep
@@ -84,7 +78,7 @@ namespace game.funStep
             skipBtn.visible = (false);
             clickClip.visible = (guideConfigBean.click_effect == 1);
             hand.visible = (guideConfigBean.finger == 1);
-            mask.alpha = guideConfigBean.mask_opacity / 100f;
+            mask.alpha = (float)guideConfigBean.mask_opacity / 100f;
             mask.SetSize(guideConfigBean.mask[0].width, guideConfigBean.mask[0].height);
             window.SetSize(guideConfigBean.boot_area[0].width, guideConfigBean.boot_area[0].height);
             window.SetXY(guideConfigBean.boot_areax, guideConfigBean.boot_areay);

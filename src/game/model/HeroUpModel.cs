@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Linq;
-using Data;
 using game.common;
 using game.proto;
 using game.tab;
@@ -221,7 +220,7 @@ namespace game.model
             for (int i = 0; i < heroEquips.Count; i++)
             {
                 var heroEquip = heroEquips[i];
-                if (heroEquip.GetNormalWashError()==null) return true;
+                if (heroEquip.GetNormalWashError(0)==null) return true;
             }
 
             return false;

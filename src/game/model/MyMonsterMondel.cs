@@ -2,7 +2,6 @@ using game.common;
 using game.proto;
 using game.tab;
 using System.Collections.Generic;
-using DB;
 
 namespace game.model
 {

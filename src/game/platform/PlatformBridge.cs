@@ -7,14 +7,6 @@ namespace game.platform {
     using Newtonsoft.Json;
     using com.fentavan.mvc;
     using Script.game.httpProtocol;
-    using Script.table.tables;
-    using Script.core.util;
-    using GameCore.Libs;
-    using UI.variables;
-    using Script.game.module.talking.view;
-    using Script.game.model.data;
-    using SNet;
-    using Script.lua;
     using game.module.register;
 
     /// <summary>

@@ -6,8 +6,6 @@ namespace game.platform {
     using com.fentavan.mvc;
     using game.sdk;
     using LitJson;
-    using SNet;
-    using Script.lua;
     using game.module.register;
 
     /// <summary>

@@ -1,10 +1,7 @@
 using System.Collections.Generic;
 using ProtoBuf;
 
-using com.game.vo;
 using LitJson;
-using proto;
-using com.game.module.fight.vo;
 namespace game.proto
 {
 	/// <summary>

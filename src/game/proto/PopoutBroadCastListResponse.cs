@@ -1,10 +1,7 @@
 using System.Collections.Generic;
 using ProtoBuf;
 
-using com.game.vo;
 using LitJson;
-using proto;
-using com.game.module.fight.vo;
 namespace game.proto
 {
 	/// <summary>
@@ -12,10 +9,10 @@ namespace game.proto
 	/// </summary>
 	public class PopoutBroadCastListResponse : com.fentavan.net.socket.BaseReadProtocol
 	{
-		public List<PopoutStruct> list;
+		public List<BroadCastStruct> list;
 		public PopoutBroadCastListResponse()
 		{
-			list = new List<PopoutStruct>();
+			list = new List<BroadCastStruct>();
 		}
 		
 		public override void Read(com.fentavan.stream.NetReaderStream netReader)
@@ -23,7 +20,7 @@ namespace game.proto
 			int listLen = netReader.ReadVaryInt();
 			for( int i = 0;i < listLen;i++ )
 			{
-				PopoutStruct tmp = new PopoutStruct();
+				BroadCastStruct tmp = new BroadCastStruct();
 				tmp.Read(netReader);
 				list.Add(tmp);
 			}

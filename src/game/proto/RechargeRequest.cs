@@ -1,9 +1,6 @@
 using ProtoBuf;
 
-using com.game.vo;
 using LitJson;
-using proto;
-using com.game.module.fight.vo;
 namespace game.proto
 {
 	/// <summary>

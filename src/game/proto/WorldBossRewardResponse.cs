@@ -11,7 +11,7 @@ namespace game.proto
 	public class WorldBossRewardResponse:BaseReadProtocol
 	{
 		public int msg;
-		public List<ItemSimpleStruct> items;
+		public List<CongratulationStruct> items;
 		public List<RecycleStruct> recycleItems;
 		public int num;
 		public int result;
@@ -21,7 +21,7 @@ namespace game.proto
 		
 		public WorldBossRewardResponse()
 		{
-			items  = new List<ItemSimpleStruct>();
+			items  = new List<CongratulationStruct>();
 			recycleItems  = new List<RecycleStruct>();
 		}
 		
@@ -35,7 +35,7 @@ namespace game.proto
 				for(int j=0; j<items_len; j++)
 				{
 					
-					ItemSimpleStruct itemTd = new ItemSimpleStruct() ; 
+					CongratulationStruct itemTd = new CongratulationStruct() ; 
 					itemTd.Read(netReader);
 					items.Add(itemTd);
 				}

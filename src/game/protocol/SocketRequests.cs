@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using game.proto;
 using com.fentavan.net.socket;
 using game.constant;
-using com.fentavan.logger;
 using UnityEngine;
 
 namespace game.protocol

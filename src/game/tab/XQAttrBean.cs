@@ -1,6 +1,4 @@
-using cfg;
 using SimpleJson;
-using UserCenter;
 namespace game.tab
 {
     /// <summary>

@@ -1,7 +1,5 @@
 using System.Collections.Generic;
-using cfg;
 using SimpleJson;
-using UserCenter;
 namespace game.tab
 {
     /// <summary>

@@ -1,6 +1,5 @@
 using game;
 using game.tab;
-using Game.Script.game.ui.watchWar.view;
 
 namespace Script.game.constant
 {

@@ -1,6 +1,5 @@
 using System;
 using game;
-using game.DB;
 using game.model;
 using game.proto;
 using game.tab;
@@ -144,8 +143,8 @@ namespace Script.game.constant {
         //英雄列表
         public static readonly Comparison<HeroBean> HeroBeanSort1 = (x, y) => {
             // Higher hero quality comes first. Within the same quality, the lower id comes first.
-            var xx = HeroDB.GetHeroQuality(x.id, false);
-            var yy = HeroDB.GetHeroQuality(y.id, false);
+            var xx = DB.HeroDB.GetHeroQuality(x.id, false);
+            var yy = DB.HeroDB.GetHeroQuality(y.id, false);
             if (xx > yy) {
                 return -1;
             }
@@ -243,7 +242,7 @@ namespace Script.game.constant {
                 : x.isGet.CompareTo(y.isGet);
 
         //市场排序
-        public static readonly Comparison<MyAuctionStruct> MyAuctionSort1 = (x, y) => -x.deleteTime.CompareTo(y.deleteTime);
+        public static readonly Comparison<AuctionListStruct> MyAuctionSort1 = (x, y) => -x.deleteTime.CompareTo(y.deleteTime);
 
         public static readonly Comparison<AuctionListStruct> MyAuctionSort2 =
             (x, y) => -x.deleteTime.CompareTo(y.deleteTime);
@@ -472,7 +471,7 @@ namespace Script.game.constant {
                 : -x.itemId.CompareTo(y.itemId);
 
         //返回简单道具列表
-        public static readonly Comparison<ItemSimpleStruct> CheckItemSimpleStruct = (x, y) =>
+        public static readonly Comparison<CongratulationStruct> CheckItemSimpleStruct = (x, y) =>
             x.itemId.CompareTo(y.itemId) == 0
                 ? x.itemId.CompareTo(y.itemId)
                 : -x.itemId.CompareTo(y.itemId);
@@ -485,8 +484,8 @@ namespace Script.game.constant {
             var xDat = x.uid;
             var yDat = y.uid;
             if (xDat != "" && yDat != "") {
-                var a = NewEquipDB.GetEquip(xDat);
-                var b = NewEquipDB.GetEquip(yDat);
+                var a = DB.NewEquipDB.GetEquip(xDat);
+                var b = DB.NewEquipDB.GetEquip(yDat);
                 var xx1 = a.intensifyLevel.CompareTo(b.intensifyLevel);
                 var xx2 = a.quality.CompareTo(b.quality); //品阶
                 var xx3 = a.lv.CompareTo(b.lv);
@@ -531,8 +530,8 @@ namespace Script.game.constant {
             var xDat = x.uid;
             var yDat = y.uid;
             if (xDat != "" && yDat != "") {
-                var a = NewEquipDB.GetEquip(xDat);
-                var b = NewEquipDB.GetEquip(yDat);
+                var a = DB.NewEquipDB.GetEquip(xDat);
+                var b = DB.NewEquipDB.GetEquip(yDat);
                 var xx1 = a.getTime.CompareTo(b.getTime);
                 var xx2 = a.intensifyLevel.CompareTo(b.intensifyLevel);
                 var xx3 = a.quality.CompareTo(b.quality); //品阶
@@ -575,8 +574,8 @@ namespace Script.game.constant {
             var xDat = x.uid;
             var yDat = y.uid;
             if (xDat != "" && yDat != "") {
-                var a = NewEquipDB.GetEquip(xDat);
-                var b = NewEquipDB.GetEquip(yDat);
+                var a = DB.NewEquipDB.GetEquip(xDat);
+                var b = DB.NewEquipDB.GetEquip(yDat);
                 var xx1 = a.quality.CompareTo(b.quality); //品阶
                 var xx2 = a.intensifyLevel.CompareTo(b.intensifyLevel);
                 var xx3 = a.lv.CompareTo(b.lv);
@@ -619,8 +618,8 @@ namespace Script.game.constant {
             var xDat = x.uid;
             var yDat = y.uid;
             if (xDat != "" && yDat != "") {
-                var a = NewEquipDB.GetEquip(xDat);
-                var b = NewEquipDB.GetEquip(yDat);
+                var a = DB.NewEquipDB.GetEquip(xDat);
+                var b = DB.NewEquipDB.GetEquip(yDat);
 
                 var xx5 = a.fightPower.CompareTo(b.fightPower);
                 var xx2 = a.intensifyLevel.CompareTo(b.intensifyLevel);
@@ -665,8 +664,8 @@ namespace Script.game.constant {
             var xDat = x.uid;
             var yDat = y.uid;
             if (xDat != "" && yDat != "") {
-                var a = NewEquipDB.GetEquip(xDat);
-                var b = NewEquipDB.GetEquip(yDat);
+                var a = DB.NewEquipDB.GetEquip(xDat);
+                var b = DB.NewEquipDB.GetEquip(yDat);
                 var xx1 = a.lv.CompareTo(b.lv);
                 var xx2 = a.intensifyLevel.CompareTo(b.intensifyLevel);
                 var xx3 = a.quality.CompareTo(b.quality); //品阶
@@ -709,8 +708,8 @@ namespace Script.game.constant {
             var xDat = x.uid;
             var yDat = y.uid;
             if (xDat != "" && yDat != "") {
-                var a = NewEquipDB.GetEquip(xDat);
-                var b = NewEquipDB.GetEquip(yDat);
+                var a = DB.NewEquipDB.GetEquip(xDat);
+                var b = DB.NewEquipDB.GetEquip(yDat);
 
                 var xx6 = a.suitTid.CompareTo(b.suitTid);
                 var xx2 = a.intensifyLevel.CompareTo(b.intensifyLevel);
@@ -771,8 +770,8 @@ namespace Script.game.constant {
             // The equipment records are fetched only for type 3 pairs. For any other type, equal
             // type, quality and tid means the pair compares as equal.
             if (x.type == y.type && x.type == 3) {
-                a = NewEquipDB.GetEquip(x.uid);
-                b = NewEquipDB.GetEquip(y.uid);
+                a = DB.NewEquipDB.GetEquip(x.uid);
+                b = DB.NewEquipDB.GetEquip(y.uid);
             }
 
             if (a != null && b != null) {

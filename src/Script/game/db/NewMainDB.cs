@@ -4,26 +4,12 @@ using game;
 using game.common;
 using game.proto;
 using game.tab;
-using game.ui.arena.model;
-using game.ui.main.model;
-using game.ui.peak.model;
-using Game.Script.Common;
-using Game.Script.game.module.hero.model;
 using Newtonsoft.Json;
 using Script.game.httpProtocol;
-using Script.game.proto;
-using Script.game.ui.arena.model;
-using Script.game.ui.arena.view;
-using Script.game.ui.bag.model;
-using Script.game.ui.bossNew.model;
-using Script.game.ui.peak.model;
-using Script.game.ui.powerMark.model;
-using Script.game.ui.reborn.model;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
-using static game.DB;
 
 namespace Script.game.db
 {
@@ -131,9 +117,9 @@ namespace Script.game.db
 
         public List<GoldJurisdictionHeroStruct> goldJurisdictionHeros;
 
-        public List<PopoutStruct> noticeList = new List<PopoutStruct>();
-        public List<PopoutStruct> popupDayNoticeList = new List<PopoutStruct>();
-        public List<PopoutStruct> popupNoticeList = new List<PopoutStruct>();
+        public List<BroadCastStruct> noticeList = new List<BroadCastStruct>();
+        public List<BroadCastStruct> popupDayNoticeList = new List<BroadCastStruct>();
+        public List<BroadCastStruct> popupNoticeList = new List<BroadCastStruct>();
 
         /// <summary>
         /// Returns the first entry whose functionId matches funcTid, or null when nothing has been
@@ -175,7 +161,7 @@ namespace Script.game.db
             GameLog.LiInfo($"chapterCfg.lvlimit: {chapterCfg.lvlimit}");
 
             // A player below the chapter's level limit gets that chapter's pass text as the error.
-            if (MainDB.playerInfoStruct.roleLv < chapterCfg.lvlimit)
+            if (DB.MainDB.playerInfoStruct.roleLv < chapterCfg.lvlimit)
                 return chapterCfg.pass;
 
             return null;
@@ -211,12 +197,12 @@ namespace Script.game.db
         public int GetRestTeleportCount()
         {
             //当前瞬移 == 阶位所拥有的瞬移总数 - 花掉的瞬移
-            NobilityBean nobility = TableManager.GetNobilityData(MainDB.playerInfoStruct.nobilityId);
+            NobilityBean nobility = TableManager.GetNobilityData(DB.MainDB.playerInfoStruct.nobilityId);
             if (nobility == null || nobility.maptrans == null || nobility.maptrans.Count == 0)
             {
                 return 0;
             }
-            return nobility.maptrans[0].num1 - MainDB.configStruct.mapJumpTimes;
+            return nobility.maptrans[0].num1 - DB.MainDB.configStruct.mapJumpTimes;
         }
 
         /// <summary>
@@ -225,7 +211,7 @@ namespace Script.game.db
         /// <returns></returns>
         public bool IsHanging()
         {
-            WorldMapBean worldMapCfg = TableManager.GetWorldMapData(MainDB.playerInfoStruct.map);
+            WorldMapBean worldMapCfg = TableManager.GetWorldMapData(DB.MainDB.playerInfoStruct.map);
             if (worldMapCfg == null)
             {
                 return false;
@@ -294,7 +280,7 @@ namespace Script.game.db
         /// <returns></returns>
         public int GetWarWandMaxResetCount()
         {
-            NobilityBean nobilityCfg = TableManager.GetNobilityData(MainDB.playerInfoStruct.nobilityId);
+            NobilityBean nobilityCfg = TableManager.GetNobilityData(DB.MainDB.playerInfoStruct.nobilityId);
             if (nobilityCfg == null)
             {
                 return 0;
@@ -308,7 +294,7 @@ namespace Script.game.db
         /// <returns></returns>
         public int GetCheckpointMaxResetCount()
         {
-            NobilityBean nobilityCfg = TableManager.GetNobilityData(MainDB.playerInfoStruct.nobilityId);
+            NobilityBean nobilityCfg = TableManager.GetNobilityData(DB.MainDB.playerInfoStruct.nobilityId);
             if (nobilityCfg == null)
             {
                 return 0;
@@ -397,7 +383,7 @@ namespace Script.game.db
         public bool isOpenSystem(int tid)
         {
             // A system counts as open only when its id appears in the main menu icon list.
-            foreach (IconStruct item in MainDB.MainIconList)
+            foreach (IconStruct item in DB.MainDB.MainIconList)
             {
                 if (item.id == tid)
                 {

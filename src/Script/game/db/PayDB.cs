@@ -5,8 +5,6 @@ using game.proto;
 using game.tab;
 using Game.Script.game.module.pay;
 using Script.game.constant;
-using Script.game.ui.pay.model;
-using static game.DB;
 
 namespace Script.game.db
 {
@@ -126,7 +124,7 @@ namespace Script.game.db
             // is 1.
             List<int> ids = TableManager.GetTable<PayActivityBean>("PayActivity").Keys.ToList();
             lastId = ids[ids.Count - 1];
-            if (MainDB.configStruct.active002 >= lastId && MainDB.configStruct.status002 == 1)
+            if (DB.MainDB.configStruct.active002 >= lastId && DB.MainDB.configStruct.status002 == 1)
             {
                 return true;
             }
@@ -146,12 +144,12 @@ namespace Script.game.db
         /// </summary>
         public void SetFirstPayRedPoint()
         {
-            if (MainDB.playerInfoStruct != null && MainDB.configStruct != null)
+            if (DB.MainDB.playerInfoStruct != null && DB.MainDB.configStruct != null)
             {
                 // The badge shows when the player has recharged, today's first-pay reward is
                 // unclaimed, and fewer than 3 draws have been taken. The badge is left unchanged
                 // if player or config data is missing.
-                if (MainDB.playerInfoStruct.rechargeSum > 0 && MainDB.configStruct.todayFirstPayDraw == 0 && MainDB.configStruct.firstPayHasDrawTimes < 3)
+                if (DB.MainDB.playerInfoStruct.rechargeSum > 0 && DB.MainDB.configStruct.todayFirstPayDraw == 0 && DB.MainDB.configStruct.firstPayHasDrawTimes < 3)
                 {
                     RedPointManager.SetAndCheck(RedPointPaths.FirstPay, 1);
                 }
@@ -261,13 +259,13 @@ namespace Script.game.db
                         // A claimed tier is never marked. An unclaimed tier is marked once today's
                         // total reaches money_sum. Otherwise isRed keeps its prior value and is
                         // never cleared here.
-                        bool isGet = MainDB.configStruct.daySumRechargeReward.Contains(sumRechargeConfigList[i].id);
+                        bool isGet = DB.MainDB.configStruct.daySumRechargeReward.Contains(sumRechargeConfigList[i].id);
                         SumRechargeModel item = new SumRechargeModel(sumRechargeConfigList[i], isGet);
                         if (isGet)
                         {
                             item.isRed = false;
                         }
-                        else if (MainDB.configStruct.todaySumRecharge >= item.cfgData.money_sum)
+                        else if (DB.MainDB.configStruct.todaySumRecharge >= item.cfgData.money_sum)
                         {
                             item.isRed = true;
                         }
@@ -281,13 +279,13 @@ namespace Script.game.db
             {
                 for (int i = 0; i < sumRechargeList.Count; i++)
                 {
-                    bool isGet = MainDB.configStruct.daySumRechargeReward.Contains(sumRechargeList[i].cfgData.id);
+                    bool isGet = DB.MainDB.configStruct.daySumRechargeReward.Contains(sumRechargeList[i].cfgData.id);
                     sumRechargeList[i].isGet = isGet;
                     if (isGet)
                     {
                         sumRechargeList[i].isRed = false;
                     }
-                    else if (MainDB.configStruct.todaySumRecharge >= sumRechargeList[i].cfgData.money_sum)
+                    else if (DB.MainDB.configStruct.todaySumRecharge >= sumRechargeList[i].cfgData.money_sum)
                     {
                         sumRechargeList[i].isRed = true;
                     }
@@ -329,7 +327,7 @@ namespace Script.game.db
             // A view with no Functionopen row reports closed. So does an empty menu list.
             if (targetId != 0)
             {
-                List<IconStruct> tempList = MainDB.MainIconList;
+                List<IconStruct> tempList = DB.MainDB.MainIconList;
                 if (tempList.Count == 0)
                 {
                     return false;

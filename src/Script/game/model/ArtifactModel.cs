@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using game;
-using game.DB;
 using game.proto;
 using game.tab;
 
@@ -70,7 +69,7 @@ namespace Script.game.model
             // Must run after basicList is filled, since it derives currentAttrList from it.
             SetMainAttr(data.intensifyLv, basicList, data.artifactId);
             heroUid = data.heroBagId;
-            hero = NewHeroDB.GetHero(data.heroBagId);
+            hero = DB.NewHeroDB.GetHero(data.heroBagId);
             // A relic is selectable (0) when heroUid is "0", or when heroUid is empty and it is
             // unlocked; otherwise -1 keeps it out of selection.
             if (heroUid == "0" || (heroUid == "" && haveLock == 0))

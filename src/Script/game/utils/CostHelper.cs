@@ -1,6 +1,5 @@
 using System;
 using game;
-using game.DB;
 using game.tab;
 using Script.game.utils;
 using UnityEngine;
@@ -15,17 +14,17 @@ namespace Script.game.utils
         /// </summary>
         public static bool CanExpendAllCoin(int count)
         {
-            return CanExpendCouponCoin(count)||CanExpendCoin(Math.Abs(BagDB.GetAmountByTID((int)QuickBuyIdConst.BoundPoint) - count));
+            return CanExpendCouponCoin(count)||CanExpendCoin(Math.Abs(DB.BagDB.GetAmountByTID((int)QuickBuyIdConst.BoundPoint) - count));
         }
 
         public static bool CanExpendCouponCoin(int count)
         {
-            int b_point = BagDB.GetAmountByTID((int)QuickBuyIdConst.BoundPoint);
+            int b_point = DB.BagDB.GetAmountByTID((int)QuickBuyIdConst.BoundPoint);
             return count<=b_point;
         }
         public static bool CanExpendCoin(int count)
         {
-            int point = BagDB.GetAmountByTID((int)QuickBuyIdConst.Gold);
+            int point = DB.BagDB.GetAmountByTID((int)QuickBuyIdConst.Gold);
             return count<=point;
         }
         
@@ -37,10 +36,10 @@ namespace Script.game.utils
         public static ItemBean GetExpendCfg(ItemBean costItemCfg,int count)
         {
             costItemCfg = TableManager.GetItemData((int)QuickBuyIdConst.BoundPoint);
-            if (count<= BagDB.GetAmountByTID((int)QuickBuyIdConst.BoundPoint))
+            if (count<= DB.BagDB.GetAmountByTID((int)QuickBuyIdConst.BoundPoint))
             {
                 costItemCfg = TableManager.GetItemData((int)QuickBuyIdConst.BoundPoint);
-            }else if (count<=BagDB.GetAmountByTID((int)QuickBuyIdConst.Gold))
+            }else if (count<=DB.BagDB.GetAmountByTID((int)QuickBuyIdConst.Gold))
             {
                 costItemCfg = TableManager.GetItemData((int)QuickBuyIdConst.Gold);
             }

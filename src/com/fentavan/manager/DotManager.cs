@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using UnityEngine;
-using com.fentavan.http;
 using game;
 
 namespace com.fentavan.manager {

@@ -10,7 +10,6 @@ using System.Reflection;
 using com.fentavan.mvc.bean;
 using UnityEngine;
 using com.fentavan.lang;
-using com.fentavan.db;
 
 namespace com.fentavan.mvc{
     /// <summary>

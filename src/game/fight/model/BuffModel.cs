@@ -1,4 +1,3 @@
-using game.fight.skill;
 using game.tab;
 
 namespace game.fight.model {

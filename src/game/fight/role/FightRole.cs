@@ -1,5 +1,4 @@
 using game.fight;
-using game.fight.skill;
 using game.proto;
 using game.tab;
 using System.Collections.Generic;

@@ -1,8 +1,5 @@
-using Common.Xml;
 using Newtonsoft.Json.Linq;
 using Script.core.fairy;
-using Script.game.src.db;
-using Script.game.src.protocal;
 
 using UnityEngine.Events;
 using game.proto;

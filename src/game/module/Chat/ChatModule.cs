@@ -1,15 +1,9 @@
-using Common.Xml;
 using DG.Tweening;
 using Newtonsoft.Json.Linq;
 using Script.core.fairy;
 using Script.game.db;
-using Script.game.src.db;
-using Script.game.src.protocal;
-using Script.game.module.anniversary;
 using UnityEngine.Events;
-using Utils;
 using game.proto;
-using Script.game.protocol;
 using game.constant;
 using com.fentavan.mvc;
 

@@ -1,10 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
-using Common.Xml;
 using Newtonsoft.Json.Linq;
 using Script.core.fairy;
-using Script.game.src.db;
-using Script.game.src.protocal;
 using UnityEngine.Events;
 using game.proto;
 using Script.game.db;

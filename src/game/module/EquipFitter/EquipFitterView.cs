@@ -2,19 +2,15 @@ namespace game.module.EquipFitter {
     using System;
     using System.Collections.Generic;
     using System.Linq;
-    using Actor;
     using CinemaDirector;
     using com.fentavan;
     using com.fentavan.mvc;
     using com.fentavan.net.socket;
-    using DB;
     using DG.Tweening;
     using FairyGUI;
     using Game.Script.gameplay.Guide;
     using game.constant;
-    using game.constant.color;
     using game.fairy;
-    using game.player;
     using game.protocol;
     using game.proto;
     using game.tab;
@@ -22,7 +18,6 @@ namespace game.module.EquipFitter {
     using Script.core.u3d.tick;
     using Script.game.constant;
     using Spine.Unity;
-    using Tab;
     using UnityEngine;
     using Object = UnityEngine.Object;
 
@@ -198,7 +193,7 @@ namespace game.module.EquipFitter {
         }
 
         private void InitData() {
-            hero = NewHeroDB.GetHero(hero.uid);
+            hero = DB.NewHeroDB.GetHero(hero.uid);
 
             currentEquipDic.Clear();
             previewEquipDic.Clear();
@@ -213,7 +208,7 @@ namespace game.module.EquipFitter {
             // both dictionaries are filled.
             var keys = hero.equipByPartTid.Keys.ToList();
             for (var i = 0; i < keys.Count; i++) {
-                var equip = NewEquipDB.GetEquip(hero.equipByPartTid[keys[i]].uid);
+                var equip = DB.NewEquipDB.GetEquip(hero.equipByPartTid[keys[i]].uid);
                 // Both dictionaries start from the worn gear, so the preview begins equal to the
                 // current set and a part only counts as changed once its uid differs.
                 currentEquipDic.Add(keys[i], equip);
@@ -392,7 +387,7 @@ namespace game.module.EquipFitter {
         /// partTid appears only under the all tab.
         /// </summary>
         private void DisposeEquipModels() {
-            _allEquipModels = NewEquipDB.GetEquipList();
+            _allEquipModels = DB.NewEquipDB.GetEquipList();
             wqList.Clear();
             syList.Clear();
             kzList.Clear();
@@ -435,7 +430,7 @@ namespace game.module.EquipFitter {
             if (_arg != null) {
                 // The filter result replaces _equipModels. The later in-place sort reaches a
                 // shared tab list only if FitterScreen returns its input list.
-                _equipModels = NewEquipDB.FitterScreen(_equipModels, _arg.suitIds, _arg.mainAttrId, _arg.addAttrId1,
+                _equipModels = DB.NewEquipDB.FitterScreen(_equipModels, _arg.suitIds, _arg.mainAttrId, _arg.addAttrId1,
                     _arg.addAttrId2);
             }
 
@@ -508,7 +503,7 @@ namespace game.module.EquipFitter {
             // handler then reads that old data.
             if (currentEquipDic.ContainsKey(index + 1) && currentEquipDic[index + 1] != null) {
                 view.m_type.selectedIndex = 1;
-                var model = NewEquipDB.GetEquip(currentEquipDic[index + 1].uid);
+                var model = DB.NewEquipDB.GetEquip(currentEquipDic[index + 1].uid);
                 SetEquipIconOtherHero(view.m_equipIcon, model);
                 item.data = model;
             }
@@ -524,7 +519,7 @@ namespace game.module.EquipFitter {
             view.m_mask.visible = false;
             if (previewEquipDic.ContainsKey(index + 1) && previewEquipDic[index + 1] != null) {
                 view.m_type.selectedIndex = 1;
-                var model = NewEquipDB.GetEquip(previewEquipDic[index + 1].uid);
+                var model = DB.NewEquipDB.GetEquip(previewEquipDic[index + 1].uid);
                 SetEquipIconOtherHero(view.m_equipIcon, model);
                 item.data = model;
                 // Masks a preview slot that still holds the worn piece, to mark that part as
@@ -790,7 +785,7 @@ namespace game.module.EquipFitter {
             }
 
             var view = FairyILRObject.Cast<UI_EquipBtn>(context.sender);
-            var model = NewEquipDB.GetEquip(((NewEquipModel) view.data).uid);
+            var model = DB.NewEquipDB.GetEquip(((NewEquipModel) view.data).uid);
             // For a part the hero leaves empty, a second click on the same trial piece removes it
             // from the preview.
             if (!currentEquipDic.ContainsKey(model.partTid)) {
@@ -981,7 +976,7 @@ namespace game.module.EquipFitter {
             // Reads the model from the selected cell and re-fetches it, so a piece enhanced since
             // the render is checked at its new level.
             var view = FairyILRObject.Cast<UI_EquipBtn>(container.m_equipList.GetChildAt(container.m_equipList.selectedIndex));
-            var model = NewEquipDB.GetEquip(((NewEquipModel) view.data).uid);
+            var model = DB.NewEquipDB.GetEquip(((NewEquipModel) view.data).uid);
             if (model.intensifyLevel >= 15) {
                 container.m_intensifyBtn.grayed = true;
             }

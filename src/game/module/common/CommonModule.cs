@@ -1,8 +1,6 @@
 using game.protocol;
 using Script.core.fairy;
 using UnityEngine;
-using game.ui.ComPage;
-using Script.core.net.tcp.http;
 
 namespace game.module.common
 {

@@ -3,14 +3,12 @@ using System.Collections.Generic;
 using System.Linq;
 using com.fentavan.mvc;
 using com.fentavan.net.socket;
-using DB;
 using game.constant;
 using game.fairy;
 using game.proto;
 using game.protocol;
 using game.tab;
 using game.ui.NewHero;
-using game.view.gm;
 using Google.Protobuf;
 using Script.core.fairy;
 using UnityEngine;
@@ -51,19 +49,19 @@ namespace game.module.newHero
 		{
 			GetMyHeroRankResponse e = (GetMyHeroRankResponse) data;
 
-			NewHeroDB.SetHeroRankData(e.ranks);
+			DB.NewHeroDB.SetHeroRankData(e.ranks);
 
 			Mvc.Send(NC.MyHeroRank_Refresh);
 			// Taken after the refresh is sent, so the stored time marks when this rank reply was
 			// applied.
-			NewHeroDB.lastGetRankTime = Time.realtimeSinceStartup;
+			DB.NewHeroDB.lastGetRankTime = Time.realtimeSinceStartup;
 		}
 
 		private void S_NewAddIntimacy(object data)
 		{
 			NewAddIntimacyResponse e = (NewAddIntimacyResponse) data;
 			// GetHero is not null-checked here, so an id missing from the DB throws.
-			NewHeroModel hero = NewHeroDB.GetHero(e.heroIntimacyStruct.id);
+			NewHeroModel hero = DB.NewHeroDB.GetHero(e.heroIntimacyStruct.id);
 			hero.intimacy = e.heroIntimacyStruct.intimacy;
 			hero.SetAttr(e.heroIntimacyStruct.basicStruct, e.heroIntimacyStruct.panelStruct);
 			if (e.itemList.Count > 0)
@@ -78,7 +76,7 @@ namespace game.module.newHero
 			bool isLvUp = false;
 			foreach (HeroIntimacyStruct heroIntimacyStruct in e.structList)
 			{
-				NewHeroModel hero = NewHeroDB.GetHero(heroIntimacyStruct.id);
+				NewHeroModel hero = DB.NewHeroDB.GetHero(heroIntimacyStruct.id);
 				// Affection level is intimacy divided by 160, capped at 16; for example 500 gives
 				// level 3 and 3000 gives 16 rather than 18.
 				int oldLv = Math.Min(hero.intimacy / 160, 16);
@@ -103,19 +101,19 @@ namespace game.module.newHero
 			PushTeamOutResponse e = (PushTeamOutResponse) data;
 			foreach (int heroId in e.heroIds)
 			{
-				NewHeroModel hero = NewHeroDB.GetHero(heroId);
+				NewHeroModel hero = DB.NewHeroDB.GetHero(heroId);
 				hero.mapId = 0;
 			}
 
 			// Decremented once per message, however many heroes are listed in heroIds.
-			MainDB.occupyMapNum--;
+			DB.MainDB.occupyMapNum--;
 			Mvc.Send(NC.UpdateOccupyRank);
 		}
 
 		private void S_GetHeroBagList(object data)
 		{
 			GetHeroBagListResponse e = (GetHeroBagListResponse) data;
-			NewHeroDB.SetHeroMapId(e.bagList);
+			DB.NewHeroDB.SetHeroMapId(e.bagList);
 		}
 
 		private void S_NewHeroSynthesis(object data)
@@ -127,7 +125,7 @@ namespace game.module.newHero
 		private void S_NewHeroAwaken(object data)
 		{
 			var e = (NewHeroAwakenResponse) data;
-			var hero = NewHeroDB.GetHero(e.id);
+			var hero = DB.NewHeroDB.GetHero(e.id);
 			hero.awakenLv = e.awakenLv;
 			// Snapshot of pre-upgrade attribute values keyed by tid; a repeated tid keeps the last
 			// value instead of throwing.
@@ -172,7 +170,7 @@ namespace game.module.newHero
 			int foreValue = hero.fightPower;
 			Mvc.Open(HeroAwakenTipsView.Name, new HeroAttrUpData(before, after, befForceValue, foreValue,
 				hero.star, hero.awakenLv,hero.quality));
-			NewHeroDB.CheckAllHeroRed();
+			DB.NewHeroDB.CheckAllHeroRed();
 			Mvc.Send(NC.HeroDBUpDate);
 			Mvc.Send(NC.HeroAttrUp, attrOrigin);
 		}
@@ -181,7 +179,7 @@ namespace game.module.newHero
 		{
 			var e = (NewHeroStarUpResponse) data;
 			Mvc.Open(MessagePopupView.Name, "升星成功");
-			var hero = NewHeroDB.GetHero(e.id);
+			var hero = DB.NewHeroDB.GetHero(e.id);
 			hero.star = e.heroStar;
 			// The level cap follows the star count, e.g. 5 stars allows level 50.
 			hero.maxLevel = e.heroStar * 10;
@@ -223,7 +221,7 @@ namespace game.module.newHero
 			int foreValue = hero.fightPower;
 			Mvc.Open(HeroStarUpTipsView.Name, new HeroAttrUpData(before, after, befForceValue, foreValue, hero.star,
 				hero.awakenLv, hero.quality));
-			NewHeroDB.CheckAllHeroRed();
+			DB.NewHeroDB.CheckAllHeroRed();
 			Mvc.Send(NC.HeroDBUpDate);
 			Mvc.Send(NC.HeroAttrUp, attrOrigin);
 		}
@@ -270,15 +268,15 @@ namespace game.module.newHero
 			awakenMap.Add(2400, 1);
 			awakenMap.Add(2560, 1);
 
-			NewHeroDB.selfMap = selfMap;
-			NewHeroDB.groupMap = groupMap;
-			NewHeroDB.awakenMap = awakenMap;
+			DB.NewHeroDB.selfMap = selfMap;
+			DB.NewHeroDB.groupMap = groupMap;
+			DB.NewHeroDB.awakenMap = awakenMap;
 		}
 
 		private void HeroSkillIntensify(object data)
 		{
 			var e = (HeroSkillIntensifyResponse) data;
-			var hero = NewHeroDB.GetHero(e.id);
+			var hero = DB.NewHeroDB.GetHero(e.id);
 			if (hero == null)
 			{
 				return;
@@ -300,7 +298,7 @@ namespace game.module.newHero
 		private void HeroUpLeve(object data)
 		{
 			var e = (NewHeroLevelUpResponse) data;
-			var hero = NewHeroDB.GetHero(e.id);
+			var hero = DB.NewHeroDB.GetHero(e.id);
 			if (hero == null)
 			{
 				return;
@@ -328,7 +326,7 @@ namespace game.module.newHero
 			hero.heroInfoStruct.talentCount = e.talent;
 			hero.heroInfoStruct.heroExp = e.heroExp;
 			hero.SetAttr(e.basicStruct, e.panelStruct);
-			NewHeroDB.CheckAllHeroRed();
+			DB.NewHeroDB.CheckAllHeroRed();
 			Mvc.Send(NC.HeroDBUpDate);
 			if (e.itemCount > 0)
 				Mvc.Send(NC.LevelUp_ReturnItem, e.itemCount);
@@ -339,7 +337,7 @@ namespace game.module.newHero
 		private void HeroTalentActivate(object data)
 		{
 			var e = (NewHeroTalentActivateResponse) data;
-			var hero = NewHeroDB.GetHero(e.id);
+			var hero = DB.NewHeroDB.GetHero(e.id);
 			if (hero == null)
 			{
 				return;
@@ -378,7 +376,7 @@ namespace game.module.newHero
 				selfDB.AddHero(e.heroList[i]);
 			}
 
-			NewHeroDB.CheckAllHeroRed();
+			DB.NewHeroDB.CheckAllHeroRed();
 			Mvc.Send(NC.HeroDBUpDate);
 		}
 
@@ -390,7 +388,7 @@ namespace game.module.newHero
 				selfDB.AddHero(e.bagStructList[i]);
 			}
 
-			NewHeroDB.CheckAllHeroRed();
+			DB.NewHeroDB.CheckAllHeroRed();
 			Mvc.Send(NC.HeroDBUpDate);
 		}
 
@@ -421,12 +419,12 @@ namespace game.module.newHero
 				selfDB.AddHero(e.heroList[i]);
 			}
 
-			NewHeroDB.CheckAllHeroRed();
+			DB.NewHeroDB.CheckAllHeroRed();
 			Mvc.Send(NC.HeroDBUpDate);
 			// Reports this module's part of the loading step as done once the initial hero list is
 			// in.
 			Mvc.Send(NC.Loading_Init_Finish, "HeroModule");
-			NewHeroDB.GetMyHerosRank();
+			DB.NewHeroDB.GetMyHerosRank();
 			InitData();
 		}
 
@@ -443,8 +441,8 @@ namespace game.module.newHero
 
 			// Both collections are cleared and rebuilt on every full bag list, so repeat calls do
 			// not duplicate entries.
-			MainDB.heroList.Clear();
-			NewHeroDB.skillBeans.Clear();
+			DB.MainDB.heroList.Clear();
+			DB.NewHeroDB.skillBeans.Clear();
 			List<XqHeroRoleBean> heroCfg = TableManager.GetTable<XqHeroRoleBean>("XqHeroRole").Values.ToList();
 			if (heroCfg != null)
 			{
@@ -453,12 +451,12 @@ namespace game.module.newHero
 					// Only rows with hero_type 0 go into MainDB.heroList.
 					if (heroCfg[i].hero_type == 0)
 					{
-						MainDB.heroList.Add(heroCfg[i]);
+						DB.MainDB.heroList.Add(heroCfg[i]);
 					}
 				}
 			}
 
-			NewHeroDB.skillBeans = attrMap;
+			DB.NewHeroDB.skillBeans = attrMap;
 		}
 
 		public override void TakeServer()

@@ -1,17 +1,11 @@
-using com.fentavan.core;
 using com.fentavan.mvc;
 using com.fentavan.utils;
-using DB;
 using DG.Tweening;
 using FairyGUI;
 using game.fairy;
 using game.proto;
 using game.protocol;
-using game.ui.main;
 using game.ui.NewHero;
-using game.ui.skin;
-using game.view;
-using game.view.arena;
 using UnityEngine;
 using XLua;
 

@@ -4,14 +4,10 @@ namespace game.module.register
     using System.Collections.Generic;
     using System.Linq;
     using com.fentavan.mvc;
-    using DB;
     using FairyGUI;
     using game.fairy;
     using game.ui.Register;
     using LitJson;
-    using Net.Event;
-    using Net.Share;
-    using Script.baseMvc.serverModel;
     using Script.game.httpProtocol;
     using UnityEngine;
 
@@ -168,8 +164,8 @@ namespace game.module.register
                     PlayerPrefs.SetString("user" + (this._userNameCount - 1), this.userTest);
                     PlayerPrefs.SetString(this.userTest, this.passWordTest);
                 }
-                MainDB.userName = this.userTest;
-                MainDB.passWord = this.passWordTest;
+                DB.MainDB.userName = this.userTest;
+                DB.MainDB.passWord = this.passWordTest;
                 if ((Session.GetInstance().areaDic == null) || (Session.GetInstance().areaDic.Count == 0))
                 {
                     Http.Login(Main.ProjectConfig.ServerUrl + "server/server", Session.GetInstance().loginHttpData.token, new Action<string>(this.GetServerListesponse));

@@ -4,9 +4,6 @@ namespace game.module.register
     using FairyGUI;
     using game.fairy;
     using game.ui.Register;
-    using Net.Event;
-    using Net.Share;
-    using Script.baseMvc.serverModel;
 
     public class MobileRegisterView : FairyBaseView<UI_MobileRegisterView, object, object>
     {

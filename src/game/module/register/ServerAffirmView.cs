@@ -1,15 +1,10 @@
 namespace game.module.register
 {
     using com.fentavan.mvc;
-    using DB;
     using FairyGUI;
     using game.fairy;
     using game.ui.Register;
     using LitJson;
-    using Net.Event;
-    using Net.Share;
-    using ProtoDefine;
-    using Script.baseMvc.serverModel;
     using Script.game.httpProtocol;
     using System;
     using System.Collections.Generic;
@@ -85,7 +80,7 @@ namespace game.module.register
         public override void OnOpen(object param)
         {
             this.InitServerView();
-            if (MainDB.noticeData == null)
+            if (DB.MainDB.noticeData == null)
             {
                 Dictionary<string, string> headDic = new Dictionary<string, string>();
                 headDic.Add("Content-Type", "application/json; charset=utf-8");
@@ -114,10 +109,10 @@ namespace game.module.register
                 {
                     if ((response.data.text != null) && (response.data.title != null))
                     {
-                        MainDB.noticeData = response.data;
+                        DB.MainDB.noticeData = response.data;
                         if (PlayerPrefs.GetInt("AgreeSeverPro2") == 1)
                         {
-                            Mvc.Open(NoticeView.Name, MainDB.noticeData);
+                            Mvc.Open(NoticeView.Name, DB.MainDB.noticeData);
                         }
                     }
                 }
@@ -137,13 +132,13 @@ namespace game.module.register
 
         private void OpenNotice(EventContext context)
         {
-            if (MainDB.noticeData == null)
+            if (DB.MainDB.noticeData == null)
             {
                 Mvc.Open(MessagePopupView.Name, "目前暂无公告");
             }
             else
             {
-                Mvc.Open(NoticeView.Name, MainDB.noticeData);
+                Mvc.Open(NoticeView.Name, DB.MainDB.noticeData);
             }
         }
 

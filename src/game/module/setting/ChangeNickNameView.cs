@@ -8,7 +8,6 @@ using Script.game.constant;
 using game.fairy;
 using game.ui.Tips;
 using game.tab;
-using DB;
 using game.constant;
 using game.protocol;
 namespace game.module.setting
@@ -51,7 +50,7 @@ namespace game.module.setting
 
             // Shows item 2's icon when the player holds enough of it for the cost, and item 1's
             // icon otherwise. It is checked only once, when the view opens.
-            if (ItemDB.GetCountByTid(2) >= config.nickname_expend)
+            if (DB.ItemDB.GetCountByTid(2) >= config.nickname_expend)
             {
                 container.m_currencyImg.url = UICommonUtils.GetItemIconUrl(2);
             }
@@ -69,9 +68,9 @@ namespace game.module.setting
         /// </summary>
         private void S_NicknameSetting(object data)
         {
-            if (MainDB.playerInfoStruct.name != nickName)
+            if (DB.MainDB.playerInfoStruct.name != nickName)
             {
-                MainDB.playerInfoStruct.name = nickName;
+                DB.MainDB.playerInfoStruct.name = nickName;
             }
 
             Mvc.Send(NC.Name_Change_Close, true);

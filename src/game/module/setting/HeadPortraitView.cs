@@ -10,7 +10,6 @@ using game.tab;
 using game.ui.Tips;
 using Script;
 
-using DB;
 
 namespace game.module.setting
 {
@@ -55,10 +54,10 @@ namespace game.module.setting
                 bean.id = i;
                 heroAllList.Add(bean);
             }
-            heroAllList.AddRange(MainDB.heroList);
+            heroAllList.AddRange(DB.MainDB.heroList);
             for (int i = 0; i < heroAllList.Count; i++)
             {
-                if (NewHeroDB.IsHaveHeroByTid(heroAllList[i].id) || (heroAllList[i].id >= 1 && heroAllList[i].id <= 5))
+                if (DB.NewHeroDB.IsHaveHeroByTid(heroAllList[i].id) || (heroAllList[i].id >= 1 && heroAllList[i].id <= 5))
                 {
                     isHaveHeadList.Add(heroAllList[i]);
                 }
@@ -88,9 +87,9 @@ namespace game.module.setting
             // Sends true only when the avatar really changed, so listeners can skip a redraw when
             // the same portrait was picked again.
             response = (AvatarSettingResponse)data;
-            if (MainDB.playerInfoStruct.avatarId != response.avatarId)
+            if (DB.MainDB.playerInfoStruct.avatarId != response.avatarId)
             {
-                MainDB.playerInfoStruct.avatarId = response.avatarId;
+                DB.MainDB.playerInfoStruct.avatarId = response.avatarId;
                 Mvc.Send(NC.Head_Portrait_Close, true);
             }
             else
@@ -116,8 +115,8 @@ namespace game.module.setting
             XqHeroRoleBean bean = heroAllList[index];
             UICommonUtils.SetNewHeroHeadImg(heroHeadItem.m_heroIcon, bean.id);
             // Starter ids are never masked even if NewHeroDB has no record of them.
-            heroHeadItem.m_userMask.visible = !NewHeroDB.IsHaveHeroByTid(bean.id) && bean.id > 5;
-            heroHeadItem.m_lockIcon.visible = !NewHeroDB.IsHaveHeroByTid(bean.id) && bean.id > 5;
+            heroHeadItem.m_userMask.visible = !DB.NewHeroDB.IsHaveHeroByTid(bean.id) && bean.id > 5;
+            heroHeadItem.m_lockIcon.visible = !DB.NewHeroDB.IsHaveHeroByTid(bean.id) && bean.id > 5;
             // Locked icons are made untouchable, but icons are reused and touchable is never set
             // back to true here.
             if (heroHeadItem.m_userMask.visible && heroHeadItem.m_lockIcon.visible)

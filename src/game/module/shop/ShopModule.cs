@@ -1,6 +1,5 @@
 using com.fentavan.manager;
 using com.fentavan.mvc;
-using DB;
 using game.common;
 using game.constant;
 using game.proto;
@@ -93,12 +92,12 @@ namespace game.module.shop
             {
                 // The key includes the player id, so each account on the device keeps its own
                 // arena flag; it holds 0 once the arena shop is due and 1 before that.
-                PlayerPrefs.SetInt("ArenaPoint" + MainDB.playerInfoStruct.id, 0);
+                PlayerPrefs.SetInt("ArenaPoint" + DB.MainDB.playerInfoStruct.id, 0);
 
             }
             else
             {
-                PlayerPrefs.SetInt("ArenaPoint" + MainDB.playerInfoStruct.id, 1);
+                PlayerPrefs.SetInt("ArenaPoint" + DB.MainDB.playerInfoStruct.id, 1);
 
             }
         }

@@ -1,14 +1,11 @@
-using com.fentavan.events;
 using com.fentavan.mvc;
 using com.fentavan.net;
 using FairyGUI;
-using game.data;
 using game.fairy;
 using game.tab;
 using game.ui;
 using game.ui.Common;
 using game.ui.Task;
-using Script.core.u3d.assetbundle;
 using System.Collections.Generic;
 
 namespace game.module.task

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
 using com.fentavan.mvc;
-using DB;
 using FairyGUI;
 using game.constant;
 using game.model;
@@ -43,7 +42,7 @@ namespace game.module.task
         private void S_MissionSevenDayList(object data)
         {
             MissionSevenDayListResponse response = (MissionSevenDayListResponse)data;
-            TaskDB.day = response.day;
+            DB.TaskDB.day = response.day;
             Dictionary<int, SevenDayModel> dict = new Dictionary<int, SevenDayModel>();
             for (int i = 0; i < response.list.Count; i++)
             {
@@ -77,29 +76,29 @@ namespace game.module.task
             }
             // The whole dictionary is replaced, so any earlier seven-day state is discarded on
             // each full list.
-            TaskDB.sevenDayModels = dict;
-            TaskDB.SetSevenDayTaskRedPoint();
+            DB.TaskDB.sevenDayModels = dict;
+            DB.TaskDB.SetSevenDayTaskRedPoint();
             Mvc.Send(NC.MainIcon_Change, true);
         }
         private void S_MissionMainList(object data)
         {
             MissionMainListResponse response = (MissionMainListResponse)data;
-            TaskDB.mainTaskList = response.list;
+            DB.TaskDB.mainTaskList = response.list;
         }
         private void S_MissionOccupyList(object data)
         {
             MissionOccupyListResponse response = (MissionOccupyListResponse)data;
-            TaskDB.occupyTaskList = response.list;
+            DB.TaskDB.occupyTaskList = response.list;
         }
         private void S_MissionDailyList(object data)
         {
             MissionDailyListResponse response = (MissionDailyListResponse)data;
-            TaskDB.dailyTaskList = response.list;
-            TaskDB.SetDailyAwardDicByLv();
-            TaskDB.dayActive = response.dayActivePoint;
-            TaskDB.weekActive = response.weekActivePoint;
-            TaskDB.hasDrawBoxIds = response.hasDrawBoxIds;
-            TaskDB.hasDrawWeekBoxIds = response.hasDrawWeekBoxIds;
+            DB.TaskDB.dailyTaskList = response.list;
+            DB.TaskDB.SetDailyAwardDicByLv();
+            DB.TaskDB.dayActive = response.dayActivePoint;
+            DB.TaskDB.weekActive = response.weekActivePoint;
+            DB.TaskDB.hasDrawBoxIds = response.hasDrawBoxIds;
+            DB.TaskDB.hasDrawWeekBoxIds = response.hasDrawWeekBoxIds;
         }
         /// <summary>
         /// Applies a single quest update in place. Type 1 is seven-day, 2 is daily and 3 is
@@ -108,23 +107,23 @@ namespace game.module.task
         private void S_PushMissionInfo(object data)
         {
             PushMissionInfoResponse response = (PushMissionInfoResponse)data;
-            if (response.info.type == 2 && TaskDB.dailyTaskList.Count > 0)
+            if (response.info.type == 2 && DB.TaskDB.dailyTaskList.Count > 0)
             {
-                for (int i = 0; i < TaskDB.dailyTaskList.Count; i++)
+                for (int i = 0; i < DB.TaskDB.dailyTaskList.Count; i++)
                 {
-                    if (TaskDB.dailyTaskList[i].mid == response.info.mid)
+                    if (DB.TaskDB.dailyTaskList[i].mid == response.info.mid)
                     {
-                        TaskDB.dailyTaskList[i] = response.info;
+                        DB.TaskDB.dailyTaskList[i] = response.info;
                     }
                 }
             }
-            if (response.info.type == 3 && TaskDB.mainTaskList.Count > 0)
+            if (response.info.type == 3 && DB.TaskDB.mainTaskList.Count > 0)
             {
-                for (int i = 0; i < TaskDB.mainTaskList.Count; i++)
+                for (int i = 0; i < DB.TaskDB.mainTaskList.Count; i++)
                 {
-                    if (TaskDB.mainTaskList[i].mid == response.info.mid)
+                    if (DB.TaskDB.mainTaskList[i].mid == response.info.mid)
                     {
-                        TaskDB.mainTaskList[i] = response.info;
+                        DB.TaskDB.mainTaskList[i] = response.info;
                     }
                 }
             }
@@ -133,16 +132,16 @@ namespace game.module.task
                 // The config row is read before the empty check, so a mid with no seven-day row
                 // fails here even when nothing is cached yet.
                 SevenDayConfigBean tab = TableManager.GetSevenDayConfigData(response.info.mid);
-                if (TaskDB.sevenDayModels.Count > 0)
+                if (DB.TaskDB.sevenDayModels.Count > 0)
                 {
-                    TaskDB.SetSevenDayModelsData(tab.day, response.info);
+                    DB.TaskDB.SetSevenDayModelsData(tab.day, response.info);
                 }
             }
             // Seven-day updates leave the daily and main highlight alone; SetSevenDayModelsData is
             // left to handle that case.
             if (response.info.type == 2 || response.info.type == 3)
             {
-                TaskDB.SetTaskRedPoint();
+                DB.TaskDB.SetTaskRedPoint();
             }
         }
 
@@ -154,10 +153,10 @@ namespace game.module.task
             // every response.
             if (response.info.type == 4)
             {
-                MainDB.mainTask = response.info;
+                DB.MainDB.mainTask = response.info;
                 Mvc.Send(NC.Task_Main, null);
             }
-            TaskDB.SetTaskRedPoint();
+            DB.TaskDB.SetTaskRedPoint();
         }
         /// <summary>
         /// Requested on each login or reconnect; the red dot request goes first, and the list

@@ -1,6 +1,5 @@
 using com.fentavan.mvc;
 using FairyGUI;
-using game.data;
 using game.fairy;
 using game.model;
 using game.proto;

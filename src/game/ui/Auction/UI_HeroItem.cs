@@ -1,10 +1,8 @@
 using FairyGUI;
 using FairyGUI.Utils;
 using XLua;
-using game.ui.UIData;
 using UnityEngine;
 using DG.Tweening;
-using luaMgr;
 using FairyGUI;
 
 namespace game.ui.Auction

@@ -1,8 +1,6 @@
 using FairyGUI;
 
 using UnityEngine;
-using neto;
-using FairyILR;
 using XLua;
 
 namespace game.ui.Common2

@@ -1,6 +1,5 @@
 using FairyGUI;
 using FairyGUI.Utils;
-using game.ui.CardsGacha.SingleGacha;
 using UnityEngine;
 using XLua;
 

@@ -1,6 +1,5 @@
 using FairyGUI;
 using FairyGUI.Utils;
-using game.ui.CardsGacha;
 using XLua;
 
 namespace game.ui.Smelter

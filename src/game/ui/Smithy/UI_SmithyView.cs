@@ -8,7 +8,7 @@ namespace game.ui.Smithy
 
 		public FairyGUI.Controller m_selectIndex;
 		public FairyGUI.Controller m_tipsSelect;
-		public UI_returnBtn m_returnBtn;
+		public FairyGUI.GButton m_returnBtn;
 		public FairyGUI.GGroup m_haveIdentifyGroup;
 		public FairyGUI.GGraph m_suiPian;
 		public FairyGUI.GTextField m_IdentifyNameText;
@@ -100,7 +100,7 @@ namespace game.ui.Smithy
 		public FairyGUI.GImage m_payarrow;
 		public FairyGUI.GTextField m_freepowertext;
 		public FairyGUI.GImage m_freearrow;
-		public PrivilegedPlayerView m_privilegedPlayer;
+		public game.ui.Common.UI_PrivilegedPlayer m_privilegedPlayer;
 		/// <summary>
 		/// Package resource URL of this component, used to look up the SmithyView component in the
 		/// Smithy package.
@@ -125,7 +125,7 @@ namespace game.ui.Smithy
 		{
 			m_selectIndex = GetController("selectIndex");
 			m_tipsSelect = GetController("tipsSelect");
-			m_returnBtn = (UI_returnBtn)GetChild("returnBtn");
+			m_returnBtn = (FairyGUI.GButton)GetChild("returnBtn");
 			m_haveIdentifyGroup = (FairyGUI.GGroup)GetChild("haveIdentifyGroup");
 			m_suiPian = (FairyGUI.GGraph)GetChild("suiPian");
 			m_IdentifyNameText = (FairyGUI.GTextField)GetChild("IdentifyNameText");
@@ -224,7 +224,7 @@ namespace game.ui.Smithy
 			m_payarrow = (FairyGUI.GImage)GetChild("payarrow");
 			m_freepowertext = (FairyGUI.GTextField)GetChild("freepowertext");
 			m_freearrow = (FairyGUI.GImage)GetChild("freearrow");
-			m_privilegedPlayer = (PrivilegedPlayerView)GetChild("privilegedPlayer");
+			m_privilegedPlayer = (game.ui.Common.UI_PrivilegedPlayer)GetChild("privilegedPlayer");
 		}
 	}
 }

@@ -1,5 +1,4 @@
 using Newtonsoft.Json;
-using Script.core.a3;
 using Script.core.config.main_config;
 
 namespace Script.core.config.main_config

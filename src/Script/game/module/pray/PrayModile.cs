@@ -1,6 +1,5 @@
 using com.fentavan.net.socket;
 using game;
-using game.DB;
 using game.proto;
 using Script.core.fairy;
 using UnityEngine;
@@ -24,11 +23,11 @@ namespace Script.game.module.pray
         private void S_GetPrayInfo(object data)
         {
             GetPrayInfoResponse netData = (GetPrayInfoResponse)data;
-            MainDB.prayIntegralStruct = netData.draws;
-            MainDB.prayIntegral = netData.prayValue;
-            MainDB.prayOneCount = netData.oneCount;
-            MainDB.prayTenCount = netData.tenCount;
-            MainDB.SetPrayRedPoint();
+            DB.MainDB.prayIntegralStruct = netData.draws;
+            DB.MainDB.prayIntegral = netData.prayValue;
+            DB.MainDB.prayOneCount = netData.oneCount;
+            DB.MainDB.prayTenCount = netData.tenCount;
+            DB.MainDB.SetPrayRedPoint();
             Mvc.Send(NC.Update_Pray, null);
         }
 

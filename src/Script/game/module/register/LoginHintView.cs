@@ -9,7 +9,6 @@ using com.fentavan.mvc;
 using com.fentavan.manager;
 using UnityEngine;
 using Object = UnityEngine.Object;
-using game.login;
 
 	namespace Script.game.module.register
 	{

@@ -2,9 +2,7 @@ using FairyGUI;
 using FairyGUI.AS;
 using game;
 using game.constant;
-using game.ctable;
 using game.fairy;
-using game.login.protobuffer;
 using game.tab;
 using game.ui.Register;
 using com.fentavan;
@@ -17,8 +15,6 @@ using Newtonsoft.Json;
 using UnityEngine;
 using Object = UnityEngine.Object;
 using com.fentavan.utils;
-using game.login;
-using game.DB;
 
 	namespace Script.game.module.register
 	{

@@ -1,8 +1,6 @@
 using FairyGUI;
 using game;
-using game.channel;
 using game.constant;
-using game.ctable;
 using game.fairy;
 using game.module.register;
 using game.ui.Register;

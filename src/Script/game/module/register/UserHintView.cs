@@ -2,7 +2,6 @@ using System;
 using FairyGUI;
 using game;
 using game.constant;
-using game.ctable;
 using game.fairy;
 using game.tab;
 using game.ui.Register;
@@ -12,19 +11,15 @@ using com.fentavan.mvc;
 using com.fentavan.manager;
 using com.fentavan.net;
 using game.protocol;
-using com.fentavan.net.http;
 using LitJson;
 using UnityEngine;
 using Object = UnityEngine.Object;
 using UnityEngine.Networking;
 using UnityQuickSheet;
 using Newtonsoft.Json.Linq;
-using game.login;
 using game.httpProtocol;
-using game.channel;
 using com.fentavan.utils;
 using FairyGUI.AS;
-using game.DB;
 
 namespace Script.game.module.register
 {

@@ -4,16 +4,15 @@ using com.fentavan.mvc;
 using com.fentavan.net.socket;
 using FairyGUI;
 using game;
-using game.channel;
 using game.constant;
-using game.ctable;
-using game.DB;
 using game.fairy;
 using game.proto;
 using game.tab;
 using game.ui.Shop;
 using Script.game.constant;
 using UnityEngine;
+using game.protocol;
+using com.fentavan.manager;
 
 namespace Script.game.module.shop
 {
@@ -348,7 +347,7 @@ namespace Script.game.module.shop
                 var icon = itemBean.icon;
                 container.m_expendIcon.url = UICommonUtils.GetItemIconUrl(icon);
 
-                var count = ItemDB.GetCountByTid(shopCfg.pay_type) ;
+                var count = DB.ItemDB.GetCountByTid(shopCfg.pay_type) ;
                 if (count>=totalPrice)
                 {
                     container.m_priceText1.text = $"{totalPrice}";

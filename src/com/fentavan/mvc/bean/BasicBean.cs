@@ -1,5 +1,4 @@
 using System;
-using com.fentavan.res;
 
 namespace com.fentavan.mvc.bean
 {

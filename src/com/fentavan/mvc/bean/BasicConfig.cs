@@ -1,4 +1,3 @@
-using com.fentavan.res;
 
 namespace com.fentavan.mvc.bean
 {

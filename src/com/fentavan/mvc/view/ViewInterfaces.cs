@@ -17,8 +17,10 @@ namespace com.fentavan.mvc.view
 		string layer { get; set; }
 		string noCloseIds { get; set; }
 		void InitContainer(object container);
-		void Open(object param);
+		void Start();
+		void Open(object param = null);
 		void OnOpen(object param);
+		void OnClose();
 		void Close();
 		string GetResPath();
 		void SetModule(IModule module);

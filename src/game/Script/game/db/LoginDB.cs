@@ -1,5 +1,4 @@
 using game;
-using game.DB;
 using UnityEngine;
 
 namespace Game.Script.game.db
@@ -69,7 +68,7 @@ namespace Game.Script.game.db
       {
          // This uses the player id from MainDB rather than the login id, so it only finds keys
          // written under that id.
-         return PlayerPrefs.HasKey(key + MainDB.playerInfoStruct.id);
+         return PlayerPrefs.HasKey(key + DB.MainDB.playerInfoStruct.id);
       }
    }
 }

@@ -5,7 +5,6 @@ using LitJson;
 using UnityEngine.Video;
 using com.fentavan.mvc;
 using game;
-using game.DB;
 using game.fairy;
 using game.proto;
 using game.ui.Common;
@@ -61,7 +60,7 @@ namespace Assets.Script.game.module.tips
             // quality 5 or above shows the extra get clip.
             if (itemData.type == 3)
             {
-                var model = EquipDB.GetEquipModelByUid(data.bagId);
+                var model = DB.EquipDB.GetEquipModelByUid(data.bagId);
 
                 if (model!=null && model.GetPos() != (int)EquipPosition.EquipSkill)
                 {
@@ -79,11 +78,11 @@ namespace Assets.Script.game.module.tips
                 {
                     var hero = new HeroInfoPopupView.BagHeroInfo()
                     {
-                        heroBagModel = HeroDB.GetHeroBagModelByUID(data.bagId),
+                        heroBagModel = DB.HeroDB.GetHeroBagModelByUID(data.bagId),
                         type = -1
                     };
                     item.m_hero.data = hero;
-                    if (HeroDB.GetHeroBagModelByUID(data.bagId).GetQuality() >= 5)
+                    if (DB.HeroDB.GetHeroBagModelByUID(data.bagId).GetQuality() >= 5)
                     {
                         item.m_getHeroClip.visible = true;
                     }

@@ -3,7 +3,6 @@ using com.fentavan.net.socket;
 using DG.Tweening;
 using FairyGUI;
 using game.constant;
-using game.DB;
 using game.fairy;
 using game.ui.Common2;
 using UnityEngine;

@@ -1,0 +1,147 @@
+// Stands in for the game's game server: one WebSocket connection at /ws. Client frames are
+// int16 len, int16 cmd, byte 0, body; replies int16 len, int16 cmd (request cmd + 10000), byte 0,
+// int16 code, body. Reply bodies come from data.json ("replies", per account "replies" first);
+// after S_Login the "pushes" are sent. C_Login names the account by its token.
+using System;
+using System.IO;
+using System.Net.WebSockets;
+using System.Text.Json.Nodes;
+using System.Threading;
+using System.Threading.Tasks;
+
+namespace GameServer
+{
+    public class GameSocket
+    {
+        const short C_Login = 10101;
+        const short NotLoggedIn = 10;
+
+        readonly WebSocket socket;
+        JsonObject account;
+        string accountName;
+
+        public GameSocket(WebSocket socket)
+        {
+            this.socket = socket;
+        }
+
+        public async Task Run()
+        {
+            Console.WriteLine("ws open");
+            var buffer = new byte[65536];
+            while (socket.State == WebSocketState.Open)
+            {
+                var message = new MemoryStream();
+                WebSocketReceiveResult result;
+                try
+                {
+                    do
+                    {
+                        result = await socket.ReceiveAsync(buffer, CancellationToken.None);
+                        if (result.MessageType == WebSocketMessageType.Close)
+                        {
+                            Console.WriteLine("ws closed");
+                            await socket.CloseAsync(WebSocketCloseStatus.NormalClosure, "", CancellationToken.None);
+                            return;
+                        }
+                        message.Write(buffer, 0, result.Count);
+                    }
+                    while (!result.EndOfMessage);
+                }
+                catch (WebSocketException e)
+                {
+                    Console.WriteLine("ws closed: " + e.Message);
+                    return;
+                }
+                try
+                {
+                    await OnFrame(message.ToArray());
+                }
+                catch (Exception e)
+                {
+                    Console.WriteLine("ws reply failed: " + e.Message);
+                }
+            }
+        }
+
+        async Task OnFrame(byte[] frame)
+        {
+            var header = new WireReader(frame, 0);
+            header.ReadInt16();
+            short cmd = header.ReadInt16();
+            if (cmd == C_Login)
+                Login(new WireReader(frame, 5));
+            if (account == null)
+            {
+                Console.WriteLine("ws <- " + cmd + " before login");
+                await Send((short)(cmd + 10000), NotLoggedIn, ErrorBody("not logged in"));
+                return;
+            }
+            JsonArray pushes = null;
+            byte[] body = null;
+            lock (Program.Data)
+            {
+                JsonNode reply = account["replies"]?[cmd.ToString()] ?? Program.Data["replies"]?[cmd.ToString()];
+                if (reply != null)
+                    body = Wire.Encode(reply.AsArray(), account["values"].AsObject(), new WireReader(frame, 5));
+                if (cmd == C_Login)
+                    pushes = (JsonArray)(account["pushes"] ?? Program.Data["pushes"])?.DeepClone();
+            }
+            if (body == null)
+            {
+                Console.WriteLine("ws <- " + cmd + " (" + accountName + "): no reply in the data file");
+                return;
+            }
+            Console.WriteLine("ws <- " + cmd + " (" + accountName + ") -> " + (cmd + 10000) + ", " + body.Length + " bytes");
+            await Send((short)(cmd + 10000), 0, body);
+            if (pushes == null)
+                return;
+            foreach (JsonNode push in pushes)
+            {
+                short pushCmd = (short)push["cmd"];
+                byte[] pushBody;
+                lock (Program.Data)
+                {
+                    pushBody = Wire.Encode(push["body"].AsArray(), account["values"].AsObject(), null);
+                }
+                Console.WriteLine("ws push " + pushCmd + ", " + pushBody.Length + " bytes");
+                await Send(pushCmd, 0, pushBody);
+            }
+        }
+
+        /// <summary>C_Login: varint type, areaId, serverId; str16 userId, userName, token, userKey; ... (LoginRequest).</summary>
+        void Login(WireReader request)
+        {
+            request.ReadVary();
+            request.ReadVary();
+            request.ReadVary();
+            string userId = request.ReadString16();
+            string userName = request.ReadString16();
+            string token = request.ReadString16();
+            lock (Program.Data)
+            {
+                account = Program.AccountByToken(token);
+                accountName = account == null ? null : (string)account["login"]["userInfo"]["account"];
+            }
+            Console.WriteLine("ws C_Login user " + userId + " token " + token + " -> " + (accountName ?? "unknown token"));
+        }
+
+        static byte[] ErrorBody(string text)
+        {
+            var stream = new MemoryStream();
+            Wire.WriteString16(stream, text);
+            return stream.ToArray();
+        }
+
+        async Task Send(short cmd, short code, byte[] body)
+        {
+            var frame = new MemoryStream();
+            Wire.WriteInt16(frame, (short)(5 + body.Length));
+            Wire.WriteInt16(frame, cmd);
+            frame.WriteByte(0);
+            Wire.WriteInt16(frame, code);
+            frame.Write(body);
+            await socket.SendAsync(frame.ToArray(), WebSocketMessageType.Binary, true, CancellationToken.None);
+        }
+    }
+}
