@@ -8,28 +8,11 @@ namespace UnityEngine
 
     public class Camera : Behaviour
     {
-        public static Camera main
-        {
-            get
-            {
-                foreach (Camera c in Engine.FindObjects(typeof(Camera))) if (c.CompareTag("MainCamera")) return c;
-                return null;
-            }
-        }
         public float orthographicSize { get; set; } = 5;
-        public bool orthographic { get; set; }
-        public float fieldOfView { get; set; } = 60;
-        public float nearClipPlane { get; set; } = 0.3f;
-        public float farClipPlane { get; set; } = 1000;
-        public float depth { get; set; }
-        public int cullingMask { get; set; } = -1;
         public Color backgroundColor { get; set; }
         public CameraClearFlags clearFlags { get; set; } = CameraClearFlags.Skybox;
         public RenderTexture targetTexture { get; set; }
         public Rect rect { get; set; } = new Rect(0, 0, 1, 1);
-        public float aspect => (float)Screen.width / Screen.height;
-        public int pixelWidth => Screen.width;
-        public int pixelHeight => Screen.height;
         public void Render() { }
 
         // orthographic mapping around the camera position, for code that converts points
@@ -46,7 +29,6 @@ namespace UnityEngine
             var s = WorldToScreenPoint(p);
             return new Vector3(s.x / Screen.width, s.y / Screen.height, s.z);
         }
-        public Vector3 ViewportToWorldPoint(Vector3 p) => ScreenToWorldPoint(new Vector3(p.x * Screen.width, p.y * Screen.height, p.z));
     }
 
     public class Mesh : Object { }
@@ -74,11 +56,9 @@ namespace UnityEngine
             readonly ParticleSystem ps;
             internal MainModule(ParticleSystem ps) { this.ps = ps; }
             public bool startSize3D { get => ps.size3D; set => ps.size3D = value; }
-            public float startSizeMultiplier { get => ps.size; set => ps.size = value; }
             public float startSizeXMultiplier { get => ps.sizeX; set => ps.sizeX = value; }
             public float startSizeYMultiplier { get => ps.sizeY; set => ps.sizeY = value; }
             public float startSizeZMultiplier { get => ps.sizeZ; set => ps.sizeZ = value; }
-            public float startSpeedMultiplier { get => ps.speed; set => ps.speed = value; }
         }
 
         public MainModule main => new MainModule(this);
