@@ -104,12 +104,6 @@ namespace UnityEngine
         public Font(string name) { this.name = name; }
     }
 
-    public class ResourceRequest : AsyncOperation
-    {
-        internal Object result;
-        public Object asset => result;
-    }
-
     public static class Resources
     {
         static readonly Dictionary<string, Object> cache = new Dictionary<string, Object>();
@@ -128,17 +122,7 @@ namespace UnityEngine
             return o;
         }
 
-        public static ResourceRequest LoadAsync<T>(string path) where T : Object => LoadAsync(path, typeof(T));
-        public static ResourceRequest LoadAsync(string path) => LoadAsync(path, typeof(Object));
-        public static ResourceRequest LoadAsync(string path, Type type)
-        {
-            var r = new ResourceRequest { result = Load(path, type) };
-            Engine.Post(r.Complete);
-            return r;
-        }
-
-        public static T[] LoadAll<T>(string path) where T : Object => Array.ConvertAll(LoadAll(path, typeof(T)), o => (T)o);
-        public static Object[] LoadAll(string path) => LoadAll(path, typeof(Object));
+        // MoonSharp (the Lua interpreter) looks this one up by reflection when it finds this assembly
         public static Object[] LoadAll(string path, Type type)
         {
             var l = new List<Object>();

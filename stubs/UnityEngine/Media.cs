@@ -152,7 +152,7 @@ namespace UnityEngine.Video
         [SerializeField] VideoClip m_Clip;
         [SerializeField] string m_Url;
         [SerializeField] RenderTexture m_TargetTexture;
-        [SerializeField] bool m_Looping;
+        [SerializeField] bool m_Looping, m_PlayOnAwake = true;
         bool playing;
         int endFrame;
 
@@ -160,6 +160,7 @@ namespace UnityEngine.Video
         public string url { get => m_Url; set => m_Url = value; }
         public VideoSource source { get; set; }
         public RenderTexture targetTexture { get => m_TargetTexture; set => m_TargetTexture = value; }
+        public bool playOnAwake { get => m_PlayOnAwake; set => m_PlayOnAwake = value; }
         public bool isPlaying => playing;
         public double time { get; set; }
 

@@ -36,7 +36,7 @@ namespace UnityEngine.StandIn
         }
 
         // time
-        internal static float time, unscaledTime, deltaTime, timeScale = 1f, fixedTime;
+        internal static float time, unscaledTime, deltaTime, timeScale = 1f;
 
         static readonly List<GameObject> objects = new List<GameObject>();
         static readonly List<MonoBehaviour> behaviours = new List<MonoBehaviour>();
@@ -53,7 +53,6 @@ namespace UnityEngine.StandIn
             FrameCount++;
             deltaTime = FrameTime * timeScale;
             time += deltaTime;
-            fixedTime = time;
             unscaledTime += FrameTime;
 
             while (mainThread.TryDequeue(out var a)) Safe(a);
@@ -125,7 +124,7 @@ namespace UnityEngine.StandIn
             destroyQueue.Clear();
             while (mainThread.TryDequeue(out _)) { }
             FrameCount = 0;
-            time = unscaledTime = deltaTime = fixedTime = 0;
+            time = unscaledTime = deltaTime = 0;
             timeScale = 1f;
             QuitRequested = false;
             PlayerPrefs.cache = null;
@@ -324,9 +323,6 @@ namespace UnityEngine.StandIn
         internal static void CancelInvoke(MonoBehaviour mb, string name)
             => invokes.RemoveAll(i => i.mb == mb && (name == null || i.name == name));
 
-        internal static bool IsInvoking(MonoBehaviour mb, string name)
-            => invokes.Exists(i => i.mb == mb && (name == null || i.name == name));
-
         // ---- coroutines ----
 
         internal static Coroutine StartCoroutine(MonoBehaviour mb, IEnumerator routine)
@@ -348,12 +344,6 @@ namespace UnityEngine.StandIn
         {
             foreach (var c in coroutines.ToArray())
                 if (c.owner == mb && (c == co || (routine != null && c.root == routine))) Finish(c);
-        }
-
-        internal static void StopCoroutineByName(MonoBehaviour mb, string name)
-        {
-            foreach (var c in coroutines.ToArray())
-                if (c.owner == mb && c.root.GetType().Name.StartsWith("<" + name + ">")) Finish(c);
         }
 
         internal static void StopAllCoroutines(MonoBehaviour mb)
@@ -392,7 +382,6 @@ namespace UnityEngine.StandIn
                 if (y is IEnumerator nested) { co.stack.Push(nested); continue; }
                 co.wait = y;
                 if (y is WaitForSeconds ws) co.resumeAt = time + ws.seconds;
-                else if (y is WaitForSecondsRealtime wr) co.resumeAt = unscaledTime + wr.waitTime;
                 co.waitFrame = FrameCount;
                 return;
             }
@@ -404,7 +393,6 @@ namespace UnityEngine.StandIn
             {
                 case WaitForEndOfFrame _: return endOfFrame;
                 case WaitForSeconds _: return !endOfFrame && time >= co.resumeAt;
-                case WaitForSecondsRealtime _: return !endOfFrame && unscaledTime >= co.resumeAt;
                 case CustomYieldInstruction cy: return !endOfFrame && !cy.keepWaiting;
                 case AsyncOperation op: return !endOfFrame && op.isDone;
                 case Coroutine other: return !endOfFrame && other.done;
@@ -449,7 +437,6 @@ namespace UnityEngine
     }
 
     public sealed class WaitForEndOfFrame : YieldInstruction { }
-    public sealed class WaitForFixedUpdate : YieldInstruction { }
 
     public abstract class CustomYieldInstruction : IEnumerator
     {
@@ -459,43 +446,12 @@ namespace UnityEngine
         public void Reset() { }
     }
 
-    public class WaitForSecondsRealtime : CustomYieldInstruction
-    {
-        public float waitTime { get; set; }
-        float until = -1;
-        public WaitForSecondsRealtime(float time) { waitTime = time; }
-        public override bool keepWaiting
-        {
-            get
-            {
-                if (until < 0) until = Time.realtimeSinceStartup + waitTime;
-                return Time.realtimeSinceStartup < until;
-            }
-        }
-    }
-
-    public sealed class WaitUntil : CustomYieldInstruction
-    {
-        readonly Func<bool> predicate;
-        public WaitUntil(Func<bool> predicate) { this.predicate = predicate; }
-        public override bool keepWaiting => !predicate();
-    }
-
-    public sealed class WaitWhile : CustomYieldInstruction
-    {
-        readonly Func<bool> predicate;
-        public WaitWhile(Func<bool> predicate) { this.predicate = predicate; }
-        public override bool keepWaiting => predicate();
-    }
-
     public class AsyncOperation : YieldInstruction
     {
         internal bool done;
         public event Action<AsyncOperation> completed;
         public bool isDone => done;
         public float progress => done ? 1f : 0f;
-        public int priority { get; set; }
-        public bool allowSceneActivation { get; set; } = true;
         internal void Complete()
         {
             if (done) return;
