@@ -1,11 +1,11 @@
 namespace game
 {
     /// <summary>
-    /// Kinds of entries in the main icon list (IconStruct.type). The client names no number; the one
-    /// kind is numbered 1.
+    /// Kinds of entries in the main icon list (IconStruct.type). MenuComboBoxView shows type 0 from the
+    /// function-open table and any other type as a server activity, so function entries are 0.
     /// </summary>
     public class FunctionOpenType
     {
-        public const int Functionopen = 1;
+        public const int Functionopen = 0;
     }
 }

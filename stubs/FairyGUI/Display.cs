@@ -90,6 +90,12 @@ namespace FairyGUI
             }
         }
 
+        /// <summary>Like the library's stage, makes its UI camera: a game object named "Stage Camera".</summary>
+        Stage()
+        {
+            new GameObject("Stage Camera").AddComponent<Camera>();
+        }
+
         internal InputEvent lastInput = new InputEvent();
         internal bool clickCancelled;
 

@@ -1,7 +1,7 @@
 // Stands in for the game's game server: one WebSocket connection at /ws. Client frames are
 // int16 len, int16 cmd, byte 0, body; replies int16 len, int16 cmd (request cmd + 10000), byte 0,
 // int16 code, body. Reply bodies come from data.json ("replies", per account "replies" first);
-// after S_Login the "pushes" are sent. C_Login names the account by its token.
+// after S_Login the "pushes" are sent, after other replies the "after" pushes of their request cmd. C_Login names the account by its token.
 using System;
 using System.IO;
 using System.Net.WebSockets;
@@ -86,6 +86,8 @@ namespace GameServer
                     body = Wire.Encode(reply.AsArray(), account["values"].AsObject(), new WireReader(frame, 5));
                 if (cmd == C_Login)
                     pushes = (JsonArray)(account["pushes"] ?? Program.Data["pushes"])?.DeepClone();
+                else
+                    pushes = (JsonArray)Program.Data["after"]?[cmd.ToString()]?.DeepClone();
             }
             if (body == null)
             {

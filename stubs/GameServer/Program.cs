@@ -2,7 +2,7 @@
 // the HTTP account API, serves the hot-fix resource files and speaks the WebSocket game protocol at /ws,
 // all from a data file that a user can edit (data.json; reply bodies are described at the top of Wire.cs).
 // Settings: --port N or GAME_SERVER_PORT (default 8090), --data path or GAME_SERVER_DATA
-// (default stubs/GameServer/data.json), --res folder or GAME_SERVER_RES (default stubs/GameServer/res).
+// (default stubs/GameServer/data.json; more "replies" in data/*.json beside it), --res folder or GAME_SERVER_RES (default stubs/GameServer/res).
 using System;
 using System.IO;
 using System.Net;
@@ -28,6 +28,18 @@ namespace GameServer
             resDir = Setting(args, "--res", "GAME_SERVER_RES", DefaultPath("res"));
             var options = new JsonDocumentOptions { CommentHandling = JsonCommentHandling.Skip, AllowTrailingCommas = true };
             Data = JsonNode.Parse(File.ReadAllText(dataPath), null, options).AsObject();
+            // More replies, one file per group of screens, in the folder "data" beside the data file.
+            string more = Path.Combine(Path.GetDirectoryName(Path.GetFullPath(dataPath)), "data");
+            if (Directory.Exists(more))
+                foreach (string file in Directory.GetFiles(more, "*.json"))
+                {
+                    JsonNode group = JsonNode.Parse(File.ReadAllText(file), null, options);
+                    foreach (var pair in group["replies"].AsObject())
+                        Data["replies"][pair.Key] = pair.Value.DeepClone();
+                    // "after": request cmd -> pushes ([{cmd, body}]) sent after its reply.
+                    foreach (var pair in group["after"]?.AsObject() ?? new JsonObject())
+                        (Data["after"] ??= new JsonObject())[pair.Key] = pair.Value.DeepClone();
+                }
 
             var listener = new HttpListener();
             listener.Prefixes.Add("http://127.0.0.1:" + Port + "/");

@@ -9,9 +9,11 @@
 //   ["varint", n]   tag byte -127..121 = n; 122 + sbyte; 123 + int16; 124 + int32 (ReadVaryInt)
 //   ["int64", n]    the same tags, and 125 + double outside int32 (ReadInt64)
 //   ["double", x]   a marker byte (127) + double (ReadVaryDouble)
+//   ["float", x]    a marker byte (127) + float (ReadVaryFloat)
 //   ["str16", s]    int16 byte count + UTF-8 (ReadString16)
 //   ["list", [item, ...]]  varint count, then each item (a field, or a struct)
 //   ["set", "key"]  writes nothing: reads the next str16 of the request into the account's values
+//   ["setvarint", "key"]  the same for the next varint of the request
 //   [field, ...]    a struct: its fields inline, no length
 // A third element is a label for the reader of the file and is not sent. A value written "$key" is the
 // logged-in account's values[key]; "$now" is the time in ms. Numbers are big-endian.
@@ -57,6 +59,12 @@ namespace GameServer
                     BinaryPrimitives.WriteDoubleBigEndian(d, value.GetValue<double>());
                     stream.Write(d);
                     break;
+                case "float":
+                    stream.WriteByte(127);
+                    Span<byte> f = stackalloc byte[4];
+                    BinaryPrimitives.WriteSingleBigEndian(f, value.GetValue<float>());
+                    stream.Write(f);
+                    break;
                 case "str16":
                     WriteString16(stream, (string)value);
                     break;
@@ -68,6 +76,9 @@ namespace GameServer
                     break;
                 case "set":
                     values[(string)field[1]] = request.ReadString16();
+                    break;
+                case "setvarint":
+                    values[(string)field[1]] = request.ReadVary();
                     break;
                 default:
                     throw new InvalidDataException("unknown field type " + type);

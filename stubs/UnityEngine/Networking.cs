@@ -1,4 +1,4 @@
-// Stand-in for the Unity engine: UnityWebRequest and WWW/WWWForm over System.Net.Http.HttpClient.
+// Stand-in for the Unity engine: UnityWebRequest and WWW over System.Net.Http.HttpClient.
 // Requests run asynchronously; the result (isDone, data, error) is set when the transfer ends and the
 // operation's "completed" callback runs on the main thread in the frame loop. "file://" URLs and plain paths
 // are read from disk.
