@@ -314,20 +314,20 @@ namespace game
         private void RefreshTime()
         {
 #if UNITY_EDITOR || UNITY_ANDROID || UNITY_IOS
-            ConfigStruct configStruct = MainDB.configStruct;
-            PlayerInfoStruct playerInfoStruct = MainDB.playerInfoStruct;
-            if (MainDB.configStruct != null &&
-                MainDB.playerInfoStruct != null &&
-                MainDB.configStruct.hangUpStartTime != 0)
+            ConfigStruct configStruct = DB.MainDB.configStruct;
+            PlayerInfoStruct playerInfoStruct = DB.MainDB.playerInfoStruct;
+            if (DB.MainDB.configStruct != null &&
+                DB.MainDB.playerInfoStruct != null &&
+                DB.MainDB.configStruct.hangUpStartTime != 0)
             {
                 container.m_hangBoxBtn.visible = true;
-                NobilityBean tableDate = TableManager.GetNobilityData(MainDB.playerInfoStruct.nobilityId);
+                NobilityBean tableDate = TableManager.GetNobilityData(DB.MainDB.playerInfoStruct.nobilityId);
                 int maxTime = 0;
                 if (tableDate != null)
                 {
                     maxTime = tableDate.offlinerev[0].num2 * 3600000;
                 }
-                long diffTime = Math.Max(0, Math.Min(maxTime, TimeUtils.GetCurrentTimestamp() - MainDB.configStruct.hangUpStartTime));
+                long diffTime = Math.Max(0, Math.Min(maxTime, TimeUtils.GetCurrentTimestamp() - DB.MainDB.configStruct.hangUpStartTime));
                 int dt1 = 1000;
                 int dt2 = dt1 * 60;
                 int dt3 = dt2 * 60;
@@ -558,7 +558,7 @@ namespace game
         private void GetMapInfo(object data)
         {
 #if UNITY_EDITOR || UNITY_ANDROID || UNITY_IOS
-            SocketRequests.GetMapInfo(MainDB.playerInfoStruct.map);
+            SocketRequests.GetMapInfo(DB.MainDB.playerInfoStruct.map);
 #endif
         }
 

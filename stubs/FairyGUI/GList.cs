@@ -186,7 +186,11 @@ namespace FairyGUI
             else if (desc.selectionMode == "none") selectionMode = ListSelectionMode.None;
             SetupScroll(ScrollType.Vertical);
             if (desc.items != null)
-                foreach (var url in desc.items) AddItemFromPool(url);
+                for (int i = 0; i < desc.items.Count; i++)
+                {
+                    var item = AddItemFromPool(desc.items[i]);
+                    if (desc.values != null && i < desc.values.Count) item.name = desc.values[i];
+                }
         }
 
         public override void Dispose()

@@ -245,6 +245,7 @@ namespace FairyGUI
             if (desc.touchable != null) touchable = desc.touchable.Value;
             if (desc.grayed != null) grayed = desc.grayed.Value;
             if (desc.alpha != null) alpha = desc.alpha.Value;
+            if (desc.data != null) data = desc.data;
         }
 
         /// <summary>Applies the keys that must wait until all siblings exist (text, icon, group, gear).</summary>

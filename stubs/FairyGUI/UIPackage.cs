@@ -29,6 +29,7 @@
 //                 "name": "title", "id": "n3",    optional
 //                 "x": 0, "y": 0, "width": 100, "height": 30,   optional
 //                 "visible": true, "touchable": true, "grayed": false, "alpha": 1,   optional
+//                 "data": "3",                    optional: the object's custom data (GObject.data)
 //                 "text": "...",                  optional: text of text fields / title of buttons...
 //                 "title": "...",                 optional: same for buttons and labels
 //                 "icon": "ui://...",             optional: icon of buttons, url of loaders
@@ -45,7 +46,7 @@
 //                 "selectionMode": "single",      optional, lists: single (default)|multiple|none
 //                 "items": ["ui://...", ...],     optional: lists: items added at creation (URLs);
 //                                                 combobox: item texts
-//                 "values": ["1", ...],           optional, combobox
+//                 "values": ["1", ...],           optional, combobox; lists: the names of the "items"
 //                 "value": 0, "max": 100 }        optional, progressbar and slider
 //
 //   Example, ui/Demo.json:
@@ -126,6 +127,7 @@ namespace FairyGUI
         public bool? touchable;
         public bool? grayed;
         public float? alpha;
+        public string data;
         public string mode;
         public string text;
         public string title;

@@ -2,6 +2,9 @@
 // int16 len, int16 cmd, byte 0, body; replies int16 len, int16 cmd (request cmd + 10000), byte 0,
 // int16 code, body. Reply bodies come from data.json ("replies", per account "replies" first);
 // after S_Login the "pushes" are sent, after other replies the "after" pushes of their request cmd. C_Login names the account by its token.
+// A reply may instead be {"code": n, "error": "text"} (an error reply) or {"close": true} (the server
+// drops the link without replying). A push may carry "after": ms (sent that long later) and
+// "close": true (the server closes the link after sending it, as when a player is kicked).
 using System;
 using System.IO;
 using System.Net.WebSockets;
@@ -79,26 +82,57 @@ namespace GameServer
             }
             JsonArray pushes = null;
             byte[] body = null;
+            short code = 0;
+            bool close = false;
             lock (Program.Data)
             {
                 JsonNode reply = account["replies"]?[cmd.ToString()] ?? Program.Data["replies"]?[cmd.ToString()];
-                if (reply != null)
+                if (reply is JsonObject error)
+                {
+                    close = (bool?)error["close"] ?? false;
+                    code = (short)((int?)error["code"] ?? 0);
+                    body = ErrorBody((string)error["error"] ?? "");
+                }
+                else if (reply != null)
                     body = Wire.Encode(reply.AsArray(), account["values"].AsObject(), new WireReader(frame, 5));
                 if (cmd == C_Login)
                     pushes = (JsonArray)(account["pushes"] ?? Program.Data["pushes"])?.DeepClone();
                 else
                     pushes = (JsonArray)Program.Data["after"]?[cmd.ToString()]?.DeepClone();
             }
+            if (close)
+            {
+                Console.WriteLine("ws <- " + cmd + " (" + accountName + "): the server drops the link");
+                await socket.CloseAsync(WebSocketCloseStatus.NormalClosure, "", CancellationToken.None);
+                return;
+            }
             if (body == null)
             {
                 Console.WriteLine("ws <- " + cmd + " (" + accountName + "): no reply in the data file");
                 return;
             }
-            Console.WriteLine("ws <- " + cmd + " (" + accountName + ") -> " + (cmd + 10000) + ", " + body.Length + " bytes");
-            await Send((short)(cmd + 10000), 0, body);
+            Console.WriteLine("ws <- " + cmd + " (" + accountName + ") -> " + (cmd + 10000) + ", " + body.Length + " bytes" + (code != 0 ? ", code " + code : ""));
+            await Send((short)(cmd + 10000), code, body);
             if (pushes == null)
                 return;
             foreach (JsonNode push in pushes)
+            {
+                if (push["after"] != null)
+                    _ = LaterPush(push);
+                else
+                    await Push(push);
+            }
+        }
+
+        async Task LaterPush(JsonNode push)
+        {
+            await Task.Delay((int)push["after"]);
+            if (socket.State == WebSocketState.Open)
+                await Push(push);
+        }
+
+        async Task Push(JsonNode push)
+        {
             {
                 short pushCmd = (short)push["cmd"];
                 byte[] pushBody;
@@ -108,6 +142,11 @@ namespace GameServer
                 }
                 Console.WriteLine("ws push " + pushCmd + ", " + pushBody.Length + " bytes");
                 await Send(pushCmd, 0, pushBody);
+                if ((bool?)push["close"] ?? false)
+                {
+                    Console.WriteLine("ws closed by the server after push " + pushCmd);
+                    await socket.CloseAsync(WebSocketCloseStatus.NormalClosure, "", CancellationToken.None);
+                }
             }
         }
 
