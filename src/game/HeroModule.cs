@@ -83,6 +83,7 @@ namespace game {
         void HeroEchoList(object data)
         {
             GameLog.WenDebug("module-共鸣列表返回");
+            selfDB.heroEchoListResponse = (HeroEchoListResponse)data;
             Mvc.Send(NC.Loading_Init_Finish, "HeroEchoList");
         }
 

@@ -101,15 +101,16 @@ namespace UnityEngine.StandIn
             return sb.ToString();
         }
 
-        public static bool Click(string path)
-        {
-            foreach (var s in Screens.ToArray()) if (s.Click(path)) return true;
-            return false;
-        }
+        // An exception in a handler is logged and the frame loop goes on, as for input events in the engine.
+        public static bool Click(string path) => HandleInput(s => s.Click(path));
 
-        public static bool Type(string path, string text)
+        public static bool Type(string path, string text) => HandleInput(s => s.Type(path, text));
+
+        static bool HandleInput(Func<IScreen, bool> handle)
         {
-            foreach (var s in Screens.ToArray()) if (s.Type(path, text)) return true;
+            foreach (var s in Screens.ToArray())
+                try { if (handle(s)) return true; }
+                catch (Exception e) { Debug.LogException(e); return true; }
             return false;
         }
 
