@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using game.proto;
 using Xunit;
 
+[Collection("Game")]
 public class FightTests
 {
     static FightRoleStruct Role(int id, int camp, int hp) => new FightRoleStruct { id = id, camp = camp, hp = hp, maxHp = hp, name = "r" + id };

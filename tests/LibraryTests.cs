@@ -4,12 +4,12 @@ using UnityEngine;
 using UnityEngine.StandIn;
 using Xunit;
 
+[Collection("Game")]
 public class LibraryTests
 {
     [Fact]
     public void ScaleAnimationTweensFromItsStartToItsEndOverItsDuration()
     {
-        Engine.Reset();
         var anim = new GameObject("pop").AddComponent<DOAnmScale>();   // starts on enable
         Assert.Equal(0.8f, anim.transform.localScale.x, 3);
         Engine.RunFrames(5);

@@ -1,11 +1,11 @@
 using Xunit;
 
+[Collection("Game")]
 public class MessageTests
 {
     [Fact]
     public void MessageManagerDeliversTypedBroadcastsUntilTheListenerIsRemoved()
     {
-        new MessageManager().InitModule();
         int got = 0;
         System.Action<int, string> onHit = (n, s) => got += n;
         MessageManager.AddListener("hit", onHit);

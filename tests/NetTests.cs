@@ -7,6 +7,7 @@ using game.proto;
 using UnityWebSocket;
 using Xunit;
 
+[Collection("Game")]
 public class NetTests
 {
     class Events : INetSocketEvent
