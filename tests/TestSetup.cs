@@ -14,7 +14,7 @@ static class TestSetup
     [ModuleInitializer]
     public static void Init()
     {
-        string dir = AppContext.BaseDirectory;
+        string dir = Source();   // builds may go to another folder (BuildSlot); the sources stay in the tree
         while (!File.Exists(Path.Combine(dir, "Game.sln"))) dir = Path.GetDirectoryName(dir);
         Root = dir;
         Engine.AssetsPath = Path.Combine(Root, "Assets");
@@ -22,4 +22,6 @@ static class TestSetup
         Engine.PersistentPath = Path.Combine(Path.GetTempPath(), "game-tests-" + Guid.NewGuid().ToString("N"));
         Directory.CreateDirectory(Engine.PersistentPath);
     }
+
+    static string Source([CallerFilePath] string path = null) => path;
 }

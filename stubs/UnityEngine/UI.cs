@@ -322,10 +322,23 @@ namespace UnityEngine.UI
                 if (root.name == parts[0] && root.activeInHierarchy)
                 {
                     if (parts.Length == 1) return root;
-                    var t = root.transform.Find(parts[1]);
+                    var t = FindPath(root.transform, parts[1]);
                     if (t != null && t.gameObject.activeInHierarchy) return t.gameObject;
                 }
             return null;
+        }
+
+        // like Transform.Find, but a number that names no child picks the child at that index (list items)
+        static Transform FindPath(Transform t, string path)
+        {
+            foreach (var name in path.Split('/'))
+            {
+                var next = t.Find(name);
+                if (next == null && int.TryParse(name, out int i) && i >= 0 && i < t.childCount) next = t.GetChild(i);
+                if (next == null) return null;
+                t = next;
+            }
+            return t;
         }
 
         // press, release and click go to the object's handlers, or to its nearest parent's that has some
