@@ -22,7 +22,7 @@ public class Explore
             sb.AppendLine("### start\n" + Engine.Screen());
             Engine.Click("downView/wordTabBtn"); Engine.RunFrames(30);
             sb.AppendLine("### after world tab\n" + Engine.Screen());
-            string[] lines = File.ReadAllLines("/tmp/team/jobs/" + job + ".cmd");
+            string[] lines = File.ReadAllLines((job.StartsWith("/") ? job : "/tmp/team/jobs/" + job + ".cmd"));
             for (int i = skip; i < lines.Length; i++)
             {
                 string l = lines[i]; string[] p = l.Split(' ', 3);
@@ -33,7 +33,7 @@ public class Explore
                 else if (p[0] == "wait") for (int f = 0; f < int.Parse(p[1]); f++) { Engine.RunFrame(); System.Threading.Thread.Sleep(5); }
             }
             sb.AppendLine("### end\n" + Engine.Screen());
-            File.WriteAllText("/tmp/explore/" + job + ".txt", sb.ToString());
+            File.WriteAllText("/tmp/explore/" + Path.GetFileName(job) + ".txt", sb.ToString());
         }
     }
 }

@@ -18,6 +18,7 @@ namespace FairyGUI
         public bool touchable = true;
         public bool opaque;
         public bool isDisposed { get; private set; }
+        internal bool drawn;   // an image drawn by a mesh: its GameObject has a MeshRenderer
 
         public GameObject gameObject
         {
@@ -27,6 +28,7 @@ namespace FairyGUI
                 {
                     _gameObject = new GameObject(gOwner != null ? gOwner.gameObjectName : "DisplayObject");
                     _gameObject.AddComponent<DisplayObjectInfo>().displayObject = this;
+                    if (drawn) _gameObject.AddComponent<MeshRenderer>();
                 }
                 return _gameObject;
             }

@@ -50,7 +50,7 @@ namespace FairyGUI
 
         public Color color { get; set; } = Color.white;
         public GComponent component { get { return _component; } }
-        public DisplayObject image { get; } = new DisplayObject();
+        public DisplayObject image { get; } = new DisplayObject { drawn = true };
 
         public NTexture texture
         {

@@ -1,0 +1,131 @@
+using UnityEngine.StandIn;
+using Xunit;
+
+// The jobs of the campaign and the play modes (jobs.md numbering), each played from the main screen.
+[Collection("Game")]
+public class JobsWorldTests
+{
+    public JobsWorldTests(GameFixture game) { }
+
+    // Opens a tile of the play-modes tab (PlayerDeviceView, from the tables' menus).
+    static string Tile(int index, string shown)
+    {
+        JobsMainTests.Home();
+        GameFixture.Click("downView/outSideTabBtn", "PlayerDeviceView");
+        return GameFixture.Click("PlayerDeviceView/funList/" + index, shown);
+    }
+
+    [Fact]
+    public void Job37_ACheckpointFightIsPlayedAndWon()
+    {
+        JobsMainTests.Home();
+        GameFixture.Click("downView/journeyTabBtn", "checkpointNum GTextField \"1-6 Wolf Den\"");
+        GameFixture.Click("JourneyView/Levels/Level6", "FormationView(Clone)");
+        Engine.Click("UIRoot/CanvasRoot/Canvases/Layer3/Formation/Root/Content/FormationView(Clone)/Bottom/CostFight");
+        GameFixture.Until("FightSceneUI(Clone)");
+        GameFixture.Until("WinPopupView");
+    }
+
+    [Fact]
+    public void Job41_MonsterSiegeRanksTheDamageAndAChallengeSpendsACount()
+    {
+        string s = Tile(0, "myRankNum GTextField \"我的排名:1\"");
+        Assert.Contains("nameText GTextField \"Storm Rider\"", s);
+        Assert.Contains("monsterHpText GTextField \"52.0万/52.0万\"", s);
+        GameFixture.Click("MonsterAttackCityView/challengeBtn", "challengeBtn GButton \"挑战(");
+    }
+
+    [Fact]
+    public void Job42_ResourceDungeonShowsTheStagesOfEachType()
+    {
+        Tile(1, "title GTextField \"第1关(已通关)\"");
+        GameFixture.Click("ResourceCustomsView/typeList/1", "recommend GTextField \"推荐战力：20000\"");
+    }
+
+    [Fact]
+    public void Job43_ExpeditionEntersTheDungeonMap()
+    {
+        string s = Tile(2, "globalPassPercent GTextField \"全服通关率:35.00 %\"");
+        Assert.Contains("restCount GTextField \"剩余次数:2次\"", s);
+        GameFixture.Click("PlayExpeditionView/list/0/goBtn", "maxLayer GTextField \"共5层\"");
+        GameFixture.Click("PlayExpeditionDungeonView/closeBtn", "PlayExpeditionTipPopupView");   // leaving asks first
+        Engine.Click("PlayExpeditionTipPopupView/confirmBtn");
+    }
+
+    [Fact]
+    public void Job44_TheCaveOpensFromTheJourneysMiniGame()
+    {
+        JobsMainTests.Home();
+        GameFixture.Click("downView/journeyTabBtn", "JourneyView");
+        GameFixture.Click("JourneyView/miniGameBtn", "title GTextField \"魔物洞穴\"");
+    }
+
+    [Fact]
+    public void Job46_RuinsListTheChaptersAndOpenTheTeamForAChapter()
+    {
+        string s = Tile(3, "title GTextField \"遗迹第1章\"");
+        Assert.Contains("lockTip GTextField \"通过上一层解锁\"", s);
+        GameFixture.Click("RuinsView/list/1/challengeBtn", "BattleArrayMultipleView");
+    }
+
+    [Fact]
+    public void Job47_CrusadeSweepGivesItsRewards()
+    {
+        Tile(4, "tipLabel GTextField \"兽族试炼：只允许该阵营英雄上阵\"");
+        GameFixture.Click("CrusadeView/elementList/0", "lvLabel GTextField \"Lv.12\"");
+        GameFixture.Click("CrusadeElementView/itemList/0/goBattleBtn", "title GTextField \"扫荡第1层\"");
+        GameFixture.Click("SweepCrusadeView/confirmBtn", "tipsLabel GTextField \"扫荡第1层 1次，获得：\"");
+    }
+
+    [Fact]
+    public void Job48_ArenaListsTheRivalsAndTheRecords()
+    {
+        string s = Tile(5, "playerName GTextField \"Night Owl\"");
+        Assert.Contains("rankNumText GTextField \"当前积分：1260 （下一阶段：1500）\"", s);
+        GameFixture.Click("ArenaView/recordBtn", "ArenaRecordView");
+    }
+
+    [Fact]
+    public void Job49_TrialTowerListsItsLayers()
+    {
+        Tile(6, "layerNum GTextField \"第30层\"");
+    }
+
+    [Fact]
+    public void Job51_EscortShowsTheGoodsAndARefreshRaisesTheirQuality()
+    {
+        Tile(8, "goodsLv GRichTextField \"物资等级：12\"");
+        GameFixture.Click("EscortView/escortTaskBtn", "EscortTaskAndRecordView");
+        GameFixture.Click("EscortTaskAndRecordView/updataGharryBtn", "goodsQuality GRichTextField \"物资品质：[color=#C65BF2]稀有[/color]\"");
+        GameFixture.Click("EscortTaskAndRecordView/closeBtn", "EscortView");
+        GameFixture.Click("EscortView/playerListBtn", "escortStatus GRichTextField \"正在护送");
+    }
+    [Fact]
+    public void Job32_ACheckpointsRecordReplaysItsFight()
+    {
+        JobsMainTests.Home();
+        GameFixture.Click("downView/journeyTabBtn", "JourneyView");
+        GameFixture.Click("JourneyView/checkpointInfoBtn", "suggestFightPower GTextField \"推荐战力:950\"");
+        GameFixture.Click("CheckpointListPopupView/list/5/passInfoBtn", "recordBtn");
+        GameFixture.Click("CheckpointInfoPopupView/content/0/recordBtn", "Maris对Bandit造成了[color=#BA2D2B]620[/color]伤害");
+        Engine.Click("JourneyBattleView/surrenderBtn");
+    }
+
+    [Fact]
+    public void Job40_WorldBossListsTheBossesAndItsAutoFightNeedsARank()
+    {
+        JobsMainTests.Home();
+        GameFixture.Click("downView/journeyTabBtn", "JourneyView");
+        GameFixture.Click("JourneyView/bossBtn", "suggestFightingPower GTextField \"2300\"");
+        Engine.Click("WorldBossView/bossList/0/checkBtn");
+        GameFixture.Click("WorldBossView/bossList/0/goBtn", "需要达到[color=#720F0F]子爵[/color]时代，可激活托管特权。");
+    }
+
+    [Fact]
+    public void Job65_TechnologyLevelsUp()
+    {
+        string s = Tile(11, "techName GTextField \"攻击强化\"");
+        int level = JobsMainTests.Number(s, "techLevel GTextField \"等级：");
+        GameFixture.Click("TechView/levelupBtn", "techLevel GTextField \"等级：" + (level + 1) + "\"");
+    }
+}
