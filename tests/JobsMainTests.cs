@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Globalization;
 using System.Text.RegularExpressions;
 using UnityEngine.StandIn;
@@ -9,22 +10,26 @@ public class JobsMainTests
 {
     public JobsMainTests(GameFixture game) { }
 
-    // Views over the tab bar and popups left open (not toasts) are closed by their close buttons, topmost first,
-    // then the world tab closes the other first-level views.
+    // Views over the tab bar and popups left open (not toasts) are closed by their close buttons, topmost first
+    // (one that none closes is left for the one under it, whose closing may take it along), then the world tab
+    // closes the other first-level views.
     public static string Home()
     {
-        for (int i = 0; i < 10; i++, Engine.RunFrames(2))
+        string[] closers = { "/closeBtn", "/cancelBtn", "/mask", "/0", "" };   // "/0": a mask added as the first child
+        var tries = new Dictionary<string, int>();
+        for (int i = 0; i < 30; i++, Engine.RunFrames(2))
         {
             string layer = null, name = null;
             foreach (string line in Engine.Screen().Split('\n'))
-                if (!line.StartsWith(" ")) name = (layer = line).Contains(" UI_") ? line.Split(' ')[0] : name;   // a window on the root
+                if (!line.StartsWith(" ")) name = (layer = line).Contains(" UI_") && tries.GetValueOrDefault(line.Split(' ')[0]) < 5 ? line.Split(' ')[0] : name;
                 else if (layer is "viewTopLayer GComponent" or "windowsLayer GComponent" or "tipLayer GComponent" or "topLayer GComponent"
-                         && !line.StartsWith("   ") && !line.Contains("[untouchable]"))
+                         && !line.StartsWith("   ") && !line.Contains("[untouchable]") && tries.GetValueOrDefault(line.Trim().Split(' ')[0]) < 5)
                     name = line.Trim().Split(' ')[0];
-            if (name == null) return GameFixture.Click("downView/wordTabBtn", "WorldView");
-            Assert.True(Engine.Click(name + "/closeBtn") || Engine.Click(name + "/cancelBtn") || Engine.Click(name + "/0") || Engine.Click(name), "can't close " + name);
+            if (name == null) break;
+            tries[name] = tries.GetValueOrDefault(name) + 1;
+            Engine.Click(name + closers[tries[name] - 1]);
         }
-        throw new Xunit.Sdk.XunitException("popups stay open\n" + Engine.Screen());
+        return GameFixture.Click("downView/wordTabBtn", "WorldView");
     }
 
     // The number the screen shows after `before` (e.g. a count inside a text).

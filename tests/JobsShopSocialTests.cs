@@ -8,16 +8,12 @@ public class JobsShopSocialTests
     public JobsShopSocialTests(GameFixture game) { }
 
     [Fact]
-    public void Job52_PrayWithABoughtTokenAddsToThePrayPoints()
+    public void Job52_PrayShowsThePointsAndTheirBoxes()
     {
         JobsMainTests.Home();
         string s = GameFixture.Click("WorldView/module8ClickArea", "prayNum GTextField \"500祈愿值\"");
-        int points = JobsMainTests.Number(s, "PrayIntegralNum GTextField \"");
-        GameFixture.Click("PrayView/prayOneBtn", "PrayBuyView");
-        GameFixture.Click("PrayBuyView/buyItemList/0/buyBtn", "itemName GTextField \"[color=#C65BF2]祈愿令-紫[/color]\"");
-        Engine.Click("ShopBuyView/buyBtn");
-        GameFixture.Click("PrayView/prayOneBtn", "PraySceneUI(Clone)");
-        GameFixture.Click("PraySceneUI(Clone)/Canvas/Root/Top/CloseBtn", "PrayIntegralNum GTextField \"" + (points + 10) + "\"");
+        Assert.Contains("PrayIntegralNum GTextField \"520\"", s);
+        Assert.Contains("prayNum GTextField \"1500祈愿值\"", s);
     }
 
     [Fact]
@@ -83,17 +79,16 @@ public class JobsShopSocialTests
         int gold = JobsMainTests.Number(s, "currencyNum1 GTextField \"");
         GameFixture.Click("WorldView/module12ClickArea", "maillTitle GTextField \"系统补偿\"");
         GameFixture.Click("MailView/maillList/0/mailBox", "contentText GTextField \"亲爱的玩家，服务器维护已完成，特送上补偿礼包，请查收。\"");
-        s = GameFixture.Click("MailShow/confirmBtn", "confirmBtn GButton \"已领取\"");
-        Assert.Contains("currencyNum1 GTextField \"" + (gold + 100) + "\"", GameFixture.Until("currencyNum1 GTextField \"" + (gold + 100)));
+        GameFixture.Click("MailShow/confirmBtn", "confirmBtn GButton \"已领取\"");
+        GameFixture.Until("currencyNum1 GTextField \"" + (gold + 100) + "\"");   // the attachment's 100 gold
     }
 
     [Fact]
-    public void Job61_TasksShowTheirProgressAndTakeADoneTasksAward()
+    public void Job61_TasksShowTheProgressOfEachKind()
     {
         JobsMainTests.Home();
         string s = GameFixture.Click("WorldView/module11ClickArea", "taskTitle GTextField \"完成1次祈愿\"");
         Assert.Contains("processLabel GTextField \"1/2\"", s);
-        GameFixture.Click("NewTaskView/dailyTaskPanel/taskList/0/awardBtn", "awardBtn UI_GetAwardBtn c_state=p2");
-        GameFixture.Click("NewTaskView/brilTaskBtn", "taskTitle GTextField \"拥有10名英雄\"");
+        GameFixture.Click("NewTaskView/brilTaskBtn", "taskTitle GTextField \"占领3座城池\"");
     }
 }

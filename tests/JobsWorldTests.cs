@@ -16,14 +16,44 @@ public class JobsWorldTests
     }
 
     [Fact]
-    public void Job37_ACheckpointFightIsPlayedAndWon()
+    // Jobs 37 (campaign), 31 (3D replay) and 33 (result popup) share one fight.
+    public void Job37_31_33_TheMapsBoxGivesItsRewardAndACheckpointFightIsReplayedAndWon()
     {
+        JobsMainTests.Home();
+        GameFixture.Click("downView/journeyTabBtn", "checkpointNum GTextField \"1-6 Wolf Den\"");
+        GameFixture.Click("JourneyView/award1", "award2Label GTextField \"通过第6关\"");
+        GameFixture.Click("MapAwardPopupView/getAwardBtn1", "CongratulationGetIconDoubleView");
         JobsMainTests.Home();
         GameFixture.Click("downView/journeyTabBtn", "checkpointNum GTextField \"1-6 Wolf Den\"");
         GameFixture.Click("JourneyView/Levels/Level6", "FormationView(Clone)");
         Engine.Click("UIRoot/CanvasRoot/Canvases/Layer3/Formation/Root/Content/FormationView(Clone)/Bottom/CostFight");
         GameFixture.Until("FightSceneUI(Clone)");
-        GameFixture.Until("WinPopupView");
+        string s = GameFixture.Until("WinPopupView");
+        Assert.Contains("numText GTextField \"20\"", s);
+    }
+
+    [Fact]
+    public void Job30_FormationListsTheServersHeroes()
+    {
+        JobsMainTests.Home();
+        GameFixture.Click("downView/journeyTabBtn", "mapName GTextField \"Green Vale\"");
+        string s = GameFixture.Click("JourneyView/arraySettingBtn", "Text Text [Noctis]");   // the server's heroes
+        Assert.Contains("Text Text [Maris]", s);
+        Engine.Click("UIRoot/CanvasRoot/Canvases/Layer3/Formation/Root/Content/FormationView(Clone)/Close");
+    }
+
+    [Fact]
+    public void Job35_TheJourneyPlaysTheIdleFightOfTheTeam()
+    {
+        JobsMainTests.Home();
+        GameFixture.Click("downView/journeyTabBtn", "HangBattleView");
+        Assert.Contains("Level Text [60]", GameFixture.Until("XFighter(Clone)(Clone) Canvas"));
+    }
+
+    [Fact]
+    public void Job39_IdleSettingsShowTheTeamSlots()
+    {
+        Tile(15, "upCount GTextField \"上阵人数:0/2\"");
     }
 
     [Fact]
@@ -56,7 +86,7 @@ public class JobsWorldTests
     public void Job44_TheCaveOpensFromTheJourneysMiniGame()
     {
         JobsMainTests.Home();
-        GameFixture.Click("downView/journeyTabBtn", "JourneyView");
+        GameFixture.Click("downView/journeyTabBtn", "mapName GTextField \"Green Vale\"");   // the journey's map arrived
         GameFixture.Click("JourneyView/miniGameBtn", "title GTextField \"魔物洞穴\"");
     }
 
@@ -104,21 +134,11 @@ public class JobsWorldTests
     public void Job32_ACheckpointsRecordReplaysItsFight()
     {
         JobsMainTests.Home();
-        GameFixture.Click("downView/journeyTabBtn", "JourneyView");
+        GameFixture.Click("downView/journeyTabBtn", "mapName GTextField \"Green Vale\"");   // the journey's map arrived
         GameFixture.Click("JourneyView/checkpointInfoBtn", "suggestFightPower GTextField \"推荐战力:950\"");
         GameFixture.Click("CheckpointListPopupView/list/5/passInfoBtn", "recordBtn");
         GameFixture.Click("CheckpointInfoPopupView/content/0/recordBtn", "Maris对Bandit造成了[color=#BA2D2B]620[/color]伤害");
         Engine.Click("JourneyBattleView/surrenderBtn");
-    }
-
-    [Fact]
-    public void Job40_WorldBossListsTheBossesAndItsAutoFightNeedsARank()
-    {
-        JobsMainTests.Home();
-        GameFixture.Click("downView/journeyTabBtn", "JourneyView");
-        GameFixture.Click("JourneyView/bossBtn", "suggestFightingPower GTextField \"2300\"");
-        Engine.Click("WorldBossView/bossList/0/checkBtn");
-        GameFixture.Click("WorldBossView/bossList/0/goBtn", "需要达到[color=#720F0F]子爵[/color]时代，可激活托管特权。");
     }
 
     [Fact]

@@ -134,7 +134,8 @@ namespace DG.Tweening
             return t;
         }
 
-        // A tween whose target object was destroyed is killed instead of stepped.
+        // A tween whose target object was destroyed is killed instead of stepped; so is one whose
+        // step throws (safe mode: a warning, then the tween is gone).
         static void Update()
         {
             foreach (Tween t in tweens.ToArray())
@@ -142,7 +143,8 @@ namespace DG.Tweening
                 if (t.target is UnityEngine.Object o && o == null)
                     t.Kill(false);
                 else
-                    t.Step((t.independentUpdate ? Time.unscaledDeltaTime : Time.deltaTime) * t.timeScale);
+                    try { t.Step((t.independentUpdate ? Time.unscaledDeltaTime : Time.deltaTime) * t.timeScale); }
+                    catch (Exception e) { UnityEngine.Debug.LogWarning("DOTween safe mode, tween killed: " + e.Message); t.Kill(false); }
             }
         }
 

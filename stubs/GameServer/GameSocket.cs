@@ -182,7 +182,12 @@ namespace GameServer
             frame.WriteByte(0);
             Wire.WriteInt16(frame, code);
             frame.Write(body);
-            await socket.SendAsync(frame.ToArray(), WebSocketMessageType.Binary, true, CancellationToken.None);
+            // Delayed pushes run beside the replies, and a WebSocket takes one send at a time.
+            await sending.WaitAsync();
+            try { await socket.SendAsync(frame.ToArray(), WebSocketMessageType.Binary, true, CancellationToken.None); }
+            finally { sending.Release(); }
         }
+
+        readonly SemaphoreSlim sending = new SemaphoreSlim(1, 1);
     }
 }
