@@ -57,6 +57,16 @@ public class JobsWorldTests
     }
 
     [Fact]
+    public void Job40_WorldBossListsTheServersBossesWithTheirTableNames()
+    {
+        JobsMainTests.Home();
+        GameFixture.Click("downView/journeyTabBtn", "mapName GTextField \"Green Vale\"");
+        string s = GameFixture.Click("JourneyView/bossBtn", "bossName GRichTextField \"Bandit Lord Boss\"");
+        Assert.Contains("bossName GRichTextField \"Desert King Boss\"", s);
+        Assert.Contains("suggestFightingPower GTextField \"2300\"", s);
+    }
+
+    [Fact]
     public void Job41_MonsterSiegeRanksTheDamageAndAChallengeSpendsACount()
     {
         string s = Tile(0, "myRankNum GTextField \"我的排名:1\"");
