@@ -50,12 +50,6 @@ namespace DG.Tweening
             return t;
         }
 
-        public static T OnStart<T>(this T t, TweenCallback action) where T : Tween
-        {
-            t.onStart = action;
-            return t;
-        }
-
         public static T OnUpdate<T>(this T t, TweenCallback action) where T : Tween
         {
             t.onUpdate = action;
@@ -68,11 +62,6 @@ namespace DG.Tweening
             return t;
         }
 
-        public static T OnKill<T>(this T t, TweenCallback action) where T : Tween
-        {
-            t.onKill = action;
-            return t;
-        }
     }
 
     public static class TweenExtensions
@@ -80,25 +69,6 @@ namespace DG.Tweening
         public static void Kill(this Tween t, bool complete = false)
         {
             t.Kill(complete);
-        }
-
-        public static T Pause<T>(this T t) where T : Tween
-        {
-            t.playing = false;
-            return t;
-        }
-
-        public static T Play<T>(this T t) where T : Tween
-        {
-            if (!t.killed) t.playing = true;
-            return t;
-        }
-
-        public static void PlayForward(this Tween t)
-        {
-            if (t.killed) return;
-            t.backwards = false;
-            t.playing = true;
         }
 
         public static void PlayBackwards(this Tween t)
@@ -116,13 +86,9 @@ namespace DG.Tweening
             return DOTween.Make<Vector3, Vector3, VectorOptions>(target, getter, setter, endValue, duration, (a, b, p) => Snap(a + (b - a) * p, snapping));
         }
 
-        static TweenerCore<Vector2, Vector2, VectorOptions> Vector2To(object target, DOGetter<Vector2> getter, DOSetter<Vector2> setter, Vector2 endValue, float duration, bool snapping)
+        static TweenerCore<Vector2, Vector2, VectorOptions> Vector2To(object target, DOGetter<Vector2> getter, DOSetter<Vector2> setter, Vector2 endValue, float duration)
         {
-            return DOTween.Make<Vector2, Vector2, VectorOptions>(target, getter, setter, endValue, duration, (a, b, p) =>
-            {
-                Vector2 v = a + (b - a) * p;
-                return snapping ? new Vector2((float)Math.Round(v.x), (float)Math.Round(v.y)) : v;
-            });
+            return DOTween.Make<Vector2, Vector2, VectorOptions>(target, getter, setter, endValue, duration, (a, b, p) => a + (b - a) * p);
         }
 
         static Vector3 Snap(Vector3 v, bool snapping)
@@ -146,9 +112,9 @@ namespace DG.Tweening
             return DOTween.Make<float, float, FloatOptions>(target, getter, setter, endValue, duration, (a, b, p) => a + (b - a) * p);
         }
 
-        public static int DOKill(this Component target, bool complete = false)
+        public static int DOKill(this Component target)
         {
-            return DOTween.KillTarget(target, complete);
+            return DOTween.KillTarget(target, false);
         }
 
         public static TweenerCore<Vector3, Vector3, VectorOptions> DOMove(this Transform target, Vector3 endValue, float duration, bool snapping = false)
@@ -198,12 +164,12 @@ namespace DG.Tweening
             return angle;
         }
 
-        public static TweenerCore<Vector3, Path, PathOptions> DOPath(this Transform target, Vector3[] path, float duration, PathType pathType = PathType.Linear, PathMode pathMode = PathMode.Full3D, int resolution = 10, Color? gizmoColor = null)
+        public static TweenerCore<Vector3, Path, PathOptions> DOPath(this Transform target, Vector3[] path, float duration, PathType pathType = PathType.Linear, PathMode pathMode = PathMode.Full3D, int resolution = 10)
         {
             return PathTo(target, () => target.position, v => target.position = v, path, duration, pathType, resolution);
         }
 
-        public static TweenerCore<Vector3, Path, PathOptions> DOLocalPath(this Transform target, Vector3[] path, float duration, PathType pathType = PathType.Linear, PathMode pathMode = PathMode.Full3D, int resolution = 10, Color? gizmoColor = null)
+        public static TweenerCore<Vector3, Path, PathOptions> DOLocalPath(this Transform target, Vector3[] path, float duration, PathType pathType = PathType.Linear, PathMode pathMode = PathMode.Full3D, int resolution = 10)
         {
             return PathTo(target, () => target.localPosition, v => target.localPosition = v, path, duration, pathType, resolution);
         }
@@ -264,19 +230,19 @@ namespace DG.Tweening
             });
         }
 
-        public static TweenerCore<Vector2, Vector2, VectorOptions> DOAnchorPos(this RectTransform target, Vector2 endValue, float duration, bool snapping = false)
+        public static TweenerCore<Vector2, Vector2, VectorOptions> DOAnchorPos(this RectTransform target, Vector2 endValue, float duration)
         {
-            return Vector2To(target, () => target.anchoredPosition, v => target.anchoredPosition = v, endValue, duration, snapping);
+            return Vector2To(target, () => target.anchoredPosition, v => target.anchoredPosition = v, endValue, duration);
         }
 
-        public static TweenerCore<Vector3, Vector3, VectorOptions> DOAnchorPos3D(this RectTransform target, Vector3 endValue, float duration, bool snapping = false)
+        public static TweenerCore<Vector3, Vector3, VectorOptions> DOAnchorPos3D(this RectTransform target, Vector3 endValue, float duration)
         {
-            return Vector3To(target, () => target.anchoredPosition3D, v => target.anchoredPosition3D = v, endValue, duration, snapping);
+            return Vector3To(target, () => target.anchoredPosition3D, v => target.anchoredPosition3D = v, endValue, duration, false);
         }
 
-        public static TweenerCore<Vector2, Vector2, VectorOptions> DOSizeDelta(this RectTransform target, Vector2 endValue, float duration, bool snapping = false)
+        public static TweenerCore<Vector2, Vector2, VectorOptions> DOSizeDelta(this RectTransform target, Vector2 endValue, float duration)
         {
-            return Vector2To(target, () => target.sizeDelta, v => target.sizeDelta = v, endValue, duration, snapping);
+            return Vector2To(target, () => target.sizeDelta, v => target.sizeDelta = v, endValue, duration);
         }
 
         public static TweenerCore<float, float, FloatOptions> DOOrthoSize(this Camera target, float endValue, float duration)
@@ -319,7 +285,7 @@ namespace DG.Tweening
             return FadeTo(target, () => target.color, v => target.color = v, endValue, duration);
         }
 
-        public static TweenerCore<string, string, StringOptions> DOText(this Text target, string endValue, float duration, bool richTextEnabled = true, ScrambleMode scrambleMode = ScrambleMode.None, string scrambleChars = null)
+        public static TweenerCore<string, string, StringOptions> DOText(this Text target, string endValue, float duration)
         {
             return DOTween.Make<string, string, StringOptions>(target, () => target.text, v => target.text = v, endValue, duration, Interpolate.Text);
         }

@@ -26,14 +26,12 @@ namespace DG.Tweening
 
     public enum RotateMode { Fast, FastBeyond360, WorldAxisAdd, LocalAxisAdd }
 
-    public enum ScrambleMode { None, All, Uppercase, Lowercase, Numerals, Custom }
+    public enum ScrambleMode { }
 
-    [Flags]
-    public enum AxisConstraint { None = 0, X = 2, Y = 4, Z = 8, W = 16 }
+    public enum AxisConstraint { }
 
     public abstract class Tween
     {
-        public float timeScale = 1f;
         internal object target;
         internal float duration, delayLeft, elapsed;
         internal int loops = 1;
@@ -41,7 +39,7 @@ namespace DG.Tweening
         internal Ease ease = Ease.OutQuad;
         internal AnimationCurve easeCurve;
         internal bool autoKill = true, playing = true, backwards, independentUpdate, started, killed;
-        internal TweenCallback onStart, onUpdate, onComplete, onKill;
+        internal TweenCallback onUpdate, onComplete;
         // Runs when the tween starts (after its delay): reads the start values and returns the
         // function that applies a progress (0..1, beyond 1 for incremental loops).
         internal Func<Action<float>> startup;
@@ -61,7 +59,6 @@ namespace DG.Tweening
             {
                 started = true;
                 apply = startup();
-                onStart?.Invoke();
             }
             float total = loops < 0 ? float.PositiveInfinity : duration * loops;
             elapsed += backwards ? -dt : dt;
@@ -103,7 +100,6 @@ namespace DG.Tweening
             killed = true;
             playing = false;
             DOTween.tweens.Remove(this);
-            onKill?.Invoke();
         }
     }
 
@@ -143,7 +139,7 @@ namespace DG.Tweening
                 if (t.target is UnityEngine.Object o && o == null)
                     t.Kill(false);
                 else
-                    try { t.Step((t.independentUpdate ? Time.unscaledDeltaTime : Time.deltaTime) * t.timeScale); }
+                    try { t.Step((t.independentUpdate ? Time.unscaledDeltaTime : Time.deltaTime)); }
                     catch (Exception e) { UnityEngine.Debug.LogWarning("DOTween safe mode, tween killed: " + e.Message); t.Kill(false); }
             }
         }

@@ -64,9 +64,7 @@ namespace FairyGUI
     /// <summary>Holds a game object inside the UI tree (effects, models).</summary>
     public class GoWrapper : DisplayObject
     {
-        public GameObject wrapTarget { get; private set; }
-
-        public GoWrapper(GameObject go) { wrapTarget = go; }
+        public GoWrapper(GameObject go) { }
     }
 
     /// <summary>Component on a display object's game object pointing back at it.</summary>
@@ -133,12 +131,10 @@ namespace FairyGUI
     {
         public string name;
         public bool keepCrisp;
-        public Font nativeFont { get; private set; }
 
         public DynamicFont(string name, Font font)
         {
             this.name = name;
-            nativeFont = font;
         }
     }
 
@@ -244,12 +240,7 @@ namespace FairyGUI
 
     public enum RelationType
     {
-        Left_Left, Left_Center, Left_Right, Center_Center, Right_Left, Right_Center, Right_Right,
-        Top_Top, Top_Middle, Top_Bottom, Middle_Middle, Bottom_Top, Bottom_Middle, Bottom_Bottom,
-        Width, Height,
-        LeftExt_Left, LeftExt_Right, RightExt_Left, RightExt_Right,
-        TopExt_Top, TopExt_Bottom, BottomExt_Top, BottomExt_Bottom,
-        Size
+        Bottom_Bottom, BottomExt_Bottom
     }
 
     /// <summary>

@@ -11,7 +11,6 @@ namespace FairyGUI
     public class GGraph : GObject
     {
         public Color color { get; set; }
-        public DisplayObject nativeObject { get; private set; }
 
         public void DrawRect(float aWidth, float aHeight, int lineSize, Color lineColor, Color fillColor)
         {
@@ -19,7 +18,7 @@ namespace FairyGUI
             color = fillColor;
         }
 
-        public void SetNativeObject(DisplayObject obj) { nativeObject = obj; }
+        public void SetNativeObject(DisplayObject obj) { }
     }
 
     public class GGroup : GObject { }

@@ -21,8 +21,7 @@ namespace UnityEngine
     public class TextAsset : Object
     {
         readonly byte[] data;
-        public TextAsset() : this("") { }
-        public TextAsset(string text) { data = Encoding.UTF8.GetBytes(text ?? ""); }
+        public TextAsset() : this(new byte[0]) { }
         internal TextAsset(byte[] bytes) { data = bytes; }
         public string text => Encoding.UTF8.GetString(data);
         public byte[] bytes => data;
@@ -35,8 +34,8 @@ namespace UnityEngine
         public static ScriptableObject CreateInstance(Type type) => (ScriptableObject)Activator.CreateInstance(type, true);
     }
 
-    public enum FilterMode { Point, Bilinear, Trilinear }
-    public enum RenderTextureFormat { ARGB32, Depth, ARGBHalf, Shadowmap, RGB565, ARGB4444, ARGB1555, Default, Default16 = 9 }
+    public enum FilterMode { Point }
+    public enum RenderTextureFormat { ARGB32 }
 
     public class Texture : Object
     {
@@ -76,18 +75,11 @@ namespace UnityEngine
             => new Sprite { texture = texture, rect = rect, pivot = pivot, name = texture?.name };
     }
 
-    public class Shader : Object
-    {
-        public static Shader Find(string name) => new Shader { name = name };
-    }
-
     public class Material : Object
     {
         readonly Dictionary<string, object> props = new Dictionary<string, object>();
-        public Material(Shader shader) { this.shader = shader; }
-        public Material(Material source) { shader = source.shader; color = source.color; foreach (var kv in source.props) props[kv.Key] = kv.Value; }
+        public Material(Material source) { color = source.color; foreach (var kv in source.props) props[kv.Key] = kv.Value; }
         internal Material() { }
-        public Shader shader { get; set; }
         public Color color { get; set; } = Color.white;
         public void SetFloat(string name, float value) => props[name] = value;
         public float GetFloat(string name) => props.TryGetValue(name, out var v) && v is float f ? f : 0f;
@@ -102,7 +94,6 @@ namespace UnityEngine
     public class Font : Object
     {
         public Font() { }
-        public Font(string name) { this.name = name; }
     }
 
     public static class Resources

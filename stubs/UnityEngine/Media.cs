@@ -139,8 +139,6 @@ namespace UnityEngine
 
 namespace UnityEngine.Video
 {
-    public enum VideoSource { VideoClip, Url }
-
     public class VideoClip : Object { }
 
     // Nothing is decoded: a played clip ends after one frame (loopPointReached).
@@ -158,7 +156,6 @@ namespace UnityEngine.Video
 
         public VideoClip clip { get => m_Clip; set => m_Clip = value; }
         public string url { get => m_Url; set => m_Url = value; }
-        public VideoSource source { get; set; }
         public RenderTexture targetTexture { get => m_TargetTexture; set => m_TargetTexture = value; }
         public bool playOnAwake { get => m_PlayOnAwake; set => m_PlayOnAwake = value; }
         public bool isPlaying => playing;

@@ -77,7 +77,7 @@ namespace UnityEngine.Networking
 
     public class UnityWebRequest : IDisposable
     {
-        public enum Result { InProgress, Success, ConnectionError, ProtocolError, DataProcessingError }
+        public enum Result { InProgress, Success, ConnectionError, ProtocolError }
 
         readonly Dictionary<string, string> headers = new Dictionary<string, string>();
         readonly CancellationTokenSource cancel = new CancellationTokenSource();
@@ -101,18 +101,14 @@ namespace UnityEngine.Networking
         public bool isHttpError => done && !res.networkError && res.code >= 400;
         public Result result => !done ? Result.InProgress : res.networkError ? Result.ConnectionError : res.code >= 400 ? Result.ProtocolError : Result.Success;
         public string error => done ? res.error : null;
-        public long responseCode => done ? res.code : 0;
-        public float downloadProgress => done ? 1f : 0f;
         public ulong downloadedBytes => done ? (ulong)res.data.Length : 0;
 
         public static UnityWebRequest Get(string uri) => new UnityWebRequest(uri, "GET", new DownloadHandlerBuffer(), null);
         public static UnityWebRequest Post(string uri, string postData)
             => new UnityWebRequest(uri, "POST", new DownloadHandlerBuffer(), new UploadHandlerRaw(Encoding.UTF8.GetBytes(Escape(postData))) { contentType = "application/x-www-form-urlencoded" });
-        public static UnityWebRequest PostWwwForm(string uri, string form) => Post(uri, form);
         static string Escape(string s) => Uri.EscapeDataString(s ?? "").Replace("%20", "+").Replace("%3D", "=").Replace("%26", "&");
 
         public void SetRequestHeader(string name, string value) => headers[name] = value;
-        public Dictionary<string, string> GetResponseHeaders() => done ? new Dictionary<string, string>(res.headers) : null;
 
         public UnityWebRequestAsyncOperation SendWebRequest()
         {

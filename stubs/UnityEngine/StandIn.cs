@@ -75,11 +75,10 @@ namespace UnityEngine.StandIn
                 CallByName(inv.mb, inv.name, null);
             }
 
-            StepCoroutines(false);
+            StepCoroutines();
             if (OnFrame != null)
                 foreach (Action a in OnFrame.GetInvocationList()) Safe(a);
             CallAll("LateUpdate");
-            StepCoroutines(true);
 
             foreach (var d in destroyQueue.ToArray())
                 if (d.Value <= time)
@@ -341,12 +340,6 @@ namespace UnityEngine.StandIn
             return co;
         }
 
-        internal static void StopCoroutine(MonoBehaviour mb, Coroutine co, IEnumerator routine)
-        {
-            foreach (var c in coroutines.ToArray())
-                if (c.owner == mb && (c == co || (routine != null && c.root == routine))) Finish(c);
-        }
-
         internal static void StopAllCoroutines(MonoBehaviour mb)
         {
             foreach (var c in coroutines.ToArray())
@@ -388,27 +381,26 @@ namespace UnityEngine.StandIn
             }
         }
 
-        static bool Ready(Coroutine co, bool endOfFrame)
+        static bool Ready(Coroutine co)
         {
             switch (co.wait)
             {
-                case WaitForEndOfFrame _: return endOfFrame;
-                case WaitForSeconds _: return !endOfFrame && time >= co.resumeAt;
-                case CustomYieldInstruction cy: return !endOfFrame && !cy.keepWaiting;
-                case AsyncOperation op: return !endOfFrame && op.isDone;
-                case Coroutine other: return !endOfFrame && other.done;
-                default: return !endOfFrame && co.waitFrame < FrameCount;
+                case WaitForSeconds _: return time >= co.resumeAt;
+                case CustomYieldInstruction cy: return !cy.keepWaiting;
+                case AsyncOperation op: return op.isDone;
+                case Coroutine other: return other.done;
+                default: return co.waitFrame < FrameCount;
             }
         }
 
-        static void StepCoroutines(bool endOfFrame)
+        static void StepCoroutines()
         {
             foreach (var co in coroutines.ToArray())
             {
                 if (co.done) continue;
                 if (co.owner.destroyed || !co.owner.go.activeInHierarchy) { Finish(co); continue; }
                 bool ready;
-                try { ready = Ready(co, endOfFrame); }
+                try { ready = Ready(co); }
                 catch (Exception e) { Debug.LogException(e); Finish(co); continue; }
                 if (ready) Step(co);
             }
@@ -436,8 +428,6 @@ namespace UnityEngine
         internal float seconds;
         public WaitForSeconds(float seconds) { this.seconds = seconds; }
     }
-
-    public sealed class WaitForEndOfFrame : YieldInstruction { }
 
     public abstract class CustomYieldInstruction : IEnumerator
     {

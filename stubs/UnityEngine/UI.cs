@@ -30,11 +30,9 @@ namespace UnityEngine.EventSystems
 
     public class PointerEventData : BaseEventData
     {
-        public enum InputButton { Left, Right, Middle }
         internal PointerEventData() { }
         public Vector2 position { get; set; }
         public Vector2 delta { get; set; }
-        public InputButton button { get; set; }
         public Camera pressEventCamera { get; set; }
     }
 }
@@ -162,13 +160,10 @@ namespace UnityEngine.UI
     {
         public enum ContentType { Standard, Autocorrected, IntegerNumber, DecimalNumber, Alphanumeric, Name, EmailAddress, Password, Pin, Custom }
         [Serializable] public class OnChangeEvent : UnityEvent<string> { }
-        [Serializable] public class SubmitEvent : UnityEvent<string> { }
         [SerializeField] string m_Text = "";
         [SerializeField] ContentType m_ContentType;
         [SerializeField] OnChangeEvent m_OnValueChanged = new OnChangeEvent();
-        [SerializeField] SubmitEvent m_OnEndEdit = new SubmitEvent();
         public OnChangeEvent onValueChanged { get => m_OnValueChanged; set => m_OnValueChanged = value; }
-        public SubmitEvent onEndEdit { get => m_OnEndEdit; set => m_OnEndEdit = value; }
         public ContentType contentType { get => m_ContentType; set => m_ContentType = value; }
         public string text
         {
@@ -181,31 +176,10 @@ namespace UnityEngine.UI
                 m_OnValueChanged.Invoke(value);
             }
         }
-        // the text device typing into the field: the value changes, then editing ends
+        // the text device typing into the field: the value changes
         internal void TypeText(string value)
         {
             text = value;
-            m_OnEndEdit.Invoke(m_Text);
-        }
-    }
-
-    public class Slider : Selectable
-    {
-        [Serializable] public class SliderEvent : UnityEvent<float> { }
-        [SerializeField] float m_MinValue, m_MaxValue = 1, m_Value;
-        [SerializeField] SliderEvent m_OnValueChanged = new SliderEvent();
-        public SliderEvent onValueChanged { get => m_OnValueChanged; set => m_OnValueChanged = value; }
-        public float maxValue { get => m_MaxValue; set => m_MaxValue = value; }
-        public float value
-        {
-            get => m_Value;
-            set
-            {
-                var v = Mathf.Clamp(value, m_MinValue, m_MaxValue);
-                if (v == m_Value) return;
-                m_Value = v;
-                m_OnValueChanged.Invoke(v);
-            }
         }
     }
 
@@ -235,8 +209,6 @@ namespace UnityEngine.UI
         [SerializeField] Vector2 m_EffectDistance = new Vector2(1, -1);
         public Vector2 effectDistance { get => m_EffectDistance; set => m_EffectDistance = value; }
     }
-
-    public class Outline : Shadow { }
 
     public class CanvasScaler : UIBehaviour
     {
@@ -399,8 +371,6 @@ namespace UnityEngine
         [SerializeField] Vector2 m_AnchorMin = new Vector2(0.5f, 0.5f), m_AnchorMax = new Vector2(0.5f, 0.5f);
         [SerializeField] Vector2 m_SizeDelta = new Vector2(100, 100), m_Pivot = new Vector2(0.5f, 0.5f);
 
-        public Vector2 anchorMin { get => m_AnchorMin; set => m_AnchorMin = value; }
-        public Vector2 anchorMax { get => m_AnchorMax; set => m_AnchorMax = value; }
         public Vector2 sizeDelta { get => m_SizeDelta; set => m_SizeDelta = value; }
         public Vector2 pivot { get => m_Pivot; set => m_Pivot = value; }
         public Vector2 anchoredPosition

@@ -23,35 +23,12 @@ namespace UnityWebSocket
         }
 
         public bool IsBinary { get; }
-        public bool IsText { get { return !IsBinary; } }
         public byte[] RawData { get; }
-        public string Data { get { return System.Text.Encoding.UTF8.GetString(RawData); } }
     }
 
-    public class ErrorEventArgs : EventArgs
-    {
-        public ErrorEventArgs(string message, Exception exception)
-        {
-            Message = message;
-            Exception = exception;
-        }
+    public class ErrorEventArgs : EventArgs { }
 
-        public string Message { get; }
-        public Exception Exception { get; }
-    }
-
-    public class CloseEventArgs : EventArgs
-    {
-        public CloseEventArgs(ushort code, string reason)
-        {
-            Code = code;
-            Reason = reason;
-        }
-
-        public ushort Code { get; }
-        public string Reason { get; }
-        public bool WasClean { get { return Code == 1000; } }
-    }
+    public class CloseEventArgs : EventArgs { }
 
     public class WebSocket : NoWebGL.Default.WebSocket
     {
@@ -114,9 +91,7 @@ namespace UnityWebSocket.NoWebGL.Default
                         if (socket.State == System.Net.WebSockets.WebSocketState.CloseReceived)
                             await socket.CloseOutputAsync(WebSocketCloseStatus.NormalClosure, "", CancellationToken.None);
                         state = WebSocketState.Closed;
-                        ushort code = (ushort)(r.CloseStatus ?? WebSocketCloseStatus.NormalClosure);
-                        string reason = r.CloseStatusDescription ?? "";
-                        Raise(() => OnClose?.Invoke(this, new CloseEventArgs(code, reason)));
+                        Raise(() => OnClose?.Invoke(this, new CloseEventArgs()));
                         return;
                     }
                     message.Write(buffer, 0, r.Count);
@@ -126,26 +101,21 @@ namespace UnityWebSocket.NoWebGL.Default
                     Raise(() => OnMessage?.Invoke(this, e));
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             {
                 if (state == WebSocketState.Closed) return;
                 bool closing = state == WebSocketState.Closing;
                 state = WebSocketState.Closed;
                 if (closing)
-                    Raise(() => OnClose?.Invoke(this, new CloseEventArgs(1000, "")));
+                    Raise(() => OnClose?.Invoke(this, new CloseEventArgs()));
                 else
-                    Raise(() => OnError?.Invoke(this, new ErrorEventArgs(ex.Message, ex)));
+                    Raise(() => OnError?.Invoke(this, new ErrorEventArgs()));
             }
         }
 
         public void SendAsync(byte[] data)
         {
             Send(new ArraySegment<byte>(data), WebSocketMessageType.Binary);
-        }
-
-        public void SendAsync(string text)
-        {
-            Send(new ArraySegment<byte>(System.Text.Encoding.UTF8.GetBytes(text)), WebSocketMessageType.Text);
         }
 
         // Sends go out one after another, in call order.
@@ -159,9 +129,9 @@ namespace UnityWebSocket.NoWebGL.Default
                     {
                         await socket.SendAsync(data, type, true, CancellationToken.None);
                     }
-                    catch (Exception ex)
+                    catch (Exception)
                     {
-                        Raise(() => OnError?.Invoke(this, new ErrorEventArgs(ex.Message, ex)));
+                        Raise(() => OnError?.Invoke(this, new ErrorEventArgs()));
                     }
                 }).Unwrap();
             }

@@ -32,15 +32,10 @@ namespace XLua
             loader.buildins.Add(name);
         }
 
-        public object[] DoString(string chunk, string chunkName = "chunk", LuaTable env = null)
+        public object[] DoString(string chunk)
         {
-            DynValue result = script.DoString(chunk, env?.table, chunkName);
+            DynValue result = script.DoString(chunk, null, "chunk");
             return ToObjects(result);
-        }
-
-        public object[] DoString(byte[] chunk, string chunkName = "chunk", LuaTable env = null)
-        {
-            return DoString(Loader.Text(chunk), chunkName, env);
         }
 
         static object[] ToObjects(DynValue result)
