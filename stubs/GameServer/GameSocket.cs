@@ -1,7 +1,9 @@
 // Stands in for the game's game server: one WebSocket connection at /ws. Client frames are
 // int16 len, int16 cmd, byte 0, body; replies int16 len, int16 cmd (request cmd + 10000), byte 0,
 // int16 code, body. Reply bodies come from data.json ("replies", per account "replies" first);
-// after S_Login the "pushes" are sent, after other replies the "after" pushes of their request cmd. C_Login names the account by its token.
+// after S_Login the "pushes" are sent, after other replies the "after" pushes of their request cmd, before
+// them the "before" pushes (written after the reply, so they may use what it read); an error reply has
+// none. C_Login names the account by its token.
 // A reply may instead be {"code": n, "error": "text"} (an error reply) or {"close": true} (the server
 // drops the link without replying). A push may carry "after": ms (sent that long later) and
 // "close": true (the server closes the link after sending it, as when a player is kicked).
@@ -80,7 +82,7 @@ namespace GameServer
                 await Send((short)(cmd + 10000), NotLoggedIn, ErrorBody("not logged in"));
                 return;
             }
-            JsonArray pushes = null;
+            JsonArray pushes = null, before = null;
             byte[] body = null;
             short code = 0;
             bool close = false;
@@ -97,8 +99,11 @@ namespace GameServer
                     body = Wire.Encode(reply.AsArray(), account["values"].AsObject(), new WireReader(frame, 5));
                 if (cmd == C_Login)
                     pushes = (JsonArray)(account["pushes"] ?? Program.Data["pushes"])?.DeepClone();
-                else
+                else if (code == 0)
+                {
                     pushes = (JsonArray)Program.Data["after"]?[cmd.ToString()]?.DeepClone();
+                    before = (JsonArray)Program.Data["before"]?[cmd.ToString()]?.DeepClone();
+                }
             }
             if (close)
             {
@@ -111,6 +116,8 @@ namespace GameServer
                 Console.WriteLine("ws <- " + cmd + " (" + accountName + "): no reply in the data file");
                 return;
             }
+            foreach (JsonNode push in before ?? new JsonArray())
+                await Push(push);
             Console.WriteLine("ws <- " + cmd + " (" + accountName + ") -> " + (cmd + 10000) + ", " + body.Length + " bytes" + (code != 0 ? ", code " + code : ""));
             await Send((short)(cmd + 10000), code, body);
             if (pushes == null)

@@ -39,6 +39,9 @@ namespace GameServer
                     // "after": request cmd -> pushes ([{cmd, body}]) sent after its reply.
                     foreach (var pair in group["after"]?.AsObject() ?? new JsonObject())
                         (Data["after"] ??= new JsonObject())[pair.Key] = pair.Value.DeepClone();
+                    // "before": request cmd -> pushes sent before its reply.
+                    foreach (var pair in group["before"]?.AsObject() ?? new JsonObject())
+                        (Data["before"] ??= new JsonObject())[pair.Key] = pair.Value.DeepClone();
                     // "accounts": more accounts (for the jobs that need their own replies or pushes).
                     foreach (var pair in group["accounts"]?.AsObject() ?? new JsonObject())
                         Data["accounts"][pair.Key] = pair.Value.DeepClone();

@@ -14,6 +14,9 @@
 //   ["list", [item, ...]]  varint count, then each item (a field, or a struct)
 //   ["set", "key"]  writes nothing: reads the next str16 of the request into the account's values
 //   ["setvarint", "key"]  the same for the next varint of the request
+//   ["setstrs", "key"]  the same for the next list of the request (varint count, str16 each)
+//   ["each", "$key", [field, ...]]  varint count of the list values[key], then the fields once for each
+//                   of its items, "$_" being the item
 //   [field, ...]    a struct: its fields inline, no length
 // A third element is a label for the reader of the file and is not sent. A value written "$key" is the
 // logged-in account's values[key]; "$now" is the time in ms. Numbers are big-endian.
@@ -79,6 +82,22 @@ namespace GameServer
                     break;
                 case "setvarint":
                     values[(string)field[1]] = request.ReadVary();
+                    break;
+                case "setstrs":
+                    var read = new JsonArray();
+                    for (long n = request.ReadVary(); n > 0; n--)
+                        read.Add(request.ReadString16());
+                    values[(string)field[1]] = read;
+                    break;
+                case "each":
+                    JsonArray each = value.AsArray();
+                    WriteVary(stream, each.Count, false);
+                    foreach (JsonNode item in each)
+                    {
+                        values["_"] = item.DeepClone();
+                        Write(stream, field[2].AsArray(), values, request);
+                    }
+                    values.Remove("_");
                     break;
                 default:
                     throw new InvalidDataException("unknown field type " + type);
