@@ -53,11 +53,11 @@ public class JobsShopSocialTests
     }
 
     [Fact]
-    public void Job57_BattlePassRefusesARewardWhoseTaskIsNotDone()
+    public void Job57_BattlePassRefusesARewardAlreadyClaimed()
     {
         JobsMainTests.Home();
         GameFixture.Click("MenuComboBoxView/left/list/2", "title GTextField \"英雄升星10次(4/10)\"");
-        GameFixture.Click("BattleOrderView/itemList/1/freeBtn", "content GTextField \"任务条件尚未达成。\"");
+        GameFixture.Click("BattleOrderView/itemList/0/freeBtn", "content GTextField \"该奖励已经领取过了。\"");
         Engine.Click("HintPreview/btn0");
     }
 

@@ -17,6 +17,8 @@
 //   ["setstrs", "key"]  the same for the next list of the request (varint count, str16 each)
 //   ["each", "$key", [field, ...]]  varint count of the list values[key], then the fields once for each
 //                   of its items, "$_" being the item
+//   ["pick", "$key", {"v": [field, ...], ...}]  the fields listed under the value of values[key] (a value
+//                   the request gave, read before with set/setvarint)
 //   [field, ...]    a struct: its fields inline, no length
 // A third element is a label for the reader of the file and is not sent. A value written "$key" is the
 // logged-in account's values[key]; "$now" is the time in ms. Numbers are big-endian.
@@ -98,6 +100,9 @@ namespace GameServer
                         Write(stream, field[2].AsArray(), values, request);
                     }
                     values.Remove("_");
+                    break;
+                case "pick":
+                    Write(stream, field[2][value.ToString()].AsArray(), values, request);
                     break;
                 default:
                     throw new InvalidDataException("unknown field type " + type);
