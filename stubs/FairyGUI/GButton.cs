@@ -275,6 +275,7 @@ namespace FairyGUI
         string _title;
         int _selectedIndex = -1;
         string[] _values = new string[0];
+        Controller _selectionController;
 
         /// <summary>The item texts (items reads and replaces this list).</summary>
         public readonly List<string> itemList = new List<string>();
@@ -334,6 +335,7 @@ namespace FairyGUI
         {
             if (index < 0 || index >= itemList.Count) return;
             selectedIndex = index;
+            if (_selectionController != null) _selectionController.selectedIndex = index;
             DispatchEvent("onChanged");
         }
 
@@ -347,6 +349,7 @@ namespace FairyGUI
             base.SetupAfterAdd(desc);
             if (desc.values != null) values = desc.values.ToArray();
             if (desc.items != null) items = desc.items.ToArray();
+            if (desc.controller != null && parent != null) _selectionController = parent.GetController(desc.controller);
         }
     }
 }

@@ -82,6 +82,7 @@ namespace FairyGUI
         {
             base.Setup(desc);
             if (desc.fontSize != null) _textFormat.size = desc.fontSize.Value;
+            if (desc.maxLength != null && this is GTextInput input) input.maxLength = desc.maxLength.Value;
         }
     }
 

@@ -35,10 +35,13 @@
 //                 "icon": "ui://...",             optional: icon of buttons, url of loaders
 //                 "url": "ui://...",              optional, loaders: same as icon
 //                 "fontSize": 24,                 optional, text fields
+//                 "maxLength": 10,                optional, input fields: most characters taken
 //                 "selected": false,              optional, buttons
 //                 "mode": "Check",                optional, buttons: overrides the component's mode
 //                 "controller": "c1", "page": "p1",   optional, buttons: the parent's controller
-//                                                 the button selects (radio tabs) and its page name
+//                                                 the button selects (radio tabs) and its page name;
+//                                                 combobox: the parent's controller whose page
+//                                                 follows the picked item's index
 //                 "group": "g1",                  optional: name of a GGroup sibling the child is in
 //                 "display": { "controller": "c1", "pages": ["p0"] },   optional: shown only on
 //                                                 these pages of the parent's controller
@@ -134,6 +137,7 @@ namespace FairyGUI
         public string icon;
         public string url;
         public int? fontSize;
+        public int? maxLength;
         public bool? selected;
         public string controller;
         public string page;
