@@ -4,7 +4,7 @@ using System.Threading;
 using UnityEngine;
 using UnityEngine.StandIn;
 
-// The boot scene: a GameObject with Main, then the frame loop. Typed lines drive the text device:
+// The boot scene: a GameObject with Main and VersionChecker, then the frame loop. Typed lines drive the text device:
 // screen | click <path> | type <path> <text> | wait <frames> | quit
 public static class Program
 {
@@ -18,7 +18,9 @@ public static class Program
             lines.CompleteAdding();
         }) { IsBackground = true }.Start();
 
-        new GameObject("Main").AddComponent<global::Main>();
+        var boot = new GameObject("Main");
+        boot.AddComponent<global::Main>();
+        boot.AddComponent<VersionChecker>();
         int waiting = 0;
         while (!Engine.QuitRequested)
         {

@@ -16,7 +16,9 @@ public class GameFixture
     {
         string server = Path.Combine(TestSetup.Root, "stubs", "GameServer");
         Task.Run(() => GameServer.Program.Main(new[] { "--port", "8090", "--data", Path.Combine(server, "data.json"), "--res", Path.Combine(server, "res") }));
-        new GameObject("Main").AddComponent<Main>();
+        var boot = new GameObject("Main");
+        boot.AddComponent<Main>();
+        boot.AddComponent<VersionChecker>();
         Engine.RunFrame();
         FirstFrame = Engine.Screen();
         Prompt = Until("PrivicyView");
