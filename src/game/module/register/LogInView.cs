@@ -160,6 +160,7 @@ namespace game.module.register
                 PlayerPrefs.SetString("lastTimeUserpassWord", this.passWordTest);
                 if (PlayerPrefs.GetString(this.userTest) == "")
                 {
+                    this._userNameCount = PlayerPrefs.GetInt("_userNameCount");
                     PlayerPrefs.SetInt("_userNameCount", ++this._userNameCount);
                     PlayerPrefs.SetString("user" + (this._userNameCount - 1), this.userTest);
                     PlayerPrefs.SetString(this.userTest, this.passWordTest);

@@ -95,6 +95,7 @@ namespace game.module.register
                 };
                 if (PlayerPrefs.GetString(userName) == "")
                 {
+                    _userNameCount = PlayerPrefs.GetInt("_userNameCount");
                     PlayerPrefs.SetInt("_userNameCount", ++_userNameCount);
                     PlayerPrefs.SetString("user" + (_userNameCount-1),userName);
                     PlayerPrefs.SetString(userName,passWord);
