@@ -70,7 +70,12 @@ namespace FairyGUI
 
         public bool Call() { return Call(null); }
 
-        public bool Call(object data) { return _owner.DispatchEvent(_type, data); }
+        /// <summary>A list listens to its items' onClick, so a called click on an item selects it too.</summary>
+        public bool Call(object data)
+        {
+            if (_type == "onClick" && _owner is GObject item && item.parent is GList list) list.HandleClick(item);
+            return _owner.DispatchEvent(_type, data);
+        }
 
         /// <summary>Callbacks removed by an earlier callback of the same call are skipped.</summary>
         internal void CallInternal(EventContext context)
