@@ -19,6 +19,7 @@ namespace game {
     public class HeroModule : FairyBaseModule<HeroDB> {
         public override void Init() {
             onCmd(CmdConst.S_GetHeroUpList, GetHeroUpList);
+            onCmd(CmdConst.S_GetHeroBagList, GetHeroBagList);
             onCmd(CmdConst.S_HeroUpBurst, HeroUpBurst);
             onCmd(CmdConst.S_HeroReplace, HeroReplace);
             onCmd(CmdConst.S_GatherHeroList, GatHeroList);
@@ -453,6 +454,7 @@ namespace game {
         /// HeroEchoList with "HeroEchoList".
         /// </summary>
         public override void TakeServer() {
+            SocketRequests.GetHeroBagList();
             SocketRequests.GetHeroUpList();
             SocketRequests.GatherHeroList();
             SocketRequests.GetHeroEquipList();
