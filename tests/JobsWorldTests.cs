@@ -53,7 +53,8 @@ public class JobsWorldTests
     [Fact]
     public void Job39_IdleSettingsShowTheTeamSlots()
     {
-        Tile(15, "upCount GTextField \"上阵人数:0/2\"");
+        Tile(15, "avatar AssetBundleGLoader url=icons/hero/84x84/h3004");   // Maris stands in the team
+        GameFixture.Click("HangView/confirmBtn", "布阵保存成功");
     }
 
     [Fact]
