@@ -1,8 +1,10 @@
 using System.Collections.Generic;
+using System.Linq;
 using com.fentavan.mvc;
 using com.fentavan.mvc.bean;
 using game;
 using game.proto;
+using game.tab;
 using XLua;
 
 /// <summary>
@@ -15,7 +17,7 @@ public class FightResultWinView : UIViewBase
 {
     /// <summary>
     /// The popup's argument. It is a WinPopupView.Arg, which the win popups read; the world boss
-    /// popup reads the server reply itself.
+    /// popup reads the server reply itself and the resource room popup a room config id (Open).
     /// </summary>
     public class Arg : WinPopupView.Arg
     {
@@ -34,7 +36,8 @@ public class FightResultWinView : UIViewBase
         public Arg(ChallengeJourneyResponse response)
         {
             this.response = response;
-            rewardList = response.rewards;
+            rewardList = new List<ItemStruct>(response.list);
+            rewardList.AddRange(response.rewards);
         }
 
         public Arg(WorldBossRewardResponse response)
@@ -55,6 +58,13 @@ public class FightResultWinView : UIViewBase
         if (name == WorldBossWinPopupView.Name)
         {
             param = arg.response;
+        }
+        else if (name == EctypeWinPopupView.Name)
+        {
+            // The resource room popup lists the first-clear awards of a room config id: the room
+            // whose awards are the rewards the reply gave.
+            param = TableManager.GetTable<ResourceRoomBean>("ResourceRoom").Values.First(room => room.firstaward.Count == arg.rewards.Count
+                && room.firstaward.TrueForAll(award => arg.rewards.Exists(item => item.itemId == award.itemid && item.itemAmount == award.num))).id;
         }
         Mvc.Open(name, param);
         return Mvc.Get(name);

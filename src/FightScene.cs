@@ -140,8 +140,7 @@ public class FightScene : MonoBehaviour
     public virtual void GameOver(bool isWin)
     {
         FightMessageManager.Broadcast("OnFightGameOver");
-        // The handler gets the stored win code; the isWin argument is not used here.
-        this.fightData.handler.GameOver(this.fightData.win);
+        this.fightData.handler.GameOver(isWin ? game.FightConst.Win : game.FightConst.Lose);
         this.DisposeGame();
     }
 

@@ -96,7 +96,7 @@ namespace game
         void ItemRender(int index, GObject item)
         {
             ItemStruct info = itemList[index];
-            game.ui.Common.UI_AwardItem view = FairyILRObject.Cast<game.ui.Common.UI_AwardItem>(item);
+            game.ui.Common.UI_RewardItem view = FairyILRObject.Cast<game.ui.Common.UI_RewardItem>(item);
             NewItemModel model = new NewItemModel().SetItemLocalData((int)info.itemId, info.itemAmount);
             UICommonUtils.SetRewardItem(view, model, true);
         }

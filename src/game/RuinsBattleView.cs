@@ -99,7 +99,7 @@ namespace game
             container.m_tipBg.visible = false;
             container.m_challengeBtn.visible = false;
             AncientRuinsBean cfg = arg.cfgs[currentIndex];
-            FightResultHandler.Play(new FightResultHandler.Arg()
+            Mvc.Open(JourneyBattleView.Name, new JourneyBattleView.Arg()
             {
                 battleData = response,
                 battleResultCallback = FinishBattle,

@@ -264,7 +264,7 @@ namespace UnityEngine
         static System.Random rng = new System.Random();
         public static float value => (float)rng.NextDouble();
         public static float Range(float min, float max) => min + (float)rng.NextDouble() * (max - min);
-        public static int Range(int min, int max) => max <= min ? min : rng.Next(min, max);
+        public static int Range(int min, int max) => max == min ? min : max < min ? rng.Next(max, min) : rng.Next(min, max);
         public static Vector3 insideUnitSphere
         {
             get
