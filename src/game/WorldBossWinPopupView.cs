@@ -86,26 +86,10 @@ namespace game
 		private void ItemRender(int index, FairyGUI.GObject item)
 		{
 			proto.CongratulationStruct itemSimpleStruct = itemList[index];
-			var ui_item = FairyILRObject.Cast<UI_AwardItem>(item);
-			var itemData = TableManager.GetItemData(itemSimpleStruct.itemId);
-			// Type 3 entries are set up by bag id alone and skip the amount-based setup below.
-			if(itemData.type == 3)
-            {
-				ui_item.m_equipBtn.data = itemSimpleStruct.bagId;
-				UICommonUtils.SetAwardItem(ui_item, itemSimpleStruct.bagId);
-				return;
-            }
-			// Type 4 entries with a bag id get hero data attached, and the extra clip is shown at
-			// quality 5 or above.
-			if(itemData.type == 4 && itemSimpleStruct.bagId != "")
-            {
-				ui_item.m_hero.data = new HeroInfoPopupView.BagHeroInfo { heroBagModel = DB.HeroDB.GetHeroBagModelByUID(itemSimpleStruct.bagId),type=-1 };
-				if (DB.HeroDB.GetHeroBagModelByUID(itemSimpleStruct.bagId).GetQuality() >= 5)
-				{
-					ui_item.m_getHeroClip.visible = true;
-				}
-			}
-			UICommonUtils.SetAwardItem(ui_item, itemSimpleStruct.itemId, itemSimpleStruct.itemAmount);
+			// The popup's item list holds RewardItems (as WinPopupView reads it); equipment and heroes
+			// are found by their bag id.
+			var ui_item = FairyILRObject.Cast<UI_RewardItem>(item);
+			UICommonUtils.SetRewardItem(ui_item, new NewItemModel().SetItemLocalData(itemSimpleStruct.itemId, itemSimpleStruct.itemAmount, itemSimpleStruct.bagId), false);
 		}
 	}
 }
