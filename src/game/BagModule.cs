@@ -30,6 +30,7 @@ namespace game
 
         public override void Init()
         {
+            onCmd(CmdConst.S_AddBagGridNum, RefreshBagUpAmount);
             GameLog.DalrovioDebug("==================背包数据初始化完毕==================");
         }
 

@@ -15,8 +15,8 @@ using Script.core.fairy;
 namespace game
 {
     /// <summary>
-    /// Applies server updates for equipment and wings to EquipDB; Init only registers the wing
-    /// handlers.
+    /// Applies server updates for equipment and wings to EquipDB; Init registers the bag list and
+    /// the wing handlers.
     /// </summary>
     public class EquipModule : FairyBaseModule<EquipDB>
     {
@@ -29,6 +29,7 @@ namespace game
 
         public override void Init()
         {
+            onCmd(CmdConst.S_GetEquipBagList, S_GetEquipList);
             /////////////////////////////翅膀/////////////////////////////
             onCmd(CmdConst.S_WingBreakThrough,RefreshWingBreakThrough);
             onCmd(CmdConst.S_WingTalent,RefreahWingTalent);
@@ -341,6 +342,11 @@ namespace game
             }
 
             Mvc.Send(NC.Loading_Init_Finish, "EquipModule");
+        }
+
+        public override void TakeServer()
+        {
+            SocketRequests.GetEquipBagList();
         }
     }
 }
