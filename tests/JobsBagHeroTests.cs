@@ -137,4 +137,18 @@ public class JobsBagHeroTests
         GameFixture.Click("EquipFitterView/replaceBtn", "EquipFitterConfirmView");
         GameFixture.Click("EquipFitterConfirmView/replaceBtn", "currentPower GTextField \"" + power + "\"");
     }
+
+    [Fact]
+    public void Job28_TheWornWingBreaksThroughWithASpareWingToItsNextStage()
+    {
+        JobsMainTests.Home();
+        GameFixture.Click("downView/outSideTabBtn", "PlayerDeviceView");
+        GameFixture.Click("PlayerDeviceView/funList/9", "HeroView");
+        string s = GameFixture.Click("HeroView/heroModule/equipSlots7", "WingUpView");
+        Assert.Contains("scheduleBar GProgressBar value=100/100", s);
+        GameFixture.Click("WingUpView/breakthroughList/0", "selectAll GButton [selected]");
+        s = GameFixture.Click("WingUpView/breakthroughBtn", "scheduleBar GProgressBar value=0/200");
+        Assert.Contains("baseAttributeTxt0 GTextField \"气血：600\"", s);
+        Assert.Contains("fightNum GTextField \"战力：750\"", s);
+    }
 }
