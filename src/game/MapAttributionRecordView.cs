@@ -53,7 +53,7 @@ namespace game
         /// </summary>
         public override void OnOpen(object param)
         {
-            SocketRequests.GetOccupyHistory(DB.MainDB.playerInfoStruct.map);
+            SocketRequests.GetOccupyHistory(DB.MainDB.selectMapId);
         }
 
         private  void OnGetOccupyHistory(object data)

@@ -563,6 +563,8 @@ namespace game
             SetRankWord(view.m_rankWord.Cast<ui.Rank.UI_RankIcon>(), rank, int.MaxValue);
             SetRankBg(view.m_c_rank, rank);
 
+            view.m_heroHead.data = rankData;
+            view.m_heroHead.onClick.Set(OnClickHeroAvatar);
             var iconView = view.m_heroHead.Cast<ui.Common.UI_HeroIcon>();
             // 全部型标签
             if (container.m_heroTab.selectedIndex == 0)

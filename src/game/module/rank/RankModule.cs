@@ -43,6 +43,7 @@ namespace game.module.rank
             }
             Mvc.Send(NC.MainIcon_Change, true);
             _ = (RuinsBattleView)Context.viewHanlder.GetView(RuinsBattleView.Name);
+            Mvc.Open(HeroRankAchievePopupView.Name, data);
         }
 
         /// <summary>
