@@ -31,6 +31,8 @@ namespace game
         public override void Init()
         {
             onCmd(CmdConst.S_AddBagGridNum, RefreshBagUpAmount);
+            onCmd(CmdConst.S_PushPlayerBag, RefreshProperty);
+            onCmd(CmdConst.S_HeroFragmentBreakDown, RefreshDebris);
             GameLog.DalrovioDebug("==================背包数据初始化完毕==================");
         }
 
