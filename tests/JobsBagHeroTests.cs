@@ -29,7 +29,7 @@ public class JobsBagHeroTests
         JobsMainTests.Home();
         GameFixture.Click("downView/bagTabBtn", "ItemBagView");
         string s = GameFixture.Click("ItemBagView/n12", "n12 GButton \"Consumable\" [selected]");
-        Assert.Contains("itemList GList items=4", s);
+        Assert.Contains("itemList GList items=6", s);
         GameFixture.Click("ItemBagView/itemList/3", "HeroRandomBoxView");
         GameFixture.Click("HeroRandomBoxView/confirmBtn", "heroName GTextField \"Ignis\"");
     }

@@ -6,7 +6,8 @@
 // none. C_Login names the account by its token.
 // A reply may instead be {"code": n, "error": "text"} (an error reply) or {"close": true} (the server
 // drops the link without replying). A push may carry "after": ms (sent that long later) and
-// "close": true (the server closes the link after sending it, as when a player is kicked).
+// "close": true (the server closes the link after sending it, as when a player is kicked), and
+// "when": {key: value} (sent only while the account's values[key], read from a request by set/setvarint, is value).
 using System;
 using System.IO;
 using System.Net.WebSockets;
@@ -145,6 +146,9 @@ namespace GameServer
                 byte[] pushBody;
                 lock (Program.Data)
                 {
+                    foreach (var pair in push["when"]?.AsObject() ?? new JsonObject())
+                        if (account["values"][pair.Key]?.ToString() != pair.Value?.ToString())
+                            return;
                     pushBody = Wire.Encode(push["body"].AsArray(), account["values"].AsObject(), null);
                 }
                 Console.WriteLine("ws push " + pushCmd + ", " + pushBody.Length + " bytes");
