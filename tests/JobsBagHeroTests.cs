@@ -137,4 +137,54 @@ public class JobsBagHeroTests
         GameFixture.Click("EquipFitterView/replaceBtn", "EquipFitterConfirmView");
         GameFixture.Click("EquipFitterConfirmView/replaceBtn", "currentPower GTextField \"" + power + "\"");
     }
+
+    // The legacy smithy, opened from the outside tab's device menu.
+    static string Smithy()
+    {
+        JobsMainTests.Home();
+        GameFixture.Click("downView/outSideTabBtn", "PlayerDeviceView");
+        string s = GameFixture.Click("PlayerDeviceView/funList/13", "IdentifyList GList");
+        // The appraisal panel reads the gold status that the smithy asks for on opening: let its reply come first.
+        for (int i = 0; i < 100; i++, System.Threading.Thread.Sleep(2)) Engine.RunFrame();
+        return s;
+    }
+
+    [Fact]
+    public void Job26_SmithyIdentifiesAPieceThenRerollsAndReplacesItsAttributes()
+    {
+        string s = Smithy();
+        int unidentified = JobsMainTests.Number(s, "IdentifyList GList items=");
+        GameFixture.Click("SmithyView/IdentifyList/0", "IdentifyAdditiveAttribute0 GTextField \"？？？：？？？\"");
+        GameFixture.Click("SmithyView/IdentifyFreeBtn", "IdentifyList GList items=" + (unidentified - 1));
+        GameFixture.Click("SmithyView/advanceTabBtn", "selectIndex=p1");
+        GameFixture.Click("SmithyView/advancedOrAddAttrList/0", "rightFightNumText GTextField \"");
+        s = GameFixture.Click("SmithyView/baptizeBtn", "leftFightNumText GTextField \"");
+        int power = JobsMainTests.Number(s, "leftFightNumText GTextField \"");
+        GameFixture.Click("SmithyView/replaceBtn", "rightFightNumText GTextField \"" + power + "\"");
+    }
+
+    [Fact]
+    public void Job29_LegacyHeroWearsIntensifiesAndTakesOffTheHelmet()
+    {
+        // The helmet (level +5) is identified in the smithy first, unless it already is.
+        string s = Smithy();
+        string list = s.Substring(s.IndexOf("IdentifyList GList"));
+        list = list.Substring(0, list.IndexOf("advancedOrAddAttrList"));
+        var helmet = System.Text.RegularExpressions.Regex.Match(list, @"\n      (\d+):EquipSelectBtn.*\n.*青铜盔");
+        if (helmet.Success)
+        {
+            int unidentified = JobsMainTests.Number(list, "IdentifyList GList items=");
+            GameFixture.Click("SmithyView/IdentifyList/" + helmet.Groups[1].Value, "IdentifyNameText GTextField \"[color=#3FA2F2]青铜盔");
+            GameFixture.Click("SmithyView/IdentifyFreeBtn", "IdentifyList GList items=" + (unidentified - 1));
+        }
+        JobsMainTests.Home();
+        GameFixture.Click("downView/outSideTabBtn", "PlayerDeviceView");
+        GameFixture.Click("PlayerDeviceView/funList/9", "equipSlots2 UI_EquipSlotItem");
+        GameFixture.Click("HeroView/heroModule/equipSlots2", "dressBtn GButton \"穿戴\"");
+        GameFixture.Click("EquipComparisonView/equipList/0/dressBtn", "equipSlots2 UI_EquipSlotItem\n        avatar");
+        s = GameFixture.Click("HeroView/heroModule/equipSlots2", "HeroEquipDetailsView");
+        Assert.Contains("equipName GTextField \"[color=#3FA2F2]青铜盔[/color]\"", s);
+        GameFixture.Click("HeroEquipDetailsView/upLvOnceBtn", "baseAttributeTxt GTextField \"Defence:50(+35)\"");
+        GameFixture.Click("HeroEquipDetailsView/disChanrgeBtn", "equipSlots2 UI_EquipSlotItem\n      equipSlots3");
+    }
 }

@@ -15,8 +15,8 @@ using Script.core.fairy;
 namespace game
 {
     /// <summary>
-    /// Applies server updates for equipment and wings to EquipDB; Init registers the bag list and
-    /// the wing handlers.
+    /// Applies server updates for equipment and wings to EquipDB; Init registers the bag list, the
+    /// appraisal, intensify, cultivate and re-roll (wash, replace) handlers, and the wing handlers.
     /// </summary>
     public class EquipModule : FairyBaseModule<EquipDB>
     {
@@ -30,6 +30,11 @@ namespace game
         public override void Init()
         {
             onCmd(CmdConst.S_GetEquipBagList, S_GetEquipList);
+            onCmd(CmdConst.S_EquipAuthenticate, RefreshIndentifyView);
+            onCmd(CmdConst.S_IntensifyHeroEquip, IntensifyHeroEquip);
+            onCmd(CmdConst.S_CultivateHeroEquip, CultivaHeroEquip);
+            onCmd(CmdConst.S_SophisticationHeroEquip, SophisticationHeroEquip);
+            onCmd(CmdConst.S_ReplaceEquipAttribute, ReplaceEquipAttribute);
             /////////////////////////////翅膀/////////////////////////////
             onCmd(CmdConst.S_WingBreakThrough,RefreshWingBreakThrough);
             onCmd(CmdConst.S_WingTalent,RefreahWingTalent);
