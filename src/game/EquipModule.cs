@@ -16,7 +16,7 @@ namespace game
 {
     /// <summary>
     /// Applies server updates for equipment and wings to EquipDB; Init registers the bag list, the
-    /// appraisal, intensify, cultivate and re-roll (wash, replace) handlers, and the wing handlers.
+    /// appraisal, intensify, cultivate, re-roll (wash, replace) and lock handlers, and the wing handlers.
     /// </summary>
     public class EquipModule : FairyBaseModule<EquipDB>
     {
@@ -35,6 +35,7 @@ namespace game
             onCmd(CmdConst.S_CultivateHeroEquip, CultivaHeroEquip);
             onCmd(CmdConst.S_SophisticationHeroEquip, SophisticationHeroEquip);
             onCmd(CmdConst.S_ReplaceEquipAttribute, ReplaceEquipAttribute);
+            onCmd(CmdConst.S_BagEquipLock, LockEquip);
             /////////////////////////////翅膀/////////////////////////////
             onCmd(CmdConst.S_WingBreakThrough,RefreshWingBreakThrough);
             onCmd(CmdConst.S_WingTalent,RefreahWingTalent);
