@@ -16,7 +16,8 @@ namespace game
 {
     /// <summary>
     /// Applies server updates for equipment and wings to EquipDB; Init registers the bag list, the
-    /// appraisal, intensify, cultivate, re-roll (wash, replace) and lock handlers, and the wing handlers.
+    /// appraisal, intensify, cultivate, re-roll (wash, replace), lock and recycle handlers, and the wing
+    /// handlers.
     /// </summary>
     public class EquipModule : FairyBaseModule<EquipDB>
     {
@@ -36,6 +37,7 @@ namespace game
             onCmd(CmdConst.S_SophisticationHeroEquip, SophisticationHeroEquip);
             onCmd(CmdConst.S_ReplaceEquipAttribute, ReplaceEquipAttribute);
             onCmd(CmdConst.S_BagEquipLock, LockEquip);
+            onCmd(CmdConst.S_EquipBreakDown, RefreshRecycleEquipMore);
             /////////////////////////////翅膀/////////////////////////////
             onCmd(CmdConst.S_WingBreakThrough,RefreshWingBreakThrough);
             onCmd(CmdConst.S_WingTalent,RefreahWingTalent);
