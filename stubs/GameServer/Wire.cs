@@ -15,6 +15,7 @@
 //   ["set", "key"]  writes nothing: reads the next str16 of the request into the account's values
 //   ["setvarint", "key"]  the same for the next varint of the request
 //   ["setstrs", "key"]  the same for the next list of the request (varint count, str16 each)
+//   ["setints", "key"]  the same for a list of varints
 //   ["each", "$key", [field, ...]]  varint count of the list values[key], then the fields once for each
 //                   of its items, "$_" being the item
 //   ["pick", "$key", {"v": [field, ...], ...}]  the fields listed under the value of values[key] (a value
@@ -86,9 +87,10 @@ namespace GameServer
                     values[(string)field[1]] = request.ReadVary();
                     break;
                 case "setstrs":
+                case "setints":
                     var read = new JsonArray();
                     for (long n = request.ReadVary(); n > 0; n--)
-                        read.Add(request.ReadString16());
+                        read.Add(type == "setints" ? (JsonNode)request.ReadVary() : request.ReadString16());
                     values[(string)field[1]] = read;
                     break;
                 case "each":
