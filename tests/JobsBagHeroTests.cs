@@ -141,9 +141,7 @@ public class JobsBagHeroTests
     [Fact]
     public void Job28_TheWornWingBreaksThroughWithASpareWingToItsNextStage()
     {
-        JobsMainTests.Home();
-        GameFixture.Click("downView/outSideTabBtn", "PlayerDeviceView");
-        GameFixture.Click("PlayerDeviceView/funList/9", "HeroView");
+        JobsWorldTests.Tile(9, "HeroView");
         string s = GameFixture.Click("HeroView/heroModule/equipSlots7", "WingUpView");
         Assert.Contains("scheduleBar GProgressBar value=100/100", s);
         GameFixture.Click("WingUpView/breakthroughList/0", "selectAll GButton [selected]");
@@ -155,9 +153,7 @@ public class JobsBagHeroTests
     // The legacy smithy, opened from the outside tab's device menu.
     static string Smithy()
     {
-        JobsMainTests.Home();
-        GameFixture.Click("downView/outSideTabBtn", "PlayerDeviceView");
-        string s = GameFixture.Click("PlayerDeviceView/funList/13", "IdentifyList GList");
+        string s = JobsWorldTests.Tile(13, "IdentifyList GList");
         // The appraisal panel reads the gold status that the smithy asks for on opening: let its reply come first.
         for (int i = 0; i < 100; i++, System.Threading.Thread.Sleep(2)) Engine.RunFrame();
         return s;
@@ -191,9 +187,7 @@ public class JobsBagHeroTests
             GameFixture.Click("SmithyView/IdentifyList/" + helmet.Groups[1].Value, "IdentifyNameText GTextField \"[color=#3FA2F2]青铜盔");
             GameFixture.Click("SmithyView/IdentifyFreeBtn", "IdentifyList GList items=" + (unidentified - 1));
         }
-        JobsMainTests.Home();
-        GameFixture.Click("downView/outSideTabBtn", "PlayerDeviceView");
-        GameFixture.Click("PlayerDeviceView/funList/9", "equipSlots2 UI_EquipSlotItem");
+        JobsWorldTests.Tile(9, "equipSlots2 UI_EquipSlotItem");
         GameFixture.Click("HeroView/heroModule/equipSlots2", "dressBtn GButton \"穿戴\"");
         GameFixture.Click("EquipComparisonView/equipList/0/dressBtn", "equipSlots2 UI_EquipSlotItem\n        avatar");
         s = GameFixture.Click("HeroView/heroModule/equipSlots2", "HeroEquipDetailsView");

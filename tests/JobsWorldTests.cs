@@ -8,7 +8,7 @@ public class JobsWorldTests
     public JobsWorldTests(GameFixture game) { }
 
     // Opens a tile of the play-modes tab (PlayerDeviceView, from the tables' menus).
-    static string Tile(int index, string shown)
+    internal static string Tile(int index, string shown)
     {
         JobsMainTests.Home();
         GameFixture.Click("downView/outSideTabBtn", "PlayerDeviceView");
