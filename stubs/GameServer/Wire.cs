@@ -20,12 +20,15 @@
 //                   of its items, "$_" being the item
 //   ["pick", "$key", {"v": [field, ...], ...}]  the fields listed under the value of values[key] (a value
 //                   the request gave, read before with set/setvarint)
+//   ["add", "key", n]  writes nothing: values[key] (0 if unset) plus n ("$key" too) into values[key]
+//   ["join", "key", [part, ...]]  writes nothing: the parts ("$key" too) as one text into values[key]
 //   [field, ...]    a struct: its fields inline, no length
 // A third element is a label for the reader of the file and is not sent. A value written "$key" is the
 // logged-in account's values[key]; "$now" is the time in ms. Numbers are big-endian.
 using System;
 using System.Buffers.Binary;
 using System.IO;
+using System.Linq;
 using System.Text;
 using System.Text.Json.Nodes;
 
@@ -102,6 +105,12 @@ namespace GameServer
                         Write(stream, field[2].AsArray(), values, request);
                     }
                     values.Remove("_");
+                    break;
+                case "add":
+                    values[(string)field[1]] = ((long?)values[(string)field[1]] ?? 0) + (long)Resolve(field[2], values);
+                    break;
+                case "join":
+                    values[(string)field[1]] = string.Concat(field[2].AsArray().Select(part => Resolve(part, values).ToString()));
                     break;
                 case "pick":
                     Write(stream, field[2][value.ToString()].AsArray(), values, request);
