@@ -90,7 +90,7 @@ namespace game
 			// player again keeps the earlier history.
 			if (!DB.ChatDB.privateChatDic.ContainsKey(contextStruct.playerId))
 			{
-				DB.ChatDB.AddMessageByPrivate(contextStruct.playerId, contextStruct.headUrl, contextStruct.name);
+				DB.ChatDB.AddMessageByPrivate(contextStruct.playerId, contextStruct.name, contextStruct.headUrl);
 			}
 			
 			playerList = DB.ChatDB.privateChatDic.Values.ToList();

@@ -53,9 +53,9 @@ namespace game
             // Index runs from 0 to list.Count - 1, as set through numItems.
             ItemStruct itemInfo = list[index];
      
-            UI_AwardItem liTem = FairyILRObject.Cast<UI_AwardItem>(item);
+            UI_RewardItem liTem = FairyILRObject.Cast<UI_RewardItem>(item);
             game.tab.ItemBean data = TableManager.GetItemData(itemInfo.tid);
-            UICommonUtils.SetAwardItem(liTem, itemInfo.tid, itemInfo.count);
+            UICommonUtils.SetRewardItem(liTem, new NewItemModel().SetItemLocalData(itemInfo.tid, itemInfo.count), true);
         }
     }
 }

@@ -259,11 +259,11 @@ namespace game
                     return;
                 }
             }
-            // Free rows send a free-reward request; execution then continues to the pay call below
-            // for every row under the limit.
+            // Free rows send a free-reward request only; paid rows under the limit go to the pay call.
             if (data.cfgData.money == 0 && data.count < data.cfgData.frequency)
             {
                 SocketRequests.GetFreeReward(data.cfgData.id);
+                return;
             }
             PayManager.instance.Pay(data.id);
         }

@@ -55,7 +55,7 @@ namespace com.fentavan.timer
             timerVo.timerComplete = timerComplete;
             timerVo.count = count;
             timerVo.exeTime = delay + Time.time;
-            int key = this.idIndex++;
+            int key = ++this.idIndex;
             timerVo.key = key;
             // During Tick the new timer waits in waitAddList, so it cannot fire in the pass that
             // created it.
