@@ -30,10 +30,16 @@ namespace FairyGUI
 
         public GObject()
         {
+            _hashCode = (int)_gInstanceCounter;
             id = "_n" + _gInstanceCounter++;
             displayObject = CreateDisplayObject();
             displayObject.gOwner = this;
         }
+
+        // Unity's runtime gives each live object a hash code of its own, and FairyILRObject keys the
+        // components it casts by hash code; .NET's default hash codes may repeat.
+        readonly int _hashCode;
+        public override int GetHashCode() { return _hashCode; }
 
         internal virtual DisplayObject CreateDisplayObject() { return new DisplayObject(); }
 
