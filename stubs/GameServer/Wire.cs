@@ -22,6 +22,7 @@
 //                   the request gave, read before with set/setvarint)
 //   ["add", "key", n]  writes nothing: values[key] (0 if unset) plus n ("$key" too) into values[key]
 //   ["join", "key", [part, ...]]  writes nothing: the parts ("$key" too) as one text into values[key]
+//   ["max", "key", n]  writes nothing: the greater of values[key] (if set) and n ("$key" too) into values[key]
 //   [field, ...]    a struct: its fields inline, no length
 // A third element is a label for the reader of the file and is not sent. A value written "$key" is the
 // logged-in account's values[key]; "$now" is the time in ms. Numbers are big-endian.
@@ -111,6 +112,9 @@ namespace GameServer
                     break;
                 case "join":
                     values[(string)field[1]] = string.Concat(field[2].AsArray().Select(part => Resolve(part, values).ToString()));
+                    break;
+                case "max":
+                    values[(string)field[1]] = Math.Max((long?)values[(string)field[1]] ?? long.MinValue, (long)Resolve(field[2], values));
                     break;
                 case "pick":
                     Write(stream, field[2][value.ToString()].AsArray(), values, request);
