@@ -71,7 +71,7 @@ public class JobsBagHeroTests
         string s = GameFixture.Click("HeroDetailsView/intimacyBtn", "itemName GTextField \"Bond shard\"");
         int bond = JobsMainTests.Number(s, "intimacyBar GProgressBar value=");
         GameFixture.Click("HeroIntimacyView/addBtn", "expendNum GTextField \"消耗-1\"");
-        GameFixture.Click("HeroIntimacyView/buyBtn", "intimacyBar GProgressBar value=" + (bond + 100) + "/");
+        GameFixture.Click("HeroIntimacyView/buyBtn", "intimacyBar GProgressBar value=" + (bond + 1) + "/");   // one Bond shard, one bond
     }
 
     [Fact]

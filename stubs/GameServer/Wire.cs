@@ -19,7 +19,7 @@
 //   ["each", "$key", [field, ...]]  varint count of the list values[key], then the fields once for each
 //                   of its items, "$_" being the item
 //   ["pick", "$key", {"v": [field, ...], ...}]  the fields listed under the value of values[key] (a value
-//                   the request gave, read before with set/setvarint)
+//                   the request gave, read before with set/setvarint); those under "*" for a value not listed
 //   ["add", "key", n]  writes nothing: values[key] (0 if unset) plus n ("$key" too) into values[key]
 //   ["join", "key", [part, ...]]  writes nothing: the parts ("$key" too) as one text into values[key]
 //   [field, ...]    a struct: its fields inline, no length
@@ -113,7 +113,7 @@ namespace GameServer
                     values[(string)field[1]] = string.Concat(field[2].AsArray().Select(part => Resolve(part, values).ToString()));
                     break;
                 case "pick":
-                    Write(stream, field[2][value.ToString()].AsArray(), values, request);
+                    Write(stream, (field[2][value.ToString()] ?? field[2]["*"]).AsArray(), values, request);
                     break;
                 default:
                     throw new InvalidDataException("unknown field type " + type);
