@@ -4,8 +4,9 @@
 // after S_Login the "pushes" are sent, after other replies the "after" pushes of their request cmd, before
 // them the "before" pushes (written after the reply, so they may use what it read); an error reply has
 // none. C_Login names the account by its token.
-// A reply may instead be {"code": n, "error": "text"} (an error reply) or {"close": true} (the server
-// drops the link without replying). A push may carry "after": ms (sent that long later) and
+// A reply may instead be {"code": n, "error": "text"} (an error reply; so is a reply meeting an ["error",
+// n, "text"] field) or {"close": true} (the server drops the link without replying). A push may carry
+// "after": ms (sent that long later) and
 // "close": true (the server closes the link after sending it, as when a player is kicked), and
 // "when": {key: value} (sent only while the account's values[key], given in the data or read from a request, is value).
 using System;
@@ -97,7 +98,10 @@ namespace GameServer
                     body = ErrorBody((string)error["error"] ?? "");
                 }
                 else if (reply != null)
-                    body = Wire.Encode(reply.AsArray(), account["values"].AsObject(), new WireReader(frame, 5));
+                {
+                    try { body = Wire.Encode(reply.AsArray(), account["values"].AsObject(), new WireReader(frame, 5)); }
+                    catch (ErrorReply refusal) { code = refusal.Code; body = ErrorBody(refusal.Message); }
+                }
                 if (cmd == C_Login)
                     pushes = (JsonArray)(account["pushes"] ?? Program.Data["pushes"])?.DeepClone();
                 else if (code == 0)

@@ -19,7 +19,8 @@
 //   ["each", "$key", [field, ...]]  varint count of the list values[key], then the fields once for each
 //                   of its items, "$_" being the item
 //   ["pick", "$key", {"v": [field, ...], ...}]  the fields listed under the value of values[key] (a value
-//                   the request gave, read before with set/setvarint)
+//                   the request gave, read before with set/setvarint); "*" lists them for any other value
+//   ["error", code, "text"]  the reply is instead an error reply with that code and text (in a pick: a refusal)
 //   ["add", "key", n]  writes nothing: values[key] (0 if unset) plus n ("$key" too) into values[key]
 //   ["join", "key", [part, ...]]  writes nothing: the parts ("$key" too) as one text into values[key]
 //   [field, ...]    a struct: its fields inline, no length
@@ -113,8 +114,10 @@ namespace GameServer
                     values[(string)field[1]] = string.Concat(field[2].AsArray().Select(part => Resolve(part, values).ToString()));
                     break;
                 case "pick":
-                    Write(stream, field[2][value.ToString()].AsArray(), values, request);
+                    Write(stream, (field[2][value.ToString()] ?? field[2]["*"]).AsArray(), values, request);
                     break;
+                case "error":
+                    throw new ErrorReply((short)(int)field[1], (string)field[2]);
                 default:
                     throw new InvalidDataException("unknown field type " + type);
             }
@@ -185,6 +188,13 @@ namespace GameServer
             WriteInt16(stream, (short)bytes.Length);
             stream.Write(bytes);
         }
+    }
+
+    /// <summary>An ["error", code, text] field: the reply becomes an error reply.</summary>
+    public class ErrorReply : Exception
+    {
+        public readonly short Code;
+        public ErrorReply(short code, string text) : base(text) { Code = code; }
     }
 
     /// <summary>Reads a request body the way NetReaderStream reads what NetWriterStream wrote.</summary>
