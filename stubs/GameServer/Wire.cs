@@ -20,6 +20,8 @@
 //                   of its items, "$_" being the item
 //   ["pick", "$key", {"v": [field, ...], ...}]  the fields listed under the value of values[key] (a value
 //                   the request gave, read before with set/setvarint); an entry "*" answers any value not listed
+//   ["if", a, "<", b, [field, ...]]  the fields only when the number a is below b ("$key" too); with "in"
+//                   in place of "<", only when the text b holds the text a (in any case)
 //   ["error", code, "text"]  the reply is instead an error reply with that code and text (in a pick: a refusal)
 //   ["add", "key", n]  writes nothing: values[key] (0 if unset) plus n ("$key" too) into values[key]
 //   ["join", "key", [part, ...]]  writes nothing: the parts ("$key" too) as one text into values[key]
@@ -119,6 +121,11 @@ namespace GameServer
                     break;
                 case "pick":
                     Write(stream, (field[2][value.ToString()] ?? field[2]["*"]).AsArray(), values, request);
+                    break;
+                case "if":
+                    JsonNode other = Resolve(field[3], values);
+                    if ((string)field[2] == "in" ? other.ToString().Contains(value.ToString(), StringComparison.OrdinalIgnoreCase) : (long)value < (long)other)
+                        Write(stream, field[4].AsArray(), values, request);
                     break;
                 case "error":
                     throw new ErrorReply((short)(int)field[1], (string)field[2]);
