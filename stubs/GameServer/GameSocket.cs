@@ -6,8 +6,7 @@
 // none. C_Login names the account by its token.
 // A reply may instead be {"code": n, "error": "text"} (an error reply; so is a reply meeting an ["error",
 // n, "text"] field) or {"close": true} (the server drops the link without replying). A push may carry
-// "after": ms (sent that long later) and
-// "close": true (the server closes the link after sending it, as when a player is kicked), and
+// "after": ms (sent that long later), "close": true (the server closes the link after sending it, as when a player is kicked), and
 // "when": {key: value} (sent only while the account's values[key], given in the data or read from a request, is value).
 using System;
 using System.IO;
