@@ -62,9 +62,19 @@ public class FightResultWinView : UIViewBase
         else if (name == EctypeWinPopupView.Name)
         {
             // The resource room popup lists the first-clear awards of a room config id: the room
-            // whose awards are the rewards the reply gave.
-            param = TableManager.GetTable<ResourceRoomBean>("ResourceRoom").Values.First(room => room.firstaward.Count == arg.rewards.Count
-                && room.firstaward.TrueForAll(award => arg.rewards.Exists(item => item.itemId == award.itemid && item.itemAmount == award.num))).id;
+            // whose awards are the rewards the reply gave. A room cleared before pays its sweep
+            // award, which no room's first-clear awards match: the win popup lists those rewards
+            // as they came.
+            ResourceRoomBean won = TableManager.GetTable<ResourceRoomBean>("ResourceRoom").Values.FirstOrDefault(room => room.firstaward.Count == arg.rewards.Count
+                && room.firstaward.TrueForAll(award => arg.rewards.Exists(item => item.itemId == award.itemid && item.itemAmount == award.num)));
+            if (won != null)
+            {
+                param = won.id;
+            }
+            else
+            {
+                name = WinPopupView.Name;
+            }
         }
         Mvc.Open(name, param);
         return Mvc.Get(name);
