@@ -282,6 +282,7 @@ namespace game
         private void AgainLogin()
         {
             JourneyBattleView.ins = null;
+            FakeFight.Close();
             // This also drops the heartbeat and server-clock loops. HasTimer then reports false,
             // so the next OnLogin starts a fresh clock.
             UnityTick.timer.ClearAll();
