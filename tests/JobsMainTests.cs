@@ -59,7 +59,7 @@ public class JobsMainTests
         string s = GameFixture.Click("ChangeNickNameView/confirmBtn", "playerName GRichTextField \"龙骑士\"");
         Assert.Contains("userNameTxt GTextField \"龙骑士\"", s);
         GameFixture.Click("SettingView/changeHeadPortraiBtn", "HeadPortraitView");
-        GameFixture.Click("HeadPortraitView/heroHeadList/7/heroIcon", "settingBox UI_Hero\n      icon AssetBundleGLoader url=icons/hero/playerDefaultHead/h2");
+        GameFixture.Click("HeadPortraitView/heroHeadList/8/heroIcon", "settingBox UI_Hero\n      icon AssetBundleGLoader url=icons/hero/playerDefaultHead/h2");
     }
 
     [Fact]
