@@ -252,7 +252,7 @@ namespace game
                             UnityTick.timer.ClearTimer(activityTick);
                             item.m_mask.visible = false;
                             item.m_time.visible = false;
-                            leftIconList.Remove(iconStruct);
+                            DB.MainDB.MainIconList.Remove(iconStruct);
                             // Rebuilding resets numItems inside this child loop, so the loop goes
                             // on over the rebuilt children.
                             InitMainIcon();
@@ -542,9 +542,8 @@ namespace game
                     UnityTick.timer.ClearTimer(activityTick);
                     view.m_mask.visible = false;
                     view.m_time.visible = false;
-                    // The icon is removed from leftIconList even when it was rendered from the
-                    // right list.
-                    leftIconList.Remove(serverData);
+                    // The ended icon leaves MainIconList, which InitMainIcon rebuilds both lists from.
+                    DB.MainDB.MainIconList.Remove(serverData);
                     InitMainIcon();
                     return;
                 }

@@ -177,7 +177,7 @@ namespace game
             }
 
             // 已挑战的层数
-            if (index < nextLayer)
+            if (index > nextLayer)
             {
                 itemUI.m_c_state.selectedIndex = 2;
             }
@@ -192,7 +192,7 @@ namespace game
             }
 
             // 未挑战的层数
-            if (index > nextLayer)
+            if (index < nextLayer)
             {
                 itemUI.m_c_state.selectedIndex = 0;
             }
@@ -234,7 +234,7 @@ namespace game
             }
 
             // 已挑战的层数
-            if (index < nextLayer)
+            if (index > nextLayer)
             {
                 itemUI.m_c_state.selectedIndex = 2;
             }
@@ -249,7 +249,7 @@ namespace game
             }
 
             // 未挑战的层数
-            if (index > nextLayer)
+            if (index < nextLayer)
             {
                 itemUI.m_c_state.selectedIndex = 0;
             }
