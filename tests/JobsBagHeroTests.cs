@@ -180,18 +180,18 @@ public class JobsBagHeroTests
         string s = Smithy();
         string list = s.Substring(s.IndexOf("IdentifyList GList"));
         list = list.Substring(0, list.IndexOf("advancedOrAddAttrList"));
-        var helmet = System.Text.RegularExpressions.Regex.Match(list, @"\n      (\d+):EquipSelectBtn.*\n.*青铜盔");
+        var helmet = System.Text.RegularExpressions.Regex.Match(list, @"\n      (\d+):EquipSelectBtn.*\n.*青铜铠");
         if (helmet.Success)
         {
             int unidentified = JobsMainTests.Number(list, "IdentifyList GList items=");
-            GameFixture.Click("SmithyView/IdentifyList/" + helmet.Groups[1].Value, "IdentifyNameText GTextField \"[color=#3FA2F2]青铜盔");
+            GameFixture.Click("SmithyView/IdentifyList/" + helmet.Groups[1].Value, "IdentifyNameText GTextField \"[color=#3FA2F2]青铜铠");
             GameFixture.Click("SmithyView/IdentifyFreeBtn", "IdentifyList GList items=" + (unidentified - 1));
         }
         JobsWorldTests.Tile(9, "equipSlots2 UI_EquipSlotItem");
         GameFixture.Click("HeroView/heroModule/equipSlots2", "dressBtn GButton \"穿戴\"");
         GameFixture.Click("EquipComparisonView/equipList/0/dressBtn", "equipSlots2 UI_EquipSlotItem\n        avatar");
         s = GameFixture.Click("HeroView/heroModule/equipSlots2", "HeroEquipDetailsView");
-        Assert.Contains("equipName GTextField \"[color=#3FA2F2]青铜盔[/color]\"", s);
+        Assert.Contains("equipName GTextField \"[color=#3FA2F2]青铜铠[/color]\"", s);
         GameFixture.Click("HeroEquipDetailsView/upLvOnceBtn", "baseAttributeTxt GTextField \"Defence:50(+35)\"");
         GameFixture.Click("HeroEquipDetailsView/disChanrgeBtn", "equipSlots2 UI_EquipSlotItem\n      equipSlots3");
     }
