@@ -174,9 +174,9 @@ public class JobsBagHeroTests
     }
 
     [Fact]
-    public void Job29_LegacyHeroWearsIntensifiesAndTakesOffTheHelmet()
+    public void Job29_LegacyHeroWearsIntensifiesAndTakesOffTheBreastplate()
     {
-        // The helmet (level +5) is identified in the smithy first, unless it already is.
+        // The breastplate (level +5) is identified in the smithy first, unless it already is.
         string s = Smithy();
         string list = s.Substring(s.IndexOf("IdentifyList GList"));
         list = list.Substring(0, list.IndexOf("advancedOrAddAttrList"));
