@@ -35,6 +35,16 @@ public class JobsBagHeroTests
     }
 
     [Fact]
+    public void Job11_LegacyBagCombinesAFullShardIntoItsHero()
+    {
+        JobsWorldTests.Tile(10, "BagView");
+        string s = GameFixture.Click("BagView/tab3", "debrisList GList items=1");
+        Assert.Contains("dscText GTextField \"数量：3/3\"", s);   // the server's shards over the table's need
+        GameFixture.Click("BagView/debrisList/0/debrisItem/compoundBtn", "countNumText GTextField \"1/1\"");
+        GameFixture.Click("CompountView/compountBtn", "debrisList GList items=0");   // 10323 pushes none left
+    }
+
+    [Fact]
     public void Job12_HeroesFilterByCampAndShowTheHerosDetails()
     {
         string s = Lumen();
@@ -84,6 +94,30 @@ public class JobsBagHeroTests
     }
 
     [Fact]
+    public void Job18_LegacyTalentTreeRaisesANodeWithAPoint()
+    {
+        JobsWorldTests.Tile(9, "HeroView");
+        GameFixture.Click("HeroView/container/2", "heroName GTextField \"[color=#3FD26A]Lumen[/color]\"");
+        string s = GameFixture.Click("HeroView/talentBtn", "num GTextField \"1/3\"");   // node 201, from 12401
+        int points = int.Parse(System.Text.RegularExpressions.Regex.Match(s, "currentTalentPoint GTextField \"\\D*(\\d+)").Groups[1].Value);
+        GameFixture.Click("TalentTreeView/treeView/61", "lvUpBtn");   // node 201
+        s = GameFixture.Click("TalentTips2View/lvUpBtn", "num GTextField \"2/3\"");
+        Assert.Matches("currentTalentPoint GTextField \"\\D*" + (points - 1) + "\"", s);
+    }
+
+    [Fact]
+    public void Job19_LegacyHeroLevelsUpWithTheRepliedLevelAndPower()
+    {
+        JobsWorldTests.Tile(9, "HeroView");
+        GameFixture.Click("HeroView/container/3", "heroName GTextField \"[color=#3FD26A]Sylva[/color]\"");
+        string s = GameFixture.Click("HeroView/heroModule/tab1", "upLevel GTextField \"");
+        int level = JobsMainTests.Number(s, "level GTextField \"等级:");
+        Assert.Contains("upLevel GTextField \"" + (level + 1) + "\"", s);
+        s = GameFixture.Click("HeroView/heroModule/heroConfirmBtn", "level GTextField \"等级:" + (level + 1) + "\"");
+        Assert.Contains("totalFightPower GTextField \"4450\"", s);   // 10303's power of Sylva at level 9
+    }
+
+    [Fact]
     public void Job20_EquipBagShowsTheEquipAndSellsOne()
     {
         int count = JobsMainTests.Number(EquipBag(), "addGridText GTextField \"");
@@ -115,6 +149,16 @@ public class JobsBagHeroTests
         Engine.Click("EquipSizerView/allBtn");
         GameFixture.Click("EquipSizerView/mask", "equipList GList items=" + count);
     }
+
+    [Fact]
+    public void Job25_SmelterPreviewsTheGoldAHerosRebirthGivesBack()
+    {
+        JobsWorldTests.Tile(12, "name GTextField \"Noctis\"");   // the heroes, drawn on 10311's reply
+        GameFixture.Click("SmelterView/heroBtn", "heroBtn GButton [selected]");
+        GameFixture.Click("SmelterView/heroList/1", "heroLV GTextField \"等级：30\"");   // Noctis
+        GameFixture.Click("SmelterView/rebirthBtn", "itemNum GTextField \"4640\"");   // 10903's refund of his levels
+    }
+
     [Fact]
     public void Job21_ForgingOneEquipShowsTheMadeEquip()
     {
@@ -171,6 +215,15 @@ public class JobsBagHeroTests
         s = GameFixture.Click("SmithyView/baptizeBtn", "leftFightNumText GTextField \"");
         int power = JobsMainTests.Number(s, "leftFightNumText GTextField \"");
         GameFixture.Click("SmithyView/replaceBtn", "rightFightNumText GTextField \"" + power + "\"");
+    }
+
+    [Fact]
+    public void Job27_AHeroLinkedToAResonanceSlotTakesTheLentLevel()
+    {
+        JobsWorldTests.Tile(14, "preHeroList GList items=5");   // the five highest heroes lend the lowest level
+        GameFixture.Click("InheritingResonanceView/shareHeroList/0/addBtn", "PrepareWarView");
+        string s = GameFixture.Click("PrepareWarView/heroList/0", "shareHeroList GList items=5\n      0:PreHeroItem UI_PreHeroItem isAddBtn=p0");
+        Assert.Matches("0:PreHeroItem UI_PreHeroItem isAddBtn=p0\n(        .*\n)*? +level GTextField \"5\"", s);   // Ignis Lv5's, in slot 1
     }
 
     [Fact]

@@ -33,6 +33,18 @@ public class JobsWorldTests
     }
 
     [Fact]
+    public void Job38_TheWorldMapsHeldMapShowsItsHolderPowerAndRecords()
+    {
+        JobsMainTests.Home();
+        GameFixture.Click("WorldView/wallClickArea", "playerName GTextField \"Ashen Wolf\"");   // 13201: map 101's holder
+        GameFixture.Click("NewWorldMapView/WorldMaps/content/85", "checkpointNum GTextField \"1-");   // map 101's tile
+        string s = GameFixture.Click("JourneyView/Levels/mapDetailBtn", "playerNameLabel GTextField \"Ashen Wolf\"");
+        Assert.Contains("battleValue GTextField \"21500\"", s);
+        Assert.Contains("amount1 GTextField \"收益:16\"", s);   // 8 hours' yield every 30 minutes
+        GameFixture.Click("MapDetailView/occupyInfo/recordBtn", "playerName GTextField \"苍穹之主\"");
+    }
+
+    [Fact]
     public void Job30_FormationListsTheServersHeroes()
     {
         JobsMainTests.Home();
