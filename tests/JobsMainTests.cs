@@ -73,6 +73,7 @@ public class JobsMainTests
         s = GameFixture.Click("RankView/worshipBtn", "residueCountLeft");
         int left = Number(s, "今日剩余次数：");
         GameFixture.Click("WorshipView/freeWorshipBtn", "今日剩余次数：" + (left - 1) + "/3");
+        GameFixture.Until("CongratulationGetIconDoubleView");   // its reward pushed after the reply, not left for the next test
     }
 
     [Fact]
