@@ -233,11 +233,11 @@ public class JobsBagHeroTests
         string s = Smithy();
         string list = s.Substring(s.IndexOf("IdentifyList GList"));
         list = list.Substring(0, list.IndexOf("advancedOrAddAttrList"));
-        var helmet = System.Text.RegularExpressions.Regex.Match(list, @"\n      (\d+):EquipSelectBtn.*\n.*青铜铠");
-        if (helmet.Success)
+        var breastplate = System.Text.RegularExpressions.Regex.Match(list, @"\n      (\d+):EquipSelectBtn.*\n.*青铜铠");
+        if (breastplate.Success)
         {
             int unidentified = JobsMainTests.Number(list, "IdentifyList GList items=");
-            GameFixture.Click("SmithyView/IdentifyList/" + helmet.Groups[1].Value, "IdentifyNameText GTextField \"[color=#3FA2F2]青铜铠");
+            GameFixture.Click("SmithyView/IdentifyList/" + breastplate.Groups[1].Value, "IdentifyNameText GTextField \"[color=#3FA2F2]青铜铠");
             GameFixture.Click("SmithyView/IdentifyFreeBtn", "IdentifyList GList items=" + (unidentified - 1));
         }
         JobsWorldTests.Tile(9, "equipSlots2 UI_EquipSlotItem");
