@@ -7,6 +7,7 @@
 // cmd -> reply body), "pushes" ([{cmd, body}] sent after S_Login).
 // A reply body is a list of fields, written in order. A field is
 //   ["varint", n]   tag byte -127..121 = n; 122 + sbyte; 123 + int16; 124 + int32 (ReadVaryInt)
+//   ["varint", n, "label", "key"]  n, or values[key] once it is set (a state kept in place of n)
 //   ["int64", n]    the same tags, and 125 + double outside int32 (ReadInt64)
 //   ["double", x]   a marker byte (127) + double (ReadVaryDouble)
 //   ["float", x]    a marker byte (127) + float (ReadVaryFloat)
@@ -61,7 +62,7 @@ namespace GameServer
             switch (type)
             {
                 case "varint":
-                    WriteVary(stream, value.GetValue<long>(), false);
+                    WriteVary(stream, (field.Count > 3 ? (long?)values?[(string)field[3]] : null) ?? value.GetValue<long>(), false);
                     break;
                 case "int64":
                     WriteVary(stream, value.GetValue<long>(), true);
