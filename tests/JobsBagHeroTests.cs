@@ -121,7 +121,7 @@ public class JobsBagHeroTests
     public void Job20_EquipBagShowsTheEquipAndSellsOne()
     {
         int count = JobsMainTests.Number(EquipBag(), "addGridText GTextField \"");
-        GameFixture.Click("EquipBagView/equipList/" + (count - 1), "equipName GTextField \"皮靴\"");
+        GameFixture.Click("EquipBagView/equipList/" + (count - 1), "equipName GTextField \"皮绳吊坠\"");
         GameFixture.Click("EquipInfoView/sellBtn", "content GTextField \"确认出售选中的1件道具,获得以下奖励？\"");
         GameFixture.Click("SellAffirmView/confirmBtn", "addGridText GTextField \"" + (count - 1) + "/200\"");
     }
@@ -232,7 +232,6 @@ public class JobsBagHeroTests
         // The breastplate (level +5) is identified in the smithy first, unless it already is.
         string s = Smithy();
         string list = s.Substring(s.IndexOf("IdentifyList GList"));
-        list = list.Substring(0, list.IndexOf("advancedOrAddAttrList"));
         var breastplate = System.Text.RegularExpressions.Regex.Match(list, @"\n      (\d+):EquipSelectBtn.*\n.*青铜铠");
         if (breastplate.Success)
         {
