@@ -67,6 +67,10 @@ namespace Assets.Script.game.module.tips
                     item.m_equipBtn.data = data.bagId;
                     UICommonUtils.SetAwardItem(item, data.bagId);
                 }
+                else if (model == null)
+                {
+                    UICommonUtils.SetAwardItem(item, data.itemId, data.itemAmount);
+                }
                 else
                 {
                     UICommonUtils.SetAwardItem(item, model.itemConfig.id, data.bagId);
