@@ -35,6 +35,7 @@ public class CommonListViewCtrl : ListViewCtrlBase
     {
         if (index < list.Count)
         {
+            isCollectionDirty = 1;
             list.RemoveAt(index);
         }
     }
