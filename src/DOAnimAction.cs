@@ -31,6 +31,11 @@ public class DOAnimAction : MonoBehaviour
 	{
 		if (startType == this.startType && actoin != null)
 		{
+			if (!gameObject.activeInHierarchy)
+			{
+				actoin.AnimAction();
+				return;
+			}
 			StartCoroutine(Action());
 		}
 	}
