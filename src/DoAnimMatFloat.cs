@@ -13,6 +13,11 @@ public class DoAnimMatFloat : DOAnmBase
 
     public override Tweener DODetail()
     {
-        return GetComponent<IMatProvider>().GetProviderMat().DOFloat(endValue, propName, duration);
+        var mat = GetComponent<IMatProvider>().GetProviderMat();
+        if (setStartValue)
+        {
+            mat.SetFloat(propName, startValue);
+        }
+        return mat.DOFloat(endValue, propName, duration);
     }
 }
