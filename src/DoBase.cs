@@ -119,7 +119,7 @@ public abstract class DoBase : MonoBehaviour
     }
     private void OnDisable()
     {
-        if (playMode == DoPlayMode.Start)
+        if (playMode == DoPlayMode.OnDisable)
             DoDo();
     }
 
