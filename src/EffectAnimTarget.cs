@@ -117,7 +117,7 @@ public class EffectAnimTarget : MonoBehaviour, IEffectAnimTarget
     }
     public void SetAnimScale(float value)
     {
-        transform.localScale = new Vector3(value, value, value);
+        transform.localScale = new Vector3(value, camp == 1 ? -value : value, value);
     }
 
 
