@@ -265,7 +265,7 @@ public class Fighter : MonoBehaviour
     public virtual void RefreshJob()
     {
         var config = TableManager.GetXqHeroRoleData(data.data.configId);
-        propImg.SetSprite("atlas_hero_job_icon", "job_" + config.camp + config.job);
+        jobImg.SetSprite("atlas_hero_job_icon", "job_" + config.camp + config.job);
     }
 
     public virtual void RefreshProp()
