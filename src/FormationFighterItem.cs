@@ -166,6 +166,7 @@ public class FormationFighterItem : global::UIItemBase
 
         data.isNew = false;
         RefreshLevel(hero.level);
+        this.starItemsRoot.gameObject.SetActive(true);
         foreach (var item in stars)
         {
             item.Value.gameObject.SetActive(item.Key <= hero.star);
@@ -196,8 +197,7 @@ public class FormationFighterItem : global::UIItemBase
         }
 
         RefreshLevel(data.lv);
-        // The shared star root is hidden here and never reshown in this class, so a reused card
-        // that later shows a hero stays starless.
+        // The shared star root is hidden here; hero cards show it again when refreshed.
         this.starItemsRoot.gameObject.SetActive(false);
         RefreshWithConfig(config);
 
