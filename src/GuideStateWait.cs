@@ -8,11 +8,16 @@ public class GuideStateWait : GuideStateBase
 
     private float   curTime;
 
+    public override void OnStateEnter(UnityEngine.Animator animator, UnityEngine.AnimatorStateInfo stateInfo, int layerIndex)
+    {
+        base.OnStateEnter(animator, stateInfo, layerIndex);
+        curTime = 0f;
+    }
+
     public override void OnStateUpdate(UnityEngine.Animator animator, UnityEngine.AnimatorStateInfo stateInfo, int layerIndex)
     {
         base.OnStateUpdate(animator, stateInfo, layerIndex);
-        // curTime is never reset on entry, so reusing the same behaviour instance carries over
-        // elapsed time.
+        // curTime is reset on entry, so each visit to the state waits the full time.
         curTime += UnityEngine.Time.deltaTime;
         if (curTime >= time)
         {
