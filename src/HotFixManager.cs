@@ -219,7 +219,9 @@ public class HotFixManager : MonoBehaviour
 	private void UnZipFailed()
 	{
 		handler.state = "解压资源失败";
+		handler.isUnziping = false;
 		XDebugger.Log(XLogType.Debugger, "Unzip  Fail!");
+		RemoteFixFail("unzip build in res fail");
 	}
 
 	private void UnZipSuccess()
