@@ -67,9 +67,13 @@ public class ItemInfoView : UIViewBase
             itemAmount = def.model.count,
             bagId = def.model.uid,
         });
-        // Adds a new CommonItem to the same object on every refresh.
-        var item = RewardUI.gameObject.AddComponent<CommonItem>();
-        item.Init(null);
+        // Reuses the CommonItem on the object, adding it only on the first refresh.
+        var item = RewardUI.gameObject.GetComponent<CommonItem>();
+        if (item == null)
+        {
+            item = RewardUI.gameObject.AddComponent<CommonItem>();
+            item.Init(null);
+        }
         item.Refresh(common);
         // The amount is hidden, so only the item itself is shown.
         item.countText.gameObject.SetActive(false);
