@@ -106,7 +106,7 @@ public class ListViewCtrlMultiSelect : ListViewCtrlCompBase, ICtrlSelect
         }
         else
         {
-            if (selects.Contains(dataIndex))
+            if (IsSelect(dataIndex))
             {
                 UnSelectOne(dataIndex);
             }
