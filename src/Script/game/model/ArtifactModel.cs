@@ -70,9 +70,9 @@ namespace Script.game.model
             SetMainAttr(data.intensifyLv, basicList, data.artifactId);
             heroUid = data.heroBagId;
             hero = DB.NewHeroDB.GetHero(data.heroBagId);
-            // A relic is selectable (0) when heroUid is "0", or when heroUid is empty and it is
-            // unlocked; otherwise -1 keeps it out of selection.
-            if (heroUid == "0" || (heroUid == "" && haveLock == 0))
+            // A relic is selectable (0) when heroUid is "0" or empty and it is unlocked;
+            // otherwise -1 keeps it out of selection.
+            if ((heroUid == "0" || heroUid == "") && haveLock == 0)
             {
                 isSelect = 0;
             }
