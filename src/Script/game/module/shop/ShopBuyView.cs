@@ -88,15 +88,14 @@ namespace Script.game.module.shop
                 // Convert.ToInt32 throws on text that is not a number, so this relies on the input
                 // field allowing digits only.
                 int temp = Convert.ToInt32(container.m_selectNumText.asTextInput.text);
-                // Typed input is checked against max_mum, not max, so a positive pay_limit does
-                // not cap typed values the way the buttons cap them.
-                if ( temp > shopCfg.max_mum)
+                // Typed input is checked against max, the same cap the buttons use.
+                if ( temp > max)
                 {
-                    Mvc.Open(MessagePopupView.Name, string.Format("该商品单次购买数量最大为{0}", shopCfg.max_mum));
-                    container.m_selectNumText.asTextInput.text = (shopCfg.max_mum).ToString();
+                    Mvc.Open(MessagePopupView.Name, string.Format("该商品单次购买数量最大为{0}", max));
+                    container.m_selectNumText.asTextInput.text = (max).ToString();
                     temp = Convert.ToInt32(container.m_selectNumText.asTextInput.text);
                 }
-                // Runs after the upper clamp, so a max_mum of 0 or less still ends with the field
+                // Runs after the upper clamp, so a max of 0 or less still ends with the field
                 // set to 1.
                 if (temp <= 0)
                 {
