@@ -65,8 +65,8 @@ namespace Script.game.module.tech
         {
             //重置展示
             ShowResetResponse showResetResponse = (ShowResetResponse) data;
-            // Entries are appended and never cleared, so repeated S_ShowReset replies accumulate
-            // duplicate rows.
+            // Entries from an earlier S_ShowReset reply are cleared before the new ones are added.
+            awrawList.Clear();
             for (int i = 0; i < showResetResponse.list.Count; i++)
             {
                 var resetStruct = showResetResponse.list[i];
