@@ -16,6 +16,7 @@ public class ScrollViewOrthogonal : ScrollRect
 
     protected override void OnEnable()
     {
+        base.OnEnable();
         canOperate = true;
     }
 
