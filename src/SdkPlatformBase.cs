@@ -141,11 +141,11 @@ public abstract class SdkPlatformBase
 
         if (args != null)
         {
-            androidStaticClass.CallStatic<string>(name, args);
+            androidStaticClass.CallStatic<string>(name, (object)args);
         }
         else
         {
-            androidStaticClass.CallStatic<string>(name, new string[0]);
+            androidStaticClass.CallStatic<string>(name, (object)new string[0]);
         }
     }
     /// <summary>
