@@ -153,11 +153,12 @@ public class SidConfig<T, V> : IConfig<V> where T : SidConfig<T, V>
             {
                 var list = XJson.FormJson<T[]>(jsonstr, default(T[]));
                 // Rows from every listed file share one table; later files cannot override earlier
-                // ids, and these rows never get Init.
+                // ids, and only kept rows get Init.
                 for (int i = 0; i < list.Length; i++)
                 {
                     if (_configs.ContainsKey(list[i].id) == false)
                     {
+                        list[i].Init();
                         _configs.Add(list[i].id, list[i]);
                     }
                     else
