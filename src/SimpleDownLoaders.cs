@@ -137,7 +137,7 @@ public class SimpleDownLoaders
     {
         curDownloads.Remove(downloader);
         // The failed downloader was already removed from curDownloads, so StopAll does not dispose
-        // it. A retry restarts it without putting it back in that list.
+        // it. A retry puts it back in that list before restarting it.
         if (downloader.retryCount == 3)
         {
             StopAll();
@@ -146,6 +146,7 @@ public class SimpleDownLoaders
         }
         else
         {
+            curDownloads.Add(downloader);
             downloader.Start();
         }
     }
@@ -181,5 +182,6 @@ public class SimpleDownLoaders
             curDownload.Des();
         }
         curDownloads.Clear();
+        needDownloader.Clear();
     }
 }
