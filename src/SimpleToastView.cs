@@ -29,7 +29,7 @@ public class SimpleToastView : UIViewBase {
 
         //支持特效传入，格式如下: Effect|XXXX,后面的字符为特效名称
         if (arg.ToString().StartsWith("Effect")) {
-            PlayEffect(arg.ToString());
+            PlayEffect(arg.ToString().Substring(arg.ToString().IndexOf('|') + 1));
             return;
         }
 
