@@ -215,10 +215,9 @@ public class UIListView : ListViewBase
     private void RemoveItems()
     {
         var lst = new List<int>(items.Keys);
-        var minIdx = Mathf.Min(lst.ToArray());
-        var maxIdx = Mathf.Max(lst.ToArray());
+        lst.Sort();
         int removeCount = 0;
-        for (int i = minIdx; i <= maxIdx; i++)
+        foreach (int i in lst)
         {
             var item = items[i];
             item.orderIndex -= removeCount;
@@ -230,6 +229,7 @@ public class UIListView : ListViewBase
                 RemoveAItem(i);
                 continue;
             }
+            items.Remove(i);
             items[item.orderIndex] = item;
             SetItemPosition(item, item.orderIndex);
         }
@@ -298,7 +298,7 @@ public class UIListView : ListViewBase
 
         if (isLoop)
         {
-            maxIdx = endGroupIndex * eachGroupCount - 1;
+            maxIdx = totalItemCount == 0 ? minIdx - 1 : endGroupIndex * eachGroupCount - 1;
         }
         else
         {
@@ -374,6 +374,10 @@ public class UIListView : ListViewBase
         if (!items.ContainsKey(index))
         {
             item = GetItem(index);
+            if (item == null)
+            {
+                return null;
+            }
             items.Add(index, item);
         }
         item = items[index];
