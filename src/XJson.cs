@@ -44,7 +44,7 @@ public static class XJson
     {
         if (File.Exists(path))
         {
-            return FormJson<T>(File.ReadAllText(path));
+            return FormJson<T>(File.ReadAllText(path), def);
         }
         return def;
     }
