@@ -321,8 +321,8 @@ public class XUISingleListView : ListViewBase
         added.Add(item.orderIndex);
         if (scroll.horizontal)
         {
-            var left = opposite ? 0 : viewSize.x;
-            var right = opposite ? viewSize.x : 0;
+            var left = opposite ? -viewSize.x : 0;
+            var right = opposite ? 0 : viewSize.x;
             if (item.Position.x - item.Size.x * 0.5f < left)
             {
                 // 加到左边 
@@ -337,8 +337,8 @@ public class XUISingleListView : ListViewBase
             else if (item.Position.x + item.Size.x * 0.5f > right)
             {
                 // A row that only overhangs the far edge adds just the overhang, measured against
-                // the view size.
-                var addSize = (item.Position.x + item.Size.x * 0.5f) - viewSize.x;
+                // that edge.
+                var addSize = (item.Position.x + item.Size.x * 0.5f) - right;
                 viewPort.AddRight(-addSize);
                 return;
             }
@@ -362,7 +362,7 @@ public class XUISingleListView : ListViewBase
             else if (item.Position.y + item.Size.y * 0.5f > top)
             {
                 // 扩大顶部
-                var addSize = (item.Position.y + item.Size.y * 0.5f) - viewSize.y;
+                var addSize = (item.Position.y + item.Size.y * 0.5f) - top;
                 viewPort.AddTop(-addSize);
                 return;
             }
@@ -515,11 +515,11 @@ public class XUISingleListView : ListViewBase
         {
             if (opposite)
             {
-                result = new Vector2(0, -item.Position.x + item.Size.x * 0.5f);
+                result = new Vector2(-item.Position.x - item.Size.x * 0.5f, 0);
             }
             else
             {
-                result = new Vector2(0, -item.Position.x - item.Size.x * 0.5f);
+                result = new Vector2(-item.Position.x - item.Size.x * 0.5f, 0);
             }
         }
         else
@@ -533,7 +533,7 @@ public class XUISingleListView : ListViewBase
                 result = new Vector2(0, -item.Position.y + item.Size.y * 0.5f);
             }
         }
-        // Only the y value of the target is set, even for horizontal lists, and the move is
+        // Only the value on the scroll axis of the target is set, and the move is
         // tweened over 0.2 seconds.
         content.DOAnchorPos(result, 0.2f);
     }
