@@ -192,8 +192,13 @@ namespace com.fentavan.mvc
             {
                 // A one-shot handler that throws escapes Send and its entry is not removed, so it
                 // would fire again next time.
-                onceMvcEventDic[notice](param);
+                ListenerMvcEvent onceEvent = onceMvcEventDic[notice];
+                onceEvent(param);
                 onceMvcEventDic.Remove(notice);
+                foreach (Delegate d in onceEvent.GetInvocationList())
+                {
+                    eventListenerDic.Remove((ListenerMvcEvent)d);
+                }
             }
         }
 
