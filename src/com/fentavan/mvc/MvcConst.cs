@@ -11,11 +11,11 @@ namespace com.fentavan.mvc
         public static string View_Destory = "viewDestory";
         public static string Open_View = "openView";
         /// <summary>
-        /// Close_View and Destory_View carry the same string as Open_View, so listeners on any of
-        /// the three cannot tell them apart.
+        /// Close_View and Destory_View each carry their own string, distinct from Open_View, so
+        /// listeners on any of the three can tell them apart.
         /// </summary>
-        public static string Close_View = "openView";
-        public static string Destory_View = "openView";
+        public static string Close_View = "closeView";
+        public static string Destory_View = "destoryView";
 
         public static readonly string Bg_Layer = "bgLayer";
         public static readonly string Scene_Layer = "sceneLayer";
