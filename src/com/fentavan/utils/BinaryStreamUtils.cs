@@ -9,7 +9,6 @@ namespace com.fentavan.utils
 		public static void writeUTF(MemoryStream stream, BinaryWriter writer, String value)
 		{
 			byte[] bytes = Encoding.UTF8.GetBytes(value);
-			stream.Position += 2 + bytes.Length;
 			writer.Write((short)bytes.Length);
 			writer.Write(bytes);
 		}
@@ -30,31 +29,26 @@ namespace com.fentavan.utils
 			if(value < 122 && value > -128) //1byte长度(127为浮点型数值添加的标识，下同)	
 			{
 				writer.Write((byte)value);
-				stream.Position += 1;
 			}
 			else if(value < 128 && value > 122) //2byte长度
 			{
 				writer.Write((byte)122);
 				writer.Write((byte)value);
-				stream.Position += 2;
 			}
 			else if(value < 32767 && value > -32768) //2byte长度
 			{
 				writer.Write((byte)123);
 				writer.Write((short)value);
-				stream.Position += 3;
 			}
 			else if(value < int.MaxValue && value > int.MinValue) //4byte长度
 			{
 				writer.Write((byte)124);
 				writer.Write(value);
-				stream.Position += 5;
 			}
 			else //8byte长度
 			{
 				writer.Write((byte)125);
 				writer.Write((long)value);
-				stream.Position += 9;
 			}
 		}
 
@@ -83,9 +77,13 @@ namespace com.fentavan.utils
 				
 				return reader.ReadInt32();
 			}
+			else if(first == 125) //8byte长度
+			{
+				return (int)reader.ReadInt64();
+			}
 			else
 			{
-				// Markers 125 to 127 and -128 yield 0 without reading their payload.
+				// Markers 126, 127 and -128 yield 0 without reading their payload.
 				return 0;
 			}
 		}
