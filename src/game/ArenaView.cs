@@ -582,8 +582,8 @@ namespace game
                 container.m_rankBar.value = GetStageintegration(newIntegration);
                 container.m_rankBar.max = nextStage.integral;
             }
-            // newUrl is set only on the promotion, demotion and equal paths. On a same-stage
-            // change it keeps the value from an earlier call.
+            // newUrl is set on the promotion, demotion, same-stage and equal paths, so it always
+            // matches the current stage.
             container.m_rankIcon.url = newUrl;
             // The new score is stored last so that the next response compares against this one.
             DB.MainDB.playerInfoStruct.point = _myArenaInfoStruct.point;
@@ -657,6 +657,7 @@ namespace game
             else if(type==2)
             {
                 GameLog.WenDebug("段位不发生改变");
+                newUrl = UICommonUtils.GetStageUrl(currentStage.icon);
                 container.m_rankBar.value = GetStageintegration(lastIntegration);
                 container.m_rankBar.max = nextStage.integral;
                 container.m_rankBar.TweenValue(GetStageintegration(newIntegration),1f);
@@ -763,7 +764,7 @@ namespace game
             // Remaining attempts are the free allowance minus the free attempts used today, plus
             // the bought ones. With Challenges 5, 2 used and 1 bought, that gives 4. The counts
             // are also written to configStruct for other screens.
-            var time = Math.Abs(arenaSundryCfg.Challenges - haveTime);
+            var time = arenaSundryCfg.Challenges - haveTime;
             myLastChallengeTime = time + addCount;
             container.m_todayChallenge.SetVar("currentChallenge", myLastChallengeTime.ToString()).SetVar("totalChallenge", arenaSundryCfg.Challenges.ToString()).FlushVars();
             DB.MainDB.configStruct.arenaBattleTimesPay = addCount;
@@ -778,7 +779,7 @@ namespace game
         {
             // Free refreshes left are rushs minus refreshes used. At zero the label shows the item
             // cost of a paid refresh instead of a count.
-            myLastRefreshBattleTime = Math.Abs(arenaSundryCfg.rushs - time);
+            myLastRefreshBattleTime = arenaSundryCfg.rushs - time;
             if (myLastRefreshBattleTime<=0)
             {
                 XQItemBean item = TableManager.GetXQItemData(arenaSundryCfg.rushs_cost[0].itemId);
