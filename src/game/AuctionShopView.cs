@@ -230,8 +230,9 @@ namespace game
 
 		void SelectFirstItem()
 		{
-			// Resets the price text first. This triggers SetSellPriceText while _sellPrice still
-			// holds the old floor.
+			// Clears the floor before resetting the price text, because setting the text triggers
+			// SetSellPriceText.
+			_sellPrice = 0;
 			container.m_sellUnitPrice.asTextInput.text = "0";
 			container.m_selecthour.selectedIndex = 0;
 
@@ -244,8 +245,11 @@ namespace game
 					int dataIndex = _canSellHeroBagModels.IndexOf(_canSellHero);
 					int index = container.m_heroList.ItemIndexToChildIndex(dataIndex);
 					GameLog.WenDebug("英雄数据下标：" + dataIndex);
-					var item = container.m_heroList.GetChildAt(index);
-					FairyILRObject.Cast<game.ui.Auction.UI_HeroItem>(item).selected = false;
+					if (index >= 0)
+					{
+						var item = container.m_heroList.GetChildAt(index);
+						FairyILRObject.Cast<game.ui.Auction.UI_HeroItem>(item).selected = false;
+					}
 				}
 
 				container.m_heroList.ScrollToView(0);
@@ -258,8 +262,11 @@ namespace game
 					int dataIndex = _canSellEqiupModels.IndexOf(_canSellEquip);
 					int index = container.m_equipList.ItemIndexToChildIndex(dataIndex);
 					GameLog.WenDebug("装备数据下标：" + dataIndex);
-					var item = container.m_equipList.GetChildAt(index);
-					FairyILRObject.Cast<game.ui.Auction.UI_AuctionItem>(item).selected = false;
+					if (index >= 0)
+					{
+						var item = container.m_equipList.GetChildAt(index);
+						FairyILRObject.Cast<game.ui.Auction.UI_AuctionItem>(item).selected = false;
+					}
 				}
 
 				container.m_equipList.ScrollToView(0);
@@ -415,8 +422,8 @@ namespace game
 		private void SetSellPriceSub(int onceSubNum)
 		{
 			// Convert.ToInt32 throws on non-numeric text. Price text is written only as digits
-			// here, but typed input is not filtered.
-			int num = System.Convert.ToInt32(container.m_sellUnitPrice.asTextInput.text);
+			// here, but typed input is not filtered; an emptied field counts as 0.
+			int num = string.IsNullOrEmpty(container.m_sellUnitPrice.asTextInput.text) ? 0 : System.Convert.ToInt32(container.m_sellUnitPrice.asTextInput.text);
 			if (container.m_heroOrEquip.selectedIndex == 0)
 			{
 				if (_canSellHero == null)
@@ -471,7 +478,7 @@ namespace game
 
 		private void SetSellPriceAdd(int onceAddNum)
 		{
-			int num = System.Convert.ToInt32(container.m_sellUnitPrice.asTextInput.text);
+			int num = string.IsNullOrEmpty(container.m_sellUnitPrice.asTextInput.text) ? 0 : System.Convert.ToInt32(container.m_sellUnitPrice.asTextInput.text);
 			if (container.m_heroOrEquip.selectedIndex == 0)
 			{
 				if (_canSellHero == null)
@@ -532,6 +539,10 @@ namespace game
 
 		void SetSellPriceText(EventContext context)
 		{
+			if (string.IsNullOrEmpty(container.m_sellUnitPrice.asTextInput.text))
+			{
+				return;
+			}
 			int num = System.Convert.ToInt32(container.m_sellUnitPrice.asTextInput.text);
 			// Typed prices are clamped to the range _sellPrice to 99999. Writing the text back
 			// raises onChanged again, and that second pass does nothing because the value is now
@@ -574,8 +585,8 @@ namespace game
 					{
 						var index = itembean.price[i];
 						// Every tier that passes the check overwrites _sellPrice, so the last
-						// tier's cost wins. Note the comparison uses price[0] for every tier.
-						if (_canSellHero.fightingPower >= itembean.price[0].quality)
+						// tier's cost wins. Each tier is compared against its own threshold.
+						if (_canSellHero.fightingPower >= index.quality)
 						{
 							_sellPrice = index.cost;
 						}
