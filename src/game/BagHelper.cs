@@ -112,9 +112,9 @@ namespace game
             ItemBean itemData = TableManager.GetItemData(tid);
             if (itemData == null)
             {
-                // The error is only logged, so a missing table entry still reaches the type read
-                // below on a null reference.
+                // A missing table entry is logged and reported as not full.
                 Debug.LogError("配置错误:" + tid);
+                return false;
             }
             int type = itemData.type;
             if (type == 1 || type == 6)
