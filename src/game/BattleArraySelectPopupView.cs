@@ -50,8 +50,8 @@ namespace game
             OnClick(container.m_closeBtn.onClick, OnClickCloseBtn);
             container.m_allArrayList.numItems = arrayCfgs.Length;
             // IndexOfArray returns -1 when the lineup's positionId is not in the table, and the
-            // arrayCfgs lookup just below would then throw.
-            container.m_allArrayList.selectedIndex = IndexOfArray(battleArrayModel.netData.positionId);
+            // first formation is then selected instead.
+            container.m_allArrayList.selectedIndex = UnityEngine.Mathf.Max(0, IndexOfArray(battleArrayModel.netData.positionId));
             // The first refresh takes the formation from the stored selection, so the preview
             // matches the lineup's current formation.
             RefreshInfo(arrayCfgs[container.m_allArrayList.selectedIndex]);
