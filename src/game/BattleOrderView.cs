@@ -36,8 +36,8 @@ namespace game
 
         /// <summary>
         /// Keyed by task id and only ever overwritten, never cleared, so entries from earlier
-        /// responses stay until the same id arrives again; lookups by id throw if the server never
-        /// sent that task.
+        /// responses stay until the same id arrives again; a task the server never sent has no
+        /// entry and is drawn and handled as having no data.
         /// </summary>
         private Dictionary<int, MissionStruct> mList = new Dictionary<int, MissionStruct>();
         
@@ -142,12 +142,12 @@ namespace game
                 var aNum = 0;
                 var bNum = 0;
 
-                if (mList[a.id].status == 0 && hasDrawMoreRewrds.Contains(a.id))
+                if (mList.TryGetValue(a.id, out var aMission) && aMission.status == 0 && hasDrawMoreRewrds.Contains(a.id))
                 {
                     aNum -= 1000;
                 }
 
-                if (mList[b.id].status == 0 && hasDrawMoreRewrds.Contains(b.id))
+                if (mList.TryGetValue(b.id, out var bMission) && bMission.status == 0 && hasDrawMoreRewrds.Contains(b.id))
                 {
                     bNum -= 1000;
                 }
@@ -207,7 +207,7 @@ namespace game
             {
                 // The red dot shows if any task in this pass has status 2, or status 0 with its
                 // premium reward not yet taken.
-                if (mList[data.id].status == 2 || (mList[data.id].status == 0 && !hasDrawMoreRewrds.Contains(data.id)))
+                if (mList.TryGetValue(data.id, out var mission) && (mission.status == 2 || (mission.status == 0 && !hasDrawMoreRewrds.Contains(data.id))))
                 {
                     itemUI.m_red.visible = true;
                     break;
@@ -263,7 +263,8 @@ namespace game
             cfgData = boItemDict[selectPass][index];
 
             //活动数据
-            var passData = mList[cfgData.id];
+            MissionStruct passData;
+            mList.TryGetValue(cfgData.id, out passData);
             
             // For pass 20005 the target comes from progress2 parsed as an int and the current
             // value from GetCurLv; other passes use progress0 and the server progress. Example:
@@ -271,7 +272,7 @@ namespace game
             int progress1 = cfgData.Pid==20005?int.Parse(cfgData.progress2):cfgData.progress0;
             ChangeTaskTaskCondition(itemUI.m_title, cfgData.progress0.ToString(), cfgData.progress1.ToString(),
                 cfgData.progress2.ToString(), cfgData.content);
-            var num = cfgData.Pid == 20005 ? GetCurLv() : passData.progress;
+            var num = cfgData.Pid == 20005 ? GetCurLv() : (passData != null ? passData.progress : 0);
             // Clamp keeps the display within 0..target even when progress runs over.
             itemUI.m_title.text += string.Format("({0}/{1})", Mathf.Clamp(num, 0, progress1), progress1);
 
@@ -336,7 +337,8 @@ namespace game
         private void OnClickFreeBtn(EventContext context)
         {
             var clickData = (RechargePassBean) ((GObject) context.sender).data;
-            var passData = mList[clickData.id];
+            MissionStruct passData;
+            mList.TryGetValue(clickData.id, out passData);
 
             //免费的领奖
             if (passData != null && passData.status == 1)
@@ -376,7 +378,8 @@ namespace game
         {
             var openCfg = boCfg[selectPass];
             var clickData = (RechargePassBean) ((GObject) context.sender).data;
-            var passData = mList[clickData.id];
+            MissionStruct passData;
+            mList.TryGetValue(clickData.id, out passData);
 
             //已经领取过了
             if (passData != null && passData.status == 1)
