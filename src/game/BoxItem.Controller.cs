@@ -48,6 +48,7 @@ namespace game
             // The open parameter must be a model.ItemModel, and InitDetail reads from it before
             // InitData runs.
             _itemModel = (model.ItemModel) param;
+            _selectItem = null;
             InitDetail();
             // InitData must run before InitList, because the list size comes from _itemBoxConfigs.
             InitData(_itemModel);
@@ -189,13 +190,14 @@ namespace game
             {
                 GameLog.WenDebug("装备随机箱子");
 
-                // Effect 8 only checks whether the equipment bag is full here. If the bag has room
-                // it closes without sending a request from this method.
+                // Effect 8 first checks whether the equipment bag is full here. If the bag has room
+                // it sends the open request and then closes.
                 if (DB.NewEquipDB.IsFullEquipBag())
                 {
                     Mvc.Open(MessagePopupView.Name, "背包已满。");
                     return;
                 }
+                SocketRequests.OpenBox(_initNum, _itemModel.serverData.itemId, 0);
             }
             Close();
         }
@@ -215,14 +217,13 @@ namespace game
 
             if (_selectItem!=null)
             {
-                // Effect 3 goes through the hero-choice request, and effects 7 and 11 go through
-                // OpenBox with the chosen item id. Effect 9 sends nothing from here, but the view
-                // still closes.
+                // Effect 3 goes through the hero-choice request, and effects 7, 9 and 11 go through
+                // OpenBox with the chosen item id.
                 if (_itemConfig.effect == 3)
                 {
                     SocketRequests.EmployHeroChoiceBox(_itemModel.serverData.itemId,_selectItem.id,_initNum);
                     
-                }else if (_itemConfig.effect == 11||_itemConfig.effect == 7 )
+                }else if (_itemConfig.effect == 11||_itemConfig.effect == 7||_itemConfig.effect == 9 )
                 {
                     // For a random box the third OpenBox argument is 0. Here it carries the
                     // selected item id.
