@@ -182,9 +182,9 @@ namespace game
                 Mvc.Send(NC.PushMessage, response.paramsStr[0]);
             }
 
-            // While a message is scrolling and others are waiting, nothing starts here;
-            // TextMoveComplete picks up the next one.
-            if (container.m_haveMessage.selectedIndex == 1 && message.Count > 0)
+            // While a message is scrolling, nothing starts or hides here; TextMoveComplete picks
+            // up the next one.
+            if (container.m_haveMessage.selectedIndex == 1)
             {
 
             }
