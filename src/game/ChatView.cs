@@ -98,12 +98,15 @@ namespace game
 			// Page 5 of m_chatType is the private chat page. OnClickSendBtn sends a private
 			// message only while this page is selected.
 			container.m_chatType.selectedIndex = 5;
-			// A brand-new conversation has no messages, and then numItems keeps its previous
-			// value.
+			// A brand-new conversation has no messages, and then the message list is emptied.
 			if (privateMessageList != null && privateMessageList.Count != 0)
 			{
 				container.m_privateMessageList.numItems = privateMessageList.Count;
 				container.m_privateMessageList.scrollPane.ScrollBottom();
+			}
+			else
+			{
+				container.m_privateMessageList.numItems = 0;
 			}
 		}
 
@@ -188,8 +191,8 @@ namespace game
 					return;
 				}
 				
-				// privatePlayerInfo is set when a chat is opened from a player card or by an
-				// incoming private message.
+				// privatePlayerInfo is set when a chat is opened from a player card or the partner
+				// list, or by an incoming private message.
 				SocketRequests.SendChatMessage(3, DB.ChatDB.privatePlayerInfo.playerId, container.m_inputText.asTextInput.text);
 			}
 		}
@@ -288,7 +291,7 @@ namespace game
 
 			// m_playerNameBtn.data holds the id of the open chat, set when a chat is opened. The
 			// name button is hidden only if that chat is the one deleted.
-			if (container.m_playerNameBtn.data.ToString() == playerId)
+			if (container.m_playerNameBtn.data != null && container.m_playerNameBtn.data.ToString() == playerId)
 			{
 				container.m_playerNameBtn.visible = false;
 			}
@@ -308,6 +311,7 @@ namespace game
 				var tempModel = DB.ChatDB.privateChatDic[playerId];
 				container.m_playerNameBtn.text = tempModel.playerName;
 				container.m_playerNameBtn.data = tempModel.playerId;
+				DB.ChatDB.privatePlayerInfo = new PushChatMessageResponse { playerId = tempModel.playerId, name = tempModel.playerName, headUrl = tempModel.headUrl };
 
 				container.m_chatType.selectedIndex = 5;
 
