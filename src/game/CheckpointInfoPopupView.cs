@@ -62,7 +62,7 @@ namespace game
             {
                 infoItem.m_title.text = "最少回合通关";
                 infoItem.m_content.text = $"{ itemData.bout }回合";
-                infoItem.visible = false;
+                infoItem.visible = true;
             }
             
             // OnClickRecordBtn reads the record back from the button's data to get its backUpId.
