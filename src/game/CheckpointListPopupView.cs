@@ -192,12 +192,13 @@ namespace game
 	        
 	        var cfg = TableManager.GetNpcArmyData(onClickCheckpointCfg.armyId);
 
+	        // An army missing from the table still opens the formation screen, with no enemies shown.
 	        FormationView.Open(BattleArrayView.Name, new FormationArg
 	        {
 		        goFightEvent = GoFight,
-		        enemyArray   = DB.BattleArrayDB.GetEnemyArrayData(cfg.teamArray.ToArray()),
+		        enemyArray   = null == cfg ? new EnemyData[0] : DB.BattleArrayDB.GetEnemyArrayData(cfg.teamArray.ToArray()),
 		        type         = 1,
-		        enemyFightPower = cfg.fightValue.ToString(),
+		        enemyFightPower = null == cfg ? "0" : cfg.fightValue.ToString(),
 	            title            = "常用布阵",
 	            mode             = 0,
 	            battleBtnText    = "开战",
