@@ -114,6 +114,8 @@ namespace game
                 }
             }
             roleLv = DB.MainDB.playerInfoStruct.roleLv;
+            funCfgList.Clear();
+            container.m_textList.numItems = 0;
             if (isNewFun)
             {
                 List<FunctionopenBean> funOpens = TableManager.GetTable<FunctionopenBean>("Functionopen").Values.ToList<FunctionopenBean>();
@@ -128,8 +130,7 @@ namespace game
                     // e.g. display 10 and lv 15 show at levels 10 to 14.
                     if (roleLv >= table.display && roleLv < table.lv)//找到开启功能
                     {
-                        // funCfgList is never cleared here, so a second render adds the same rows
-                        // again.
+                        // funCfgList is cleared at the start of each render, so rows are added once.
                         funCfgList.Add(table);
                     }
                 }
