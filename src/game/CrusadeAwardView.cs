@@ -167,6 +167,7 @@ namespace game
 				UI_item.m_type.selectedIndex = 2;
 				UICommonUtils.SetNewEquipIcon(UI_item.m_equip, equipModel, true, true);
 				UI_item.data = equipModel;
+				UI_item.onTouchBegin.Remove(OnTouchBeginItem);
 				UI_item.onTouchBegin.Add(OnTouchBeginEquip);
 			}
 			else
@@ -176,6 +177,7 @@ namespace game
 				UICommonUtils.SetRewardItem(UI_item, itemModel, true);
 				NewItemModel _itemModel = DB.ItemDB.GetNewItem(itemStruct.itemId);
 				UI_item.data = _itemModel;
+				UI_item.onTouchBegin.Remove(OnTouchBeginEquip);
 				UI_item.onTouchBegin.Add(OnTouchBeginItem);
 			}
 		}

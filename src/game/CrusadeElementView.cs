@@ -262,6 +262,7 @@ namespace game
                 uiitem.m_type.selectedIndex = 2;
                 UICommonUtils.SetNewEquipIcon(uiitem.m_equip, equipModel, true, true);
                 uiitem.data = equipModel;
+                uiitem.onTouchBegin.Remove(OnTouchBeginItem);
                 uiitem.onTouchBegin.Add(OnTouchBeginEquip);
             }
             else
@@ -269,6 +270,7 @@ namespace game
                 UICommonUtils.SetRewardItem(uiitem, awardItem);
                 var itemmodel = DB.ItemDB.GetNewItem(ctBean.xaward[index]);
                 uiitem.data = itemmodel;
+                uiitem.onTouchBegin.Remove(OnTouchBeginEquip);
                 uiitem.onTouchBegin.Add(OnTouchBeginItem);
             }
         }

@@ -122,11 +122,13 @@ namespace game
 				bag.m_type.selectedIndex = 2;
 				UICommonUtils.SetNewEquipIcon(bag.m_equip, equipModel, true, true);
 				bag.data = equipModel;
+				bag.onTouchBegin.Remove(OnTouchBeginItem);
 				bag.onTouchBegin.Add(OnTouchBeginEquip);
 			}
 			else
 			{
 				bag.data = DB.ItemDB.GetNewItem(ctoBean.award[index]);
+				bag.onTouchBegin.Remove(OnTouchBeginEquip);
 				bag.onTouchBegin.Add(OnTouchBeginItem);
 				UICommonUtils.SetRewardItem(bag, itemModel, true);
 			}
