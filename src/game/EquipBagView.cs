@@ -348,7 +348,7 @@ namespace game
                         ui.m_type.selectedIndex = 1;
                     }
 
-                    if (isEquipAutoTidy && data.optionalState == 1)
+                    if (data.optionalState == 1)
                     {
                         ui.m_type.selectedIndex = 2;
                     }
@@ -383,7 +383,7 @@ namespace game
                         ui.m_type.selectedIndex = 4;
                     }
 
-                    if (isEquipAutoTidy && data.optionalState == 1)
+                    if (data.optionalState == 1)
                     {
                         ui.m_type.selectedIndex = 5;
                     }
@@ -665,6 +665,10 @@ namespace game
                             {
                                 data.optionalState = 0;
                             }
+                        }
+                        else if (data.optionalState == 1)
+                        {
+                            equipSelectCount++;
                         }
                     }
                     else
