@@ -989,7 +989,7 @@ namespace game
                     dictionary.Add(dicKey, value);
                 }
             }
-            EquipAttributeStruct[] array = addAttrList.ToArray();
+            EquipAttributeStruct[] array = addAttrList != null ? addAttrList.ToArray() : new EquipAttributeStruct[0];
             foreach (EquipAttributeStruct equipAttributeStruct in array)
             {
                 int attributeId = equipAttributeStruct.attributeId;
