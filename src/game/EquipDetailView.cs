@@ -1,3 +1,4 @@
+using System.Linq;
 using com.fentavan.mvc;
 using FairyGUI;
 using game.fairy;
@@ -64,12 +65,16 @@ namespace game
             }
 
             container.m_addAttrText.text = "随机赋予4点能力值。";
-            // Unlike the primary attribute, this uses equipData and its first suit entry without a
-            // null check.
-            var xqEquipSuitData        = TableManager.GetXQEquipSuitData(equipData.suit[0]);
-            container.m_detailSuitIcon.url = UICommonUtils.GetEquipSuitUrl(xqEquipSuitData.id);
-            container.m_detailSuitName.text = xqEquipSuitData.name;
-            container.m_detailSuitDesc.text = xqEquipSuitData.describe;
+            // Like the primary attribute, this uses equipData and its first suit entry only when
+            // they are present.
+            var xqEquipSuitData        = equipData != null && equipData.suit != null && equipData.suit.Any()
+                    ? TableManager.GetXQEquipSuitData(equipData.suit[0]) : null;
+            if (xqEquipSuitData != null)
+            {
+                container.m_detailSuitIcon.url = UICommonUtils.GetEquipSuitUrl(xqEquipSuitData.id);
+                container.m_detailSuitName.text = xqEquipSuitData.name;
+                container.m_detailSuitDesc.text = xqEquipSuitData.describe;
+            }
         }
 
         private void SetEquipIconDetail(GComponent ui, NewEquipModel data)
