@@ -86,9 +86,12 @@ namespace game
                 return;
             }
 
-            // Clears the stored filter and lets InitData redraw from it. The list selections
-            // themselves are not reset here, but InitData only sets buttons to selected and never
-            // clears them.
+            // Clears the stored filter and the list selections, then lets InitData redraw from
+            // it. InitData only sets buttons to selected and never clears them.
+            this.container.m_leftSuitList.selectedIndex = this.container.m_middleSuitList.selectedIndex = this.container.m_rightSuitList.selectedIndex = -1;
+            this.container.m_leftMainAttrList.selectedIndex = this.container.m_rightMainAttrList.selectedIndex = -1;
+            this.container.m_leftAddAttrList1.selectedIndex = this.container.m_rightAddAttrList1.selectedIndex = -1;
+            this.container.m_leftAddAttrList2.selectedIndex = this.container.m_rightAddAttrList2.selectedIndex = -1;
             this._arg.suitIds.Clear();
             this._arg.mainAttrId = 0;
             this._arg.addAttrId1 = 0;
@@ -673,13 +676,17 @@ namespace game
                     // model list is replaced by the result before the per-suit counts are taken.
                     this._arg.equipModels = DB.NewEquipDB.FitterScreen(this._arg.equipModels, new List<int>(), 0, 0, 0);
                 }
+                if (this._arg == null)
+                {
+                    return;
+                }
                 // These counts use the model list as it was just replaced, not as filtered by the
                 // user's current picks.
                 for (int i = 0; i < this.container.m_leftSuitList.numItems; i++)
                 {
                     UI_ScreenSuitBtn btn = FairyILRObject.Cast<UI_ScreenSuitBtn>(this.container.m_leftSuitList.GetChildAt(i));
                     int suitId = Convert.ToInt32(btn.name);
-                    // A null _arg skips the call above but is still dereferenced here.
+                    // A null _arg returns before these counts are taken.
                     int num = DB.NewEquipDB.GetEquipNumBySuit(this._arg.equipModels, suitId);
                     btn.m_suitNum.text = num.ToString();
                 }
