@@ -108,6 +108,7 @@ namespace game
                 tempEquipList = DB.NewEquipDB.EquipScreen(tempEquipList, _sizerData.suitId,
                     _sizerData.mainAttrId, _sizerData.addAttrId1, _sizerData.addAttrId2);//=>改变整体的列表
                 tempEquipList = UICommonUtils.EquipSort(tempEquipList, false);
+                tempEquipList.RemoveAll(e => expendItemList.Exists(x => x != null && x.uid == e.uid));
                 itemList.AddRange(tempEquipList);
                 container.m_itemList.numItems = itemList.Count;
                 // The filter icon marks whether any filter field is set; all zero means no filter.
