@@ -160,9 +160,10 @@ namespace game
             container.m_makeTypeName.text = blacksmithBean.name;
             container.m_suitGroupBtn.m_suitIconList.numItems = blacksmithBean.Suit.Count;
             container.m_suitGroupBtn.m_suitGroupList.numItems = blacksmithBean.Suit.Count;
-            // Throws when the smithy has no equipment in the selected slot. The indexer has no
-            // fallback.
-            container.m_equipList.numItems = makeTypePosDic[blacksmithBean.id][container.m_equipType.selectedIndex].Count;
+            // Shows an empty list when the smithy has no equipment in the selected slot.
+            Dictionary<int, List<XQBlacksmithEquipBean>> posDic;
+            List<XQBlacksmithEquipBean> posList;
+            container.m_equipList.numItems = makeTypePosDic.TryGetValue(blacksmithBean.id, out posDic) && posDic.TryGetValue(container.m_equipType.selectedIndex, out posList) ? posList.Count : 0;
             container.m_consumeList.numItems = blacksmithBean.piece_num.Count;
         }
         private void ConsumeListRenderer(int index, GObject item)
@@ -212,7 +213,7 @@ namespace game
             if (eqmatchingBeanDic.ContainsKey(equipData.equip_level + "_" + equipData.pos))
             {
                 eqmatchingBean = eqmatchingBeanDic[equipData.equip_level + "_" + equipData.pos];
-                if (eqmatchingBean.basics_att_primary.Count > 1)
+                if (eqmatchingBean.basics_att_primary.Count != 1)
                 {
                     equipMakeItem.m_attr.selectedIndex = 1;
                 }
@@ -324,7 +325,9 @@ namespace game
             {
                 return;
             }
-            container.m_equipList.numItems = makeTypePosDic[blacksmithBean.id][container.m_equipType.selectedIndex].Count;
+            Dictionary<int, List<XQBlacksmithEquipBean>> posDic;
+            List<XQBlacksmithEquipBean> posList;
+            container.m_equipList.numItems = makeTypePosDic.TryGetValue(blacksmithBean.id, out posDic) && posDic.TryGetValue(container.m_equipType.selectedIndex, out posList) ? posList.Count : 0;
         }
         private void OnBack(EventContext context)
         {
