@@ -59,6 +59,7 @@ namespace game
                 if (JourneyBattleView.IsReady())
                 {
                     SocketRequests.EscortRandomEvents(nextEventId, sendEventTime, 0, 0);
+                    Close();
                     return;
                 }
                 else
