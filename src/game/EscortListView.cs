@@ -40,6 +40,7 @@ namespace game
 		private int tickId = -1;
 
 		private EscortWorldListStruct enemyInfo;
+		private bool haterListRequested;
 
 		public EscortListView()
 		{
@@ -81,6 +82,7 @@ namespace game
 		public override void OnOpen(object param)
 		{
 			DB.EscortDB.isOpenEscortListView = false;
+			haterListRequested = false;
 			InitData();
 			container.m_closeBtn.onClick.Add(Close);
 			OnClick(container.m_updataBtn.onClick, OnClickUpdataBtn);
@@ -118,8 +120,8 @@ namespace game
 			playerList = DB.EscortDB.playerList;
 			escortInfo = DB.EscortDB.escortWorldInfo;
 
-			// An empty rival list asks the server for one, and the list keeps its previous
-			// contents until a reply arrives.
+			// An empty rival list asks the server for one once per opening, and the list keeps its
+			// previous contents until a reply arrives.
 			if (DB.EscortDB.enemyList.Count > 0)
 			{
 				enemyList = DB.EscortDB.enemyList;
@@ -127,7 +129,11 @@ namespace game
 
 			if (DB.EscortDB.enemyList.Count == 0)
 			{
-				SocketRequests.EscortHaterList();
+				if (!haterListRequested)
+				{
+					haterListRequested = true;
+					SocketRequests.EscortHaterList();
+				}
 			}
 			else
 			{
@@ -273,8 +279,8 @@ namespace game
 				return;
 			}
 
-			// Only targets in playerList are checked; rivals missing from it stop here with no
-			// message.
+			// Only targets in playerList are checked; rivals missing from it skip the protection
+			// check.
 			long lastTimeRob = -1;
 			for (int i = 0; i < DB.EscortDB.playerList.Count; i++)
 			{
@@ -284,11 +290,9 @@ namespace game
 				}
 			}
 
-			if (lastTimeRob == -1) return;
-
 			var currentTimestamp = TimeUtils.GetCurrentTimestamp();
 			// safe_time is in seconds; the target is protected for that long after its last raid.
-			if (currentTimestamp < lastTimeRob + escortCfg.safe_time * 1000)
+			if (lastTimeRob != -1 && currentTimestamp < lastTimeRob + escortCfg.safe_time * 1000)
 			{
 				Mvc.Open(MessagePopupView.Name, "该玩家正在保护时间内。");
 				return;
