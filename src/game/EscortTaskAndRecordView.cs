@@ -194,9 +194,9 @@ namespace game
             EscortQualityBean          qualityCfg      = TableManager.GetEscortQualityData(quality);
             string startStr = $"{SetRecordTime(startTIme)} 你接取了护送[color={TableManager.GetEquipQualityTinctData(qualityCfg.tinct).color_value}]{qualityCfg.name}物质[/color]的任务";
             string endStr   = "";
-            // Running cargo ratio, where 1.0 is shown as 100%. It starts at 0 and is changed only
+            // Running cargo ratio, where 1.0 is shown as 100%. It starts at 1 and is changed only
             // by the events in this list.
-            double escortPro = 0; //货物数量比例
+            double escortPro = 1; //货物数量比例
             message.Add(startStr);
             eventList.Sort(SortConst.EscortEvent);  //对任务列表排序
             for (int i = 0; i < eventList.Count; i++) 
@@ -436,7 +436,7 @@ namespace game
             // record log.
             container.m_goodsNumText.text = "物资数量:[color=#0E8621]100%[/color]";
             container.m_goodsLvText.text  = $"物资等级:[color=#0E8621]{DB.MainDB.playerInfoStruct.roleLv}[/color]";
-            if (escortRewardCfg != null)
+            if (escortRewardCfg != null && escortQualityCfg != null)
             {
                 // Expected reward is the base amount times the quality multiplier. Example:
                 // escort_num 2000 and profit 1.5 give 3000.

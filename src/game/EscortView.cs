@@ -539,7 +539,7 @@ namespace game
         /// </summary>
         private string SetGoodsNum(List<EscortMissionStruct> list)
         {
-            double num = 0;
+            double num = 1;
             for (int i = 0; i < list.Count; i++)
             {
                 // An entry with id -1 is a plunder, not an event; when isSuccess is 0 it takes
