@@ -66,6 +66,11 @@ namespace game
                 // because that order matches the children in m_container. If no team hero
                 // qualifies, heroUpModel stays null and the index is -1.
                 var index = uplistN.IndexOf(heroUpModel);
+                if (index < 0)
+                {
+                    FailGuideManager.GetIns.FinishFGuide();
+                    return;
+                }
                 var start = FairyILRObject.Cast<UI_HeroHeadItem>(tabList.GetChildAt(index));
                 start.onClick.Call();
 

@@ -63,6 +63,11 @@ namespace game
             }
             // If no hero qualifies, heroUpModel stays null and the index is -1.
             var index = uplistN.IndexOf(heroUpModel);
+            if (index < 0)
+            {
+                FailGuideManager.GetIns.FinishFGuide();
+                return;
+            }
             var start = FairyILRObject.Cast<UI_HeroHeadItem>(tabList.GetChildAt(index));
             start.onClick.Call();
 

@@ -64,6 +64,11 @@ namespace game
         }
       }
       int index1 = upList.IndexOf(this.heroUpModel);
+      if (index1 < 0)
+      {
+        FailGuideManager.GetIns.FinishFGuide();
+        return;
+      }
       FairyILRObject.Cast<UI_HeroHeadItem>(mContainer.GetChildAt(index1)).onClick.Call();
       UI_HeroContent heroContent = this.heroview.heroContent.heroContent;
       // Tab 1 is the level-up tab, whose confirm button the hand targets.
