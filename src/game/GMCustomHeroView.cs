@@ -126,6 +126,7 @@ namespace game
             }
             else
             {
+                InitData();
                 List<ItemBean> list = new List<ItemBean>();
                 for (int i=0;i< heroList.Count;i++)
                 {
@@ -135,9 +136,8 @@ namespace game
                         list.Add(bean);
                     }
                 }
-                // The filter runs over the current heroList rather than the whole table, so each
-                // search narrows the previous result; an empty search is the only way back to the
-                // full list.
+                // The filter runs over the full list of type 4 items reloaded from the table, so
+                // each search starts from the whole list rather than the previous result.
                 heroList = list;
             }
             // The virtual list does not track heroList, so numItems must be reset after every

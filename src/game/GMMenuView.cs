@@ -668,13 +668,13 @@ namespace game
                 }
                 else
                 {
+                    InitData();
                     List<XQItemBean> XQItems = new List<XQItemBean>();
                     for (int i = 0; i < propsBeans.Count; i++)
                     {
                         XQItemBean xQItemBean = propsBeans[i];
-                        // The filter replaces the list with a narrowed copy, so a second search
-                        // only looks within the earlier results. An empty search calls InitData to
-                        // rebuild the full lists.
+                        // The filter runs over the full lists rebuilt by InitData, so each search
+                        // starts from the whole table rather than the earlier results.
                         if (xQItemBean.name.IndexOf(name) != -1 || xQItemBean.id.ToString().IndexOf(name) != -1)
                         {
                             XQItems.Add(xQItemBean);
@@ -691,6 +691,7 @@ namespace game
                 }
                 else
                 {
+                    InitData();
                     List<XQItemBean> XQItems = new List<XQItemBean>();
                     for (int i = 0; i < heroBeans.Count; i++)
                     {
@@ -711,6 +712,7 @@ namespace game
                 }
                 else
                 {
+                    InitData();
                     List<XQItemBean> XQItems = new List<XQItemBean>();
                     for (int i = 0; i < equipBeans.Count; i++)
                     {
