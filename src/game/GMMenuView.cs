@@ -340,8 +340,8 @@ namespace game
                 }
 
 
-                // This flag is never cleared here. Every later successful GM response will again
-                // send one upgrade request per affordable level for each equipped item.
+                // This sends one upgrade request per affordable level for each equipped item, and
+                // the flag is cleared so that later responses do not repeat the work.
                 if (isAutoHeroEquipLvUp)
                 {
                     List<EquipModel> EquipAll = DB.HeroDB.GetUpHeroAllEquip();
@@ -362,6 +362,7 @@ namespace game
                             }
                         }
                     }
+                    isAutoHeroEquipLvUp = false;
                 }
             }
         }
