@@ -73,7 +73,7 @@ namespace game
             {
                 // Percent values are fractions; value is whole percent rounded up, e.g. 0.123
                 // gives 13.
-                this.value = (int)Math.Ceiling(value * 100);
+                this.value = (int)Math.Ceiling((decimal)value * 100);
                 // Display keeps one extra digit then rounds up to a whole percent: 0.1234 gives
                 // 123, shown as 13%; 0.12 gives 120, shown as 12%.
                 int totalValue = (int)(value * 1000);

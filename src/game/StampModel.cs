@@ -77,7 +77,7 @@ namespace game
             {
                 // Fraction to percent with one decimal, rounded up: 0.12345 gives
                 // ceil(123.45)=124, then 12.4%.
-                this.value = Math.Ceiling(value * 1000.0) / 10.0;
+                this.value = (double)Math.Ceiling((decimal)value * 1000) / 10.0;
                 valueStr = valueStr + " " + this.value + "%";
             }
             else

@@ -187,7 +187,7 @@ namespace game
                             if (hero.baseAttrList[j].unit.Equals("%"))
                             {
                                 view.m_nextAttr.text =
-                                    (Math.Ceiling((hero.baseAttrList[j].valueOrigin + attrList[i].value) * 100)).ToString("N0") + "%";
+                                    (Math.Ceiling((decimal)(hero.baseAttrList[j].valueOrigin + attrList[i].value) * 100)).ToString("N0") + "%";
                             }
                             else
                             {
