@@ -45,7 +45,7 @@ namespace game
             noUpHeroList = new List<HeroBagModel>();
             heroEquipList = new List<EquipModel>();
             // The heroManual list is built once, from the heroes that have a first-get reward.
-            // Clear keeps it, along with the lists and bond data.
+            // Clear keeps it, along with the bond data.
             heroManual = new List<HeroBean>();
             heroFetterDic = new Dictionary<int, HeroFetterModel>();
             // This marks the model to be cleared on reconnect.
@@ -61,8 +61,8 @@ namespace game
         }
 
         /// <summary>
-        /// The list mirrors and bond state survive Clear, so the bag and deployment lists can fall
-        /// out of step with their dictionaries after a reconnect.
+        /// Bond state survives Clear; the bag and deployment lists are emptied with their
+        /// dictionaries.
         /// </summary>
         public override void Clear()
         {
@@ -75,6 +75,8 @@ namespace game
             upHerosFightAttrs.Clear();
             manualDrawDic.Clear();
             manualGettedDic.Clear();
+            allUpHeros.Clear();
+            allBagHeros.Clear();
         }
 
         /// <summary>
@@ -822,19 +824,16 @@ namespace game
         }
 
         /// <summary>
-        /// This passes the job number into GetJobName(int), which reads it as a hero template id
-        /// rather than a job.
+        /// This passes the hero's template id into GetJobName(int), which reads the job from it.
         /// </summary>
         public string GetJobName(HeroUpModel heroUpModel)
         {
-            var job = TableManager.GetHeroData(heroUpModel.cfgData.id).job;
-            return GetJobName(job);
+            return GetJobName(heroUpModel.cfgData.id);
         }
 
         public string GetJobName(HeroBagModel heroBagModel)
         {
-            var job = TableManager.GetHeroData(heroBagModel.cfgData.id).job;
-            return GetJobName(job);
+            return GetJobName(heroBagModel.cfgData.id);
         }
 
         /// <summary>
@@ -1074,18 +1073,17 @@ namespace game
                 {
                     var table = TableManager.GetTable<HeroRelationBean>("HeroRelation");
                     var keys = table.Keys.ToList();
-                    // Rows are scanned in key order and the first match wins. A level-0 row of the
-                    // same type is taken before any value2 match, so when one exists it is always
-                    // the result.
+                    // Rows are scanned in key order and the first value2 match wins. A level-0 row
+                    // of the same type is the result only when no value2 match is found.
                     for (int i = 0; i < keys.Count; i++)
                     {
                         if (table[keys[i]].type == currentData.type)
                         {
                             
-                            if (table[keys[i]].level == 0)
+                            if (table[keys[i]].level == 0 && nextId == -1)
                             {
                                 nextId = table[keys[i]].id;
-                                break;
+                                continue;
                             }
 
                             // value2 is compared with the lowest awaken level among the bond's
