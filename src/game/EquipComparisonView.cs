@@ -145,6 +145,11 @@ namespace game
                     tmpStr, ColorQualityUtils.GetStrByAttrNum(tmpStruct.attributeId, tmpStruct.attributeValue));
                 container.GetChild("additiveAttribute" + i).asTextField.text = ColorQualityUtils.GetStrByColor(tmpStr, attrMo.name + "：");
             }
+            for (int i = data.severData.addList.Count; container.GetChild("additiveAttributeNum" + i) != null && container.GetChild("additiveAttribute" + i) != null; i++)
+            {
+                container.GetChild("additiveAttributeNum" + i).asTextField.text = "";
+                container.GetChild("additiveAttribute" + i).asTextField.text = "";
+            }
             UICommonUtils.SetEquipItemBtn(container.m_currentEquip, data);
         }
         /// <summary>
@@ -203,6 +208,11 @@ namespace game
                 string tmpStr = ColorQualityUtils.GetStrByAddAttr(tempEquipData.itemConfig.id, tmpStruct.attributeId, tmpStruct.attributeValue);
                 attributeNumTxt.text = ColorQualityUtils.GetStrByColor(tmpStr, ColorQualityUtils.GetStrByAttrNum(tmpStruct.attributeId, tmpStruct.attributeValue));
                 attributeTxt.text = ColorQualityUtils.GetStrByColor(tmpStr, attrMo.name);
+            }
+            for (int i = tempEquipData.severData.addList.Count; ui.GetChild("additive_attribute" + i) != null && ui.GetChild("additiveNum" + i) != null; i++)
+            {
+                ui.GetChild("additive_attribute" + i).asTextField.text = "";
+                ui.GetChild("additiveNum" + i).asTextField.text = "";
             }
             // Arrow shows the change in power: up when the candidate is higher, hidden when equal,
             // down when lower. Visibility is only turned off here, so a reused row keeps whatever

@@ -150,6 +150,11 @@ namespace game
                 // compares for this item.
                 container.GetChild("additiveAttribute" + i).asTextField.text = ColorQualityUtils.GetStrByColor(color, attrData.name + "：");
             }
+            for (int i = data.severData.addList.Count; container.GetChild("additiveAttributeNum" + i) != null && container.GetChild("additiveAttribute" + i) != null; i++)
+            {
+                container.GetChild("additiveAttributeNum" + i).asTextField.text = "";
+                container.GetChild("additiveAttribute" + i).asTextField.text = "";
+            }
 
             //设置装备item装备按钮
             UICommonUtils.SetEquipItemBtn(container.m_currentEquip, data);
@@ -217,6 +222,11 @@ namespace game
 
                 field2.text = ColorQualityUtils.GetStrByColor(color, ColorQualityUtils.GetStrByAttrNum(keyValue.attributeId, keyValue.attributeValue));
                 field.text = ColorQualityUtils.GetStrByColor(color, property.name);
+            }
+            for (int i = equip.severData.addList.Count; temp.GetChild("additive_attribute" + i) != null && temp.GetChild("additiveNum" + i) != null; i++)
+            {
+                temp.GetChild("additive_attribute" + i).asTextField.text = "";
+                temp.GetChild("additiveNum" + i).asTextField.text = "";
             }
 
             // When the slot is empty there is no baseline, so the up/down arrow is left as the row
