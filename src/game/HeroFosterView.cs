@@ -405,7 +405,7 @@ namespace game
         {
             UI_HeroStarUpItem cell = FairyILRObject.Cast<UI_HeroStarUpItem>(item);
             var itemData = starUpItemList[index];
-            var newItemModel = DB.ItemDB.GetItem(itemData.tid);
+            var newItemModel = DB.ItemDB.GetItem(itemData.tid) ?? new NewItemModel().SetItemLocalData(itemData.tid, 0, "");
             UICommonUtils.SetNewItemIcon(cell.m_itemIcon, newItemModel,DB.goldCurrency);
             string ColorNum = "";
             if (itemData.tid == 3)
@@ -787,7 +787,7 @@ namespace game
             {
                 // On the level-up tab, the gain is shown only when the selection would actually
                 // raise the level.
-                if (GetUpLevel(exp - hero.heroExp) > 0 && changeValue > 0)
+                if (GetUpLevel(exp) > 0 && changeValue > 0)
                 {
                     cell.m_isShowNext.selectedIndex = 1;
                     cell.m_nextAttrNum.text = changeValue.ToString("N0");
@@ -1207,7 +1207,7 @@ namespace game
         
         private void RefreshPowerAttr()
         {
-            int upexp = GetUpLevel(exp - hero.heroExp);//获取会升级几次
+            int upexp = GetUpLevel(exp);//获取会升级几次
             
             if (upexp > 0)
             {
@@ -1260,8 +1260,7 @@ namespace game
                 container.m_previewBar.max = hero.heroExpMax;
             }
 
-            // Here the raw selected exp is passed, but AttrRender and RefreshPowerAttr pass exp
-            // minus the current heroExp. The two "levels gained" figures can therefore differ.
+            // Here the raw selected exp is passed, the same as in AttrRender and RefreshPowerAttr.
             int upexp = GetUpLevel(exp);
             if (upexp > 0)
             {
