@@ -214,9 +214,9 @@ namespace game
                 ui.GetChild("additive_attribute" + i).asTextField.text = "";
                 ui.GetChild("additiveNum" + i).asTextField.text = "";
             }
-            // Arrow shows the change in power: up when the candidate is higher, hidden when equal,
-            // down when lower. Visibility is only turned off here, so a reused row keeps whatever
-            // visibility the equal case left.
+            // Arrow shows the change in power: up when the candidate is higher, hidden when equal
+            // or when no piece is worn, down when lower.
+            ui.m_fightingChangeImg.visible = equipData != null && tempEquipData.fightPower2 != equipData.fightPower2;
             if (equipData != null)
             {
                 if (tempEquipData.fightPower2 > equipData.fightPower2)

@@ -229,8 +229,8 @@ namespace game
                 temp.GetChild("additiveNum" + i).asTextField.text = "";
             }
 
-            // When the slot is empty there is no baseline, so the up/down arrow is left as the row
-            // template or an earlier render left it.
+            // When the slot is empty there is no baseline, so the up/down arrow is hidden.
+            temp.m_fightingChangeImg.visible = equipData != null && equip.fightPower2 != equipData.fightPower2;
             if (equipData != null)
             {
                 if (equip.fightPower2 > equipData.fightPower2)

@@ -237,9 +237,9 @@ namespace game
                     $"天赋{i + 1}：[color=#846B5F]未激活";
             }
 
-            // With no current item the arrow is left as the row last had it; when the powers are
-            // equal it is hidden, yet the other branches never set it visible again on a reused
-            // row.
+            // With no current item, or when the powers are equal, the arrow is hidden; otherwise it
+            // is shown with the up or down image.
+            compareItem.m_fightingChangeImg.visible = wingData != null && equipModel.fightPower1 != wingData.fightPower1;
             if (wingData != null)
             {
                 if (equipModel.fightPower1 > wingData.fightPower1)

@@ -207,6 +207,7 @@ namespace game
                     $"天赋{i + 1}：[color=#846B5F]未激活";
             }
 
+            compareItem.m_fightingChangeImg.visible = wingData != null && equipModel.fightPower1 != wingData.fightPower1;
             if (wingData != null)
             {
                 if (equipModel.fightPower1 > wingData.fightPower1)
