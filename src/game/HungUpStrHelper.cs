@@ -29,9 +29,9 @@ namespace game
             {
                 ItemBean cfg = TableManager.GetItemData(recycleItems[i].itemId);
                 string color = "";
-                // Items of config type 3 or 4 are not counted here; every other type is grouped by
-                // id with a count, e.g. three copies of one item give "name x3".
-                if (cfg.type != 3 && cfg.type != 4)
+                // Idle-recycled entries and items of config type 3 or 4 are not counted here; every
+                // other type is grouped by id with a count, e.g. three copies of one item give "name x3".
+                if (recycleItems[i].type != 1 && cfg.type != 3 && cfg.type != 4)
                 {
                     RecycleItem item = new RecycleItem();
                     item.itemId = recycleItems[i].itemId;
