@@ -37,9 +37,9 @@ namespace game
 
             if (!dic.ContainsKey(tid))
             {
-                // Caches a zero-count model on first lookup, but SetItem returns null for types 3,
-                // 4 and 6, so for those tids this stores null and dic[tid] then returns null.
-                dic[tid] = SetItem(tid, 0);
+                // Caches a zero-count model on first lookup through SetItem, which returns null for
+                // types 3, 4 and 6 and stores nothing for those tids.
+                return SetItem(tid, 0);
             }
             return dic[tid];
         }
