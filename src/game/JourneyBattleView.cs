@@ -148,14 +148,13 @@ namespace game
                 if (heroData != null)
                 {
                     var campData = TableManager.GetCampData(heroData.camp);
-                    // Only camps with table data enter the list, but the else branch runs whenever
-                    // the key is missing, so a hero whose camp has no CampBean throws on +=.
+                    // Only camps with table data enter the list; a camp with no CampBean is skipped.
                     if (!campCountDic.ContainsKey(heroData.camp) && campData != null)
                     {
                         allCampCfg.Add(campData);
                         campCountDic[heroData.camp] = 1;
                     }
-                    else
+                    else if (campCountDic.ContainsKey(heroData.camp))
                     {
                         campCountDic[heroData.camp] += 1;
                     }
@@ -167,7 +166,7 @@ namespace game
                         campCountDic[heroData.job] = 1;
                         allCampCfg.Add(jobData);
                     }
-                    else
+                    else if (campCountDic.ContainsKey(heroData.job))
                     {
                         campCountDic[heroData.job] += 1;
                     }
