@@ -122,8 +122,8 @@ namespace game
 
             // Runs once immediately so the countdown is correct before the first one-second tick,
             // and closes at once if already expired.
-            RefreshTime();
             tick = Script.core.u3d.tick.UnityTick.timer.DoLoop(1000, RefreshTime, tick);
+            RefreshTime();
         }
 
         /// <summary>
