@@ -178,7 +178,7 @@ namespace game
             
             // Runs after all listeners are removed, so a callback that reopens this view does not
             // see stale handlers.
-            arg.OnCloseCallBack?.Invoke();
+            arg?.OnCloseCallBack?.Invoke();
         }
 
         /// <summary>
@@ -225,6 +225,8 @@ namespace game
             }
             else
             {
+                container.m_mapPassInfo.m_fIcon1.visible = true;
+                container.m_mapPassInfo.m_battleValue1.visible = true;
                 container.m_mapPassInfo.m_noneLabel1.visible = false;
             }
 
@@ -240,6 +242,8 @@ namespace game
             }
             else
             {
+                container.m_mapPassInfo.m_fIcon2.visible = true;
+                container.m_mapPassInfo.m_battleValue2.visible = true;
                 container.m_mapPassInfo.m_noneLabel2.visible = false;
             }
 
