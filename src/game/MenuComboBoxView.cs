@@ -551,7 +551,7 @@ namespace game
                 if (!UnityTick.timer.HasTimer(activityTick))
                 {
                     //处理有倒计时的处理
-                    UnityTick.timer.DoLoop(1000, this.RefreshLeftIcon, activityTick);
+                    activityTick = UnityTick.timer.DoLoop(1000, this.RefreshLeftIcon, activityTick);
                 }
 
                 view.m_mask.visible = true;
