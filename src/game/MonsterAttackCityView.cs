@@ -183,7 +183,7 @@ public class MonsterAttackCityView:FairyBaseView<UI_MonsterAttackCityView,object
    Mvc.Open(JourneyBattleView.Name,new JourneyBattleView.Arg()
    {
     battleData = temData,
-    title = tem.name,
+    title = tem == null ? "" : tem.name,
     battleResultCallback = ShowMsg,
     canQuit = false,
     mode = 1  ,
