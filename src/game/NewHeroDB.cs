@@ -437,11 +437,11 @@ namespace game
         {
             for (int i = 0; i < list.Count; i++)
             {
-                // The first entry with no hero or item table row stops the whole loop, so later
-                // entries are not applied.
+                // An entry with no hero or item table row is skipped, and later entries are
+                // still applied.
                 if (TableManager.GetHeroData(list[i].heroId) == null || TableManager.GetItemData((list[i].heroId)) == null) //策划漏英雄
                 {
-                    return;
+                    continue;
                 }
                 string heroUid = list[i].id;
                 // This is recorded even for heroes not loaded yet, so AddHero can apply the slot
