@@ -179,6 +179,8 @@ namespace game
             model.SetNetData(netData);
             this.heroByUid[netData.id] = model;     // 增加UID 引用
             this.heroByTid[model.tid] = model;      // 增加TID 引用
+            // The hero's items point at this model now that GetHero finds it by uid.
+            model.equipByIndex.ForEach(e => e.SetWaerEquipHero(model.uid));
 
             //布阵
             if (heroOccupyMap.ContainsKey(netData.id))

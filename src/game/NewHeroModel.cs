@@ -167,16 +167,9 @@ namespace game
             equipByPartTid.Clear();
             for (int i = 0; i < data.equipBagIds.Count; i++)
             {
-                string equipUid = data.equipBagIds[i];
-                NewEquipModel equipModel = DB.NewEquipDB.GetEquip(equipUid);
+                // The items are marked as worn by this hero in NewHeroDB.AddHero, once GetHero
+                // finds this model by its uid.
                 SetEquip(data.equipBagIds[i]);
-                // The uid and part checks run after SetEquip has already filled both dictionaries
-                // for this item. Reorder these lines with care, since moving the lookup or the
-                // SetEquip call changes which items take this hero's uid.
-                if (equipModel != null && !equipByUid.ContainsKey(equipModel.uid) && !equipByPartTid.ContainsKey(equipModel.partTid))
-                {
-                    equipModel.SetWaerEquipHero(uid);
-                }
             }
             suitNum.Add(true);
             suitNum.Add(false);
@@ -447,9 +440,9 @@ namespace game
             campIcon = UICommonUtils.GetCampIconUrl(campTid);
 
             LevelUp(level);
-            // heroInfoStruct starts as an empty struct, so this runs even for heroes that only
-            // come from the table. It then depends on basicStruct and panelStruct being set.
-            if (heroInfoStruct!=null)
+            // heroInfoStruct starts as an empty struct, so heroes that only come from the table
+            // (no uid) skip this and keep the table combat power.
+            if (uid != null)
             {
                 SetAttr(heroInfoStruct.basicStruct, heroInfoStruct.panelStruct);
             }
