@@ -318,17 +318,16 @@ namespace game
 			var uiBox = container.m_dailyTaskPanel.m_weekAward.Cast<UI_TaskBox>();
 			var other2 = new Arg2
 			{
-				id = weekAwardBean.id,
-				items = weekAwardBean.items
+				id = weekAwardBean != null ? weekAwardBean.id : 0,
+				items = weekAwardBean != null ? weekAwardBean.items : null
 			};
 
 			if (weekAwardBean != null)
 			{
 				container.m_dailyTaskPanel.m_weekAward.m_num.text = weekAwardBean.active.ToString();
 
-				// The week chest is compared against the day's liveness, not
-				// response.weekActivePoint.
-				if (weekAwardBean.active <= liveness)
+				// The week chest is compared against response.weekActivePoint.
+				if (weekAwardBean.active <= response.weekActivePoint)
 				{
 					if (response.hasDrawWeekBoxIds.Contains(weekAwardBean.id))
 					{
@@ -382,6 +381,8 @@ namespace game
 				dailyTaskAwardId = mission.mid;
 				ui.m_itemList.numItems = _dailyTaskAwardDic[mission.mid].Count;
 			}
+			ui.alpha = 1f;
+			ui.touchable = true;
 
 			if (mission.status == (int)MissionStatus.Progress)
 			{
@@ -572,6 +573,8 @@ namespace game
 				achieveTaskAwardId = mission.mid;
 				ui.m_itemList.numItems = achieveTaskCfg.reward.Count;
 			}
+			ui.alpha = 1f;
+			ui.touchable = true;
 			if (mission.status == (int)MissionStatus.Progress)
 			{
 				ui.m_taskProgress.max = achieveTaskCfg.progress0;
@@ -702,6 +705,8 @@ namespace game
 				occupyTaskAwardId = mission.mid;
 				ui.m_itemList.numItems = occupyTaskCfg.reward.Count;
 			}
+			ui.alpha = 1f;
+			ui.touchable = true;
 			if (mission.status == (int)MissionStatus.Progress)
 			{
 				ui.m_taskProgress.max = occupyTaskCfg.progress0;
