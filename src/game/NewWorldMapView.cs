@@ -31,6 +31,7 @@ namespace game
         private bool showMyOccupy;
         private bool showOnlyNoneOccupy;
         private bool hidePlayerName;
+        private HashSet<int> alignedMapIds = new HashSet<int>();
         GameObject curLvIcon;
         MeshRenderer curMapMR;
 
@@ -205,8 +206,8 @@ namespace game
 			
 			// Unscaled content size is captured after the view update, so ScaleMap can multiply it
 			// by the current scale.
-			mapContentW = container.m_WorldMaps.scrollPane.contentWidth;
-			mapContentH = container.m_WorldMaps.scrollPane.contentHeight;
+			mapContentW = container.m_WorldMaps.scrollPane.contentWidth / curMapScale;
+			mapContentH = container.m_WorldMaps.scrollPane.contentHeight / curMapScale;
 		}
 
         private void UpdateView()
@@ -228,11 +229,14 @@ namespace game
                 mapBtnDict[comp] = comChild;
                 comChild.onClick.Add(OnClickMapItem);
                 comChild.m_img.SetSprite("atlas_world_map", TableManager.GetWorldMapData(comp).minMap);
+                if (alignedMapIds.Add(comp))
+                {
                 Vector3 pos = comChild.m_img.position;
                 // Shifts the image down by the difference between its display height and its
                 // texture height, aligning the bottom edge.
                 pos.y += comChild.m_img.height - comChild.m_img.texture.originalSize.y;
                 comChild.m_img.position = pos;
+                }
             }
             
             if (DB.MainDB.IsOpenOccupy())
@@ -410,7 +414,10 @@ namespace game
             // map renderer once it is assigned.
             tick = UnityTick.timer.DoOnce(100, () =>
              {
-                 curLvIcon.GetComponent<SpriteRenderer>().sortingOrder = curMapMR.sortingOrder + 2;
+                 if (curMapMR != null)
+                 {
+                     curLvIcon.GetComponent<SpriteRenderer>().sortingOrder = curMapMR.sortingOrder + 2;
+                 }
              });
         }
 
