@@ -127,7 +127,7 @@ namespace game
             // A status of 1 means a purchase finished, so only the bought tier's row is redrawn
             // instead of rebuilding the whole list. If several tiers share the same id, the last
             // match wins.
-            if (Convert.ToInt32(data) == 1)
+            if (Convert.ToInt32(data) == 1 && money != null)
             {
                 for (int i = 0; i < androidPayCfg.Count; i++)
                 {
