@@ -82,6 +82,9 @@ namespace game
         public override void OnOpen(object param)
         {
             modules.Clear();
+            // Init sets the masks on each open (the view is rebuilt); this keeps them current
+            // while it stays open.
+            OnMvc(NC.MainIcon_Change, MainPageIcon);
         }
         
         void PushIcon(object data)
