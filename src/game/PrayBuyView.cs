@@ -114,14 +114,19 @@ namespace game
 
 	        buyItem.m_buyBtn.onClick.Set(() =>
 	        {
-	            // The button reads netShopList by the row index, so it relies on the server reply
-	            // having arrived and listing the packs in the same order as shopCfg.
+	            // The button looks up the server entry for this row's pack; nothing happens until
+	            // the server reply has listed it.
+	            int netIndex = netShopList.FindIndex(x => x.itemId == sb.id);
+	            if (netIndex < 0)
+	            {
+	                return;
+	            }
 	            ShopItemStruct shopStruct = new ShopItemStruct
 	            {
-	                id = netShopList[index].id,
+	                id = netShopList[netIndex].id,
 	                itemId = sb.id,
 	                limitType = sb.type,
-	                isBuy = netShopList[index].isBuy
+	                isBuy = netShopList[netIndex].isBuy
 	            };
 	            Mvc.Open(Script.game.module.shop.ShopBuyView.Name,shopStruct);
 	        });
