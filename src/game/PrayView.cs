@@ -126,11 +126,13 @@ namespace game
             // The top bar is closed while this view is open and reopened in OnClose.
             Mvc.Close(UpView.Name, false);
             prayIntegral = DB.MainDB.prayIntegralStruct;
-            // Missing prayer data is only logged. The code after this still indexes the chest list
-            // and reads entry 2.
+            // Missing prayer data is logged and the view closes, since the code after this indexes
+            // the chest list and reads entry 2.
             if (prayIntegral == null || prayIntegral.Count == 0)
             {
                 Debug.LogError("没有祈愿数据");
+                Close();
+                return;
             }
             oneCount = DB.MainDB.prayOneCount;
             tenCount = DB.MainDB.prayTenCount;
@@ -661,7 +663,8 @@ namespace game
             }
 
             // 添加长按手势
-            var item1 = DB.ItemDB.GetNewItem(prayCfg.pray_integral500[index].id);
+            var rewardId = clickBoxIndex == 1 ? prayCfg.pray_integral1000[index].id : clickBoxIndex == 2 ? prayCfg.pray_integral1500[index].id : prayCfg.pray_integral500[index].id;
+            var item1 = DB.ItemDB.GetNewItem(rewardId);
             itemModel.count = item1 == null ? 0 : item1.count;
 
             itemAward.data = itemModel;
