@@ -238,8 +238,12 @@ namespace game
             }
             else if (container.m_heroTab.selectedIndex != 0)
             {
-                SocketRequests.GetHeroGoldRank(((GoldFightBean) container
-                    .GetChild(string.Format("heroTypeTab{0}", container.m_heroTab.selectedIndex)).data).id);
+                var tabData = (GoldFightBean) container
+                    .GetChild(string.Format("heroTypeTab{0}", container.m_heroTab.selectedIndex)).data;
+                if (tabData != null)
+                {
+                    SocketRequests.GetHeroGoldRank(tabData.id);
+                }
             }
         }
 
@@ -251,15 +255,7 @@ namespace game
         {
             if (container.m_moduleTab.selectedIndex == 0)
             {
-                if (container.m_heroTab.selectedIndex == 0)
-                {
-                    SocketRequests.GetHeroGoldRank(0);
-                }
-                else
-                {
-                    SocketRequests.GetHeroGoldRank(((GoldFightBean) container
-                        .GetChild(string.Format("heroTypeTab{0}", container.m_heroTab.selectedIndex)).data).id);
-                }
+                OnChangeHeroTab();
             }
             else if (container.m_moduleTab.selectedIndex == 1)
             {
