@@ -220,8 +220,8 @@ namespace game
                 Close();
                 return;
             }
-            // A retry always reopens with type 0, even when the series began with another type.
-            Mvc.Open(Name, new Arg() { cfgs = arg.cfgs, type = 0 });
+            // A retry reopens with the same type the series began with.
+            Mvc.Open(Name, new Arg() { cfgs = arg.cfgs, type = arg.type });
             FightResultFailView.Close(LosePopupView.Name);
         }
 
