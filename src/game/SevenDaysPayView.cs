@@ -125,7 +125,7 @@ namespace game
             this.payActivityStatus = DB.MainDB.configStruct.status002;
             // active002 of 0 means no stage yet, so the first stage is shown. An intermediate
             // stage with status002 nonzero, or a value past the last key, keeps the previously
-            // shown activity.
+            // shown activity; with none shown yet, that stage capped at the last key is shown.
             if (this.payActivity == 0)
             {
                 this.currentActivity = TableManager.GetPayActivityData(this.fristActivityId);
@@ -143,6 +143,10 @@ namespace game
                 {
                     this.currentActivity = TableManager.GetPayActivityData(this.payActivity);
                 }
+            }
+            if (this.currentActivity.id == 0)
+            {
+                this.currentActivity = TableManager.GetPayActivityData(Math.Min(this.payActivity, this.lastActivityId));
             }
             this.InitPayView();
         }
