@@ -301,33 +301,37 @@ namespace game {
             container.m_updataTime.text = "今日可刷新次数  ([color=#F4927E]" + (debrisShopNobilityCfg.fragshopres - debrisShopCount )+ "[/color]/"+debrisShopNobilityCfg.fragshopres+")";
         }
         /// <summary>
-        /// The bought item is found in the current tab's list by IndexOf on the object kept in
-        /// ShopBuy. Only that cell is redrawn. shopType was set from the item's table type in
-        /// ShopBuy, so the right list is chosen.
+        /// The bought item is found in the current tab's list by the id of the item kept in
+        /// ShopBuy, and only that cell is redrawn; a list that no longer holds it is left as is.
+        /// shopType was set from the item's table type in ShopBuy, so the right list is chosen.
         /// </summary>
         void S_BuyItemInShop(object data) {
             var res = (proto.BuyItemInShopResponse)data;
 
             com.fentavan.mvc.Mvc.Close(Script.game.module.shop.ShopBuyView.Name, false);
             if (shopType == 1) {
-                var index = ordinaryShopList.IndexOf(shopBuyItem);
+                var index = ordinaryShopList.FindIndex(x => x.id == shopBuyItem.id);
+                if (index < 0) return;
                 // The server's count is added to the local bought total instead of reloading the
                 // list. The cell then shows the new "bought/limit" figure and the sold-out state.
                 ordinaryShopList[index].isBuy += res.count;
                 OrdinaryItemRender(index, FairyILRObject.Cast<game.ui.Shop.UI_ShopItemView>(container.m_ordinaryShopList.GetChildAt(index)));
             }
             else if (shopType == 3) {
-                var index = jjcShopList.IndexOf(shopBuyItem);
+                var index = jjcShopList.FindIndex(x => x.id == shopBuyItem.id);
+                if (index < 0) return;
                 jjcShopList[index].isBuy += res.count;
                 JjcItemRender(index, FairyILRObject.Cast<game.ui.Shop.UI_ShopItemView>(container.m_jjcShopList.GetChildAt(index)));
             }
             else if (shopType == 4) {
-                var index = quotaShopList.IndexOf(shopBuyItem);
+                var index = quotaShopList.FindIndex(x => x.id == shopBuyItem.id);
+                if (index < 0) return;
                 quotaShopList[index].isBuy += res.count;
                 QuotaItemRender(index, FairyILRObject.Cast<game.ui.Shop.UI_ShopItemView>(container.m_quotaShopList.GetChildAt(index)));
             }
             else if (shopType == 5) {
-                var index = debrisShopList.IndexOf(shopBuyItem);
+                var index = debrisShopList.FindIndex(x => x.id == shopBuyItem.id);
+                if (index < 0) return;
                 debrisShopList[index].isBuy += res.count;
                 DebrisItmeRender(index, FairyILRObject.Cast<game.ui.Shop.UI_ShopItemView>(container.m_debrisShopList.GetChildAt(index)));
             }
