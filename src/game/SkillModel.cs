@@ -13,7 +13,7 @@ namespace game
     public class SkillModel
     {
         /// <summary>
-        /// heroId and originStar are accepted but not stored here; only tid is assigned.
+        /// tid, heroId and originStar are stored on the model.
         /// </summary>
         public SkillModel(int tid, int heroId = 0, int originStar = 3)
         {
@@ -22,6 +22,8 @@ namespace game
             animationPath = "???";
             soundPath = "???";
             this.tid = tid;
+            this.heroId = heroId;
+            this.originStar = originStar;
             // skillCost stays null unless the skill has an XqSkill config row, so readers must
             // check for null.
             if (TableManager.GetXqSkillData(tid) != null)
