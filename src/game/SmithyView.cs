@@ -36,9 +36,8 @@ namespace game
         private EquipModel currentAdvanceEquip;
         private EquipModel currentSophistication;
         /// <summary>
-        /// This response arrives asynchronously after the request in OnOpen. ShowEquipIndetifyData
-        /// reads its id without a null check, so an appraisal selection made before the response
-        /// arrives would dereference null.
+        /// This response arrives asynchronously after the request in OnOpen. Until it arrives the
+        /// field is null and ShowEquipIndetifyData applies no discount.
         /// </summary>
         private CheckPlayerGoldStatusResponse checkPlayerGoldStatusResponse;
         private int test;
@@ -144,6 +143,7 @@ namespace game
                 if (currentSophistication != null)
                 {
                     var index = _equipIdentifyList.IndexOf(currentSophistication);
+                    container.m_advancedOrAddAttrList.ScrollToView(index);
                     var childIndex = container.m_advancedOrAddAttrList.ItemIndexToChildIndex(index);
                     var item = FairyILRObject.Cast<UI_EquipSelectBtn>(container.m_advancedOrAddAttrList.GetChildAt(childIndex));
                     // FireClick only updates the button's visual state. onClick.Call actually runs
@@ -469,7 +469,7 @@ namespace game
                 // An id of 0 or -1 means no gold privilege is active, so no discount applies.
                 // Otherwise value2 of the first jurisdiction entry is subtracted from the cost.
                 // For example, a cost of 5 with a value2 of 2 gives 3.
-                if(checkPlayerGoldStatusResponse.id != -1 && checkPlayerGoldStatusResponse.id != 0)
+                if(checkPlayerGoldStatusResponse != null && checkPlayerGoldStatusResponse.id != -1 && checkPlayerGoldStatusResponse.id != 0)
                 {
                     var goldJurisdictionBean = TableManager.GetGoldJurisdictionData(checkPlayerGoldStatusResponse.id);
                     if (goldJurisdictionBean != null && goldJurisdictionBean.jur != null && goldJurisdictionBean.jur[0] != null)
@@ -500,6 +500,8 @@ namespace game
             // value coloured against the matching good_attribute_type cap, along with that cap.
             for (int i = 0; i < baseList.Count; i++)
             {
+                container.GetChild("IdentifyAdditiveAttribute" + i).visible = true;
+                container.GetChild("additionAttrDscTxt" + i).visible = true;
                 if (equipModel.severData.authenticate == 0)
                 {
                     container.GetChild("IdentifyAdditiveAttribute" + i).asTextField.text = "？？？：？？？";
@@ -682,6 +684,7 @@ namespace game
             {
                 container.GetChild("attribute_right" + i).visible = false;
                 container.GetChild("lockBtn_right" + i).visible = false;
+                container.GetChild("lockBtn_right" + i).asButton.selected = false;
                 container.GetChild("attribute_left" + i).visible = false;
             }
             container.m_baptizeBtn.data = equipModel;
@@ -689,8 +692,8 @@ namespace game
             container.m_replaceBtn.data = null;
             container.m_replaceBtn.onClick.Add(ReplaceAddArr);
             SetWashBtnColor(0);
-            // Locks are cleared only for the stats the item has. The left markers are
-            // display-only, so they are made non-touchable.
+            // Locks are cleared for the stats the item has (the hidden rows were cleared above).
+            // The left markers are display-only, so they are made non-touchable.
             for (int i = 0; i < equipModel.severData.addList.Count; i++)
             {
                 container.GetChild("lockBtn_right" + i).asButton.selected = false;
