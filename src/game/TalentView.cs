@@ -82,15 +82,19 @@ namespace game
                         GButton kuang = FairyILRObject.Cast<GButton>(this.container.m_talent.GetChild("talentpoint" + i));
                         if (kuang != null)
                         {
-                            // Only one effect is kept in the field; each one is disposed after
-                            // 1000 ms and the field is then cleared.
-                            this.effect = new UnityEffect(true);
+                            // Only the newest effect is kept in the field; each one is disposed after
+                            // 1000 ms and the field is cleared if it still holds that effect.
+                            UnityEffect playing = new UnityEffect(true);
+                            this.effect = playing;
                             kuang.AddChild(this.effect);
                             this.effect.Load("effect/Front-18040.prefab");
                             effect.SetXY(45, 45);
                             UnityTick.timer.DoOnce(1000, delegate () {
-                                this.effect.Dispose();
-                                this.effect = null;
+                                playing.Dispose();
+                                if (this.effect == playing)
+                                {
+                                    this.effect = null;
+                                }
                             }, 0);
                             // Stop after the first new point so at most one effect plays per push.
                             break;
