@@ -303,10 +303,9 @@ namespace  game
                 {
 					container.m_itemNum.text = "[color=#F93819]" + DB.MainDB.playerInfoStruct.technology + "/" + nowTechConfig.num+ "[/color]";
                 }
-                // The button is unlocked only when the role level is strictly greater than the
-                // current row's technology_bd_lv. The locked message, however, shows the next
-                // row's technology_bd_lv.
-                if (mylevel > nowTechConfig.technology_bd_lv)
+                // The button is unlocked only when the role level reaches the next row's
+                // technology_bd_lv. The locked message shows the same next row's technology_bd_lv.
+                if (mylevel >= nextTech.technology_bd_lv)
                 {
                     container.m_astrictText.visible = false;
                     container.m_levelupBtn.touchable = true;
