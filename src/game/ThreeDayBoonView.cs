@@ -47,12 +47,15 @@ namespace game
 
         /// <summary>
         /// The server's reply is applied to the shared ActivityDB data: the day is marked drawn and
-        /// the index moves to that day, and then the buttons are redrawn.
+        /// the index moves up to that day if it is later, and then the buttons are redrawn.
         /// </summary>
         private void S_DrawLoginAward(object data)
         {
             DrawLoginAwardResponse response = (DrawLoginAwardResponse)data;
-            DB.ActivityDB.loginAwardNetData.index = response.index;
+            if (response.index > DB.ActivityDB.loginAwardNetData.index)
+            {
+                DB.ActivityDB.loginAwardNetData.index = response.index;
+            }
             DB.ActivityDB.loginAwardNetData.drawStatus[response.index] = 1;
             this.netData = DB.ActivityDB.loginAwardNetData;
             this.InitGetState();
