@@ -110,7 +110,8 @@ namespace game
                 // Called once straight away so the text is shown before the first one-second tick;
                 // this also uses up one unit, so autogo 5 shows 4 at once.
                 UpdataCountDown();
-                tick = UnityTick.timer.DoLoop(1000, UpdataCountDown, tick);
+                if (lastTime >= 1)
+                    tick = UnityTick.timer.DoLoop(1000, UpdataCountDown, tick);
                 return;
             }
             else
@@ -122,7 +123,8 @@ namespace game
                 var armyData = TableManager.GetNpcArmyData(cfg.BOSS_id);
                 container.m_content.text = "[color=#FF0000]" + armyData.name + "[/color]" + "已出现，倒计时结束后自动前往挑战。";
                 UpdataCountDown();
-                tick = UnityTick.timer.DoLoop(1000, UpdataCountDown, tick);
+                if (lastTime >= 1)
+                    tick = UnityTick.timer.DoLoop(1000, UpdataCountDown, tick);
             }
         }
 
