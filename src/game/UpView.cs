@@ -174,6 +174,7 @@ namespace game
             OnMvc(NC.Reconnection, new ListenerMvcEvent(Reconnection));
             OnMvc(NC.UpdateOccupyRank, new ListenerMvcEvent(UpdateOccupyRank));
             MessageManager.AddListenFunc("RankButton", GetRankButton);
+            warWandTick = UnityTick.timer.DoLoop(1000, CheckWarWand, warWandTick);
 
             
 
