@@ -323,7 +323,7 @@ namespace game
             if (table != null)
             {
                 GameLog.WenDebug("打开的页面名字：" + table.viewName);
-                OpenView(table.viewName);
+                OpenView(table.viewName, data);
             }
             else
             {
