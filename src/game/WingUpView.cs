@@ -293,6 +293,7 @@ namespace game
                     {
                         selectCultivateDic.Add(uid, num);
                     }
+                    need = tempCount;
                 }
             }
             RefreshList(0);
