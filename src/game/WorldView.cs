@@ -463,6 +463,7 @@ namespace game
 			Mvc.Off(NC.Nobility_Red_Change, Nobility_Red_Change);
 			Mvc.Off(NC.Task_RedPoint, this.Task_RedPoint);
 			Mvc.Off(NC.Receive_Message, Receive_Message);
+			netWebSocket.RemoveCmdListener(CmdConst.S_MainPageIcon, InitPlayerDeviceBtns);
 			#endregion
 		}
 	}
