@@ -74,7 +74,7 @@ namespace game
             // being fetched.
             DB.RankDB.isOpenYesterdayrRankView = false;
             // An empty list only shows a notice; the view still opens and draws zero rows.
-            if (DB.RankDB.yesterdayRankList.Count == 0 || DB.RankDB.yesterdayRankList == null)
+            if (DB.RankDB.yesterdayRankList == null || DB.RankDB.yesterdayRankList.Count == 0)
             {
                 Mvc.Open(MessagePopupView.Name, "没有昨日排名数据");
             }
@@ -118,7 +118,7 @@ namespace game
             // Virtual mode reuses row objects, so each rendered row must overwrite every field it
             // shows.
             container.m_heroRankList.SetVirtual();
-            container.m_heroRankList.numItems = heroRankList.Count;
+            container.m_heroRankList.numItems = heroRankList == null ? 0 : heroRankList.Count;
          }
 
         private void HeroRankItemRenderer(int index, GObject item)
