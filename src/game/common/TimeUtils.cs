@@ -82,9 +82,9 @@ namespace game.common
             // This uses the device clock, not the server time used elsewhere in this class.
             DateTime currTime = DateTime.Now;
             DateTime endTime = new DateTime(currTime.Year, currTime.Month, currTime.Day, timeArray[0], timeArray[1], timeArray[2]);
-            // It returns now minus the target, so a time later today gives a negative value, for
-            // example -3600000 when the target is one hour ahead.
-            TimeSpan span = DateTime.Now - endTime;
+            // It returns the target minus now, so a time later today gives a positive value, for
+            // example 3600000 when the target is one hour ahead.
+            TimeSpan span = endTime - DateTime.Now;
             return (long)span.TotalMilliseconds;
         }
 
