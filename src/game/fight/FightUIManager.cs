@@ -280,10 +280,9 @@ namespace game.fight {
             }
 
             UI_BattleUnit roleView = allRoleUI[id];
-            // The incoming value is negated and clamped to 0 through the bar maximum, then used as
-            // the new absolute value, not added. Example: value -30 with max 100 sets 30; value 20
-            // sets 0.
-            float percent = -value;
+            // The incoming value is added to the current bar value and clamped to 0 through the bar
+            // maximum. Example: bar 50, value -30 with max 100 sets 20; value 70 sets 100.
+            float percent = (float)(roleView.m_angerBar.value + value);
             if (percent < 0) {
                 percent = 0;
             } else if (percent > roleView.m_angerBar.max) {
