@@ -42,9 +42,9 @@ namespace game.funStep {
             Mvc.Close(GMMenuView.Name, false);
             Mvc.Close(CheckpointListPopupView.Name, false);
             // The view to open is found at the same position in openView as this story id has in
-            // step. A missing id gives -1 and is not caught by this check.
+            // step. A missing id gives -1 and is caught by this check.
             int index = guideOpenConfigBean.step.IndexOf(guideStoryCfg.id);
-            if(guideOpenConfigBean.openView == null || index >= guideOpenConfigBean.openView.Count) {
+            if(guideOpenConfigBean.openView == null || index < 0 || index >= guideOpenConfigBean.openView.Count) {
                 Mvc.Open(MessagePopupView.Name, "策划配置界面ID错误，检查错误ID");
                 return;
             }
@@ -166,7 +166,11 @@ namespace game.funStep {
         /// 文本变换
         /// </summary>
         private void TextChange() {
-            // Empty saytxt leaves the list empty, and this indexing then throws.
+            // Empty saytxt leaves the list empty, so typing finishes at once.
+            if (this.tipsContextStrList.Count == 0) {
+                UnityTick.timer.ClearTimer(tick);
+                return;
+            }
             this.guideView.container.m_guideDialogeItem.m_content.text += this.tipsContextStrList[this.textCount];
             if (textCount + 1 < this.tipsContextStrList.Count) {
                 textCount++;

@@ -47,14 +47,12 @@ namespace game.funStep
             //先隐藏界面
             Mvc.Close(GMMenuView.Name, false);
             Mvc.Close(CheckpointListPopupView.Name, false);
-            // IndexOf returns -1 when this step is absent from the trigger's step list; that
-            // passes the check below and reads openView[-1], which throws instead of showing the
-            // popup.
+            // IndexOf returns -1 when this step is absent from the trigger's step list.
             int openIndex = guideOpenConfigBean.step.IndexOf(guideConfigBean.id);
-            // Each entry in step pairs with the entry at the same index in openView; a null list
-            // or an index past its end stops the step with a popup and leaves the overlay as it
-            // was.
-            if (guideOpenConfigBean.openView == null || openIndex >= guideOpenConfigBean.openView.Count)
+            // Each entry in step pairs with the entry at the same index in openView; a null list,
+            // a missing step or an index past its end stops the step with a popup and leaves the
+            // overlay as it was.
+            if (guideOpenConfigBean.openView == null || openIndex < 0 || openIndex >= guideOpenConfigBean.openView.Count)
             {
                 Mvc.Open(MessagePopupView.Name, "策划配置界面ID错误，检查错误ID");
                 return;
@@ -302,7 +300,12 @@ namespace game.funStep
 
         private void TextChange()
         {
-            // An empty saytxt leaves the unit list empty, so this index throws on the first tick.
+            // An empty saytxt leaves the unit list empty, so typing finishes at once.
+            if (tipsContextStrList.Count == 0)
+            {
+                UnityTick.timer.ClearTimer(tick);
+                return;
+            }
             guideView.container.m_guideDialogeItem.m_content.text += tipsContextStrList[textCount];
 
             // After the last unit, textCount becomes the count, marking the text complete, and the
@@ -433,10 +436,10 @@ namespace game.funStep
             GameLog.WenDebug("当前触发表：" + guideOpenConfigBean.id);
             //先隐藏界面
             Mvc.Close(GMMenuView.Name, false);
-            // Same step-to-screen lookup as FunGuideOperateStep: a missing step gives -1, and a
-            // null openView or short openView list ends the step with a popup.
+            // Same step-to-screen lookup as FunGuideOperateStep: a missing step (-1), a null
+            // openView or a short openView list ends the step with a popup.
             int openIndex = guideOpenConfigBean.step.IndexOf(guideConfigBean.id);
-            if (guideOpenConfigBean.openView == null || openIndex >= guideOpenConfigBean.openView.Count)
+            if (guideOpenConfigBean.openView == null || openIndex < 0 || openIndex >= guideOpenConfigBean.openView.Count)
             {
                 Mvc.Open(MessagePopupView.Name, "策划配置界面ID错误，检查错误ID");
                 return;

@@ -147,8 +147,12 @@ namespace game.funStep
         /// </summary>
         private void TextChange()
         {
-            // This indexes without a bounds check, so an empty saytxt would fail here on the first
-            // tick.
+            // An empty saytxt leaves the piece list empty, so typing finishes at once.
+            if (tipsContextStrList.Count == 0)
+            {
+                UnityTick.timer.ClearTimer(tick);
+                return;
+            }
             guideView.container.m_guideDialogeItem.m_content.text += tipsContextStrList[textCount];
             if (textCount + 1 < tipsContextStrList.Count)
             {
