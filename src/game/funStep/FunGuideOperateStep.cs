@@ -339,14 +339,14 @@ namespace game.funStep
                 var j = tipsContextList[i];
                 if (j == '[')
                 {
-                    var index = 0;
+                    var index = i;
                     // The match is the first closing bracket after the opening one; nested
                     // brackets are not paired.
                     for (var k = 0; k < endList.Count; k++)
                     {
                         var index1 = endList[k];
-                        // With no later closing bracket, index stays 0, the inner loop adds
-                        // nothing, and i jumps back to 0, so scanning restarts from the start.
+                        // With no later closing bracket, index stays at i, so the opening
+                        // bracket becomes a unit of its own and scanning moves on.
                         if (index1 > i)
                         {
                             index = index1;
