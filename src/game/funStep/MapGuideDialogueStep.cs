@@ -113,12 +113,12 @@ namespace game.funStep
                 char txt = tipsContextList[j];
                 if (txt == '[')
                 {
-                    int noCharCount = 0;
+                    int noCharCount = j;
                     for (int i = 0; i < indexCountList.Count; i++)
                     {
                         int index = indexCountList[i];
                         // Takes the first ']' after the '['. If there is none, noCharCount stays
-                        // 0, the copy loop below adds nothing, and j jumps back to 0.
+                        // j, so the '[' is added as a single piece.
                         if (index > j)
                         {
                             noCharCount = index;
