@@ -42,10 +42,10 @@ namespace game.funStep
             Mvc.Close(GMMenuView.Name, false);
 
             // openView is read in parallel with step: the position of this step's id in the step
-            // list picks the screen to open. If the id is missing, index is -1 and openView[-1]
-            // would throw, because only the upper bound is checked.
+            // list picks the screen to open. If the id is missing, index is -1 and is treated
+            // as a config error, like an index past the end of openView.
             int index = guideOpenConfigBean.step.IndexOf(guideConfigBean.id);
-            if (guideOpenConfigBean.openView == null || index >= guideOpenConfigBean.openView.Count)
+            if (guideOpenConfigBean.openView == null || index < 0 || index >= guideOpenConfigBean.openView.Count)
             {
                 // A bad config shows a popup and stops before any guide widgets are set up.
                 Mvc.Open(MessagePopupView.Name, "策划配置界面ID错误，检查错误ID");
