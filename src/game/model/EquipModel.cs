@@ -675,7 +675,10 @@ namespace game.model
                 if (limitLv != -1)
                 {
                     if (count > limitLv)
+                    {
+                        _tempLv--;//回退一级
                         break;
+                    }
                 }
                 if (_tempLv > _maxLv)//大于强化等级上限
                 {
@@ -1092,7 +1095,7 @@ namespace game.model
             EquipBean _cfg = equipConfig;//获取基础配置
 
             //代表强化级数，当前是否超过配置表的强化级数
-            if (severData.equipLv > _cfg.IntensifyUp_coe.Count)
+            if (severData.equipLv >= _cfg.IntensifyUp_coe.Count)
             {
                 return GetTotalNormalFixedAttrs(false, 0);
             }
@@ -1100,7 +1103,7 @@ namespace game.model
             //计算系数
             double coe = GetCoe(true, severData.equipStar, true);
 
-            return GetNormalAttrDicByCoe(true, coe);
+            return GetNormalAttrDicByCoe(true, coe, severData.equipStar);
         }
 
 
