@@ -253,13 +253,13 @@ namespace game.model
         
 
         /// <summary>
-        /// The cap check uses the current level, not the current level plus addLevel. The cost
+        /// The cap check uses the current level plus addLevel. The cost
         /// comes from the config row for the target level, and a missing row means the hero is at
         /// max level.
         /// </summary>
         public string GetUpLevelError(int addLevel)
         {
-            if (netData.heroLv >=DB.MainDB.playerInfoStruct.roleLv)
+            if (netData.heroLv + addLevel > DB.MainDB.playerInfoStruct.roleLv)
             {
                 
                 return "英雄等级最多只能升到和玩家一样的等级";
