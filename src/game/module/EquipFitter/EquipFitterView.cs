@@ -941,10 +941,10 @@ namespace game.module.EquipFitter {
             }
 
             // Caps the number of other same-suit pieces for the label. Below piece_num the count
-            // is kept; at or above it, piece_num minus count is used. Example: piece_num 4 with 2
+            // is kept; at or above it, piece_num minus one is used. Example: piece_num 4 with 2
             // others gives 2, then 3 after the increment, shown as "（3/4）".
             count = count < equipSuitBeans[data.suitTid].piece_num ? count : equipSuitBeans[data.suitTid].piece_num
-                    - count;
+                    - 1;
             // The increment counts the shown piece itself, so the label never shows zero for its
             // own suit.
             count++;
