@@ -95,7 +95,7 @@ namespace game.module.setting {
             Debug.Log(" container.m_musicBtn.selected:" + container.m_musicBtn.selected );
             container.m_effectBtn.selected = gameSettingStruct.soundEffects != 0;
             // Caches the toggle states as 1/0 because changeSever and changerUser send these
-            // cached values, not the live button states.
+            // cached values; musicSetting keeps them in step with the buttons.
             music = container.m_musicBtn.selected ? 1 : 0;
             soundEffects = container.m_effectBtn.selected ? 1 : 0;
         }
@@ -109,6 +109,8 @@ namespace game.module.setting {
             XSoundManager.instance.bgmPlayer.SetIsOn(container.m_musicBtn.selected);
             XSoundManager.instance.effectPlayer.SetIsOn(container.m_effectBtn.selected);
             XSoundManager.instance.SendToServer();
+            music = container.m_musicBtn.selected ? 1 : 0;
+            soundEffects = container.m_effectBtn.selected ? 1 : 0;
         }
 
 
