@@ -27,10 +27,8 @@ namespace game.platform {
         [XLua.Hotfix]
         public void ReceiveSDKMessage(string name, string context) {
             Debug.LogError(name);
-            Debug.LogError("======sdk==context==" + context);
             switch (name) {
                 case "login":
-                    Mvc.Open(MessagePopupView.Name, context);
                     OnlineUser onlineUser;
          
                     try
