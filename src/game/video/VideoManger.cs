@@ -58,12 +58,13 @@ namespace game.video
         {
             videoPlayer.Stop();
 
-            if (triggerCallback)
-            {
-                finishPlayCallback?.Invoke();
-            }
+            Action callback = finishPlayCallback;
             // The callback is cleared so a later loopPointReached cannot call it again.
             finishPlayCallback = null;
+            if (triggerCallback)
+            {
+                callback?.Invoke();
+            }
         }
 
         /// <summary>
@@ -71,10 +72,11 @@ namespace game.video
         /// </summary>
         private void FinishPlayVideo(VideoPlayer source)
         {
-            // The callback is cleared after it runs, so each Play gets at most one completion
+            // The callback is cleared before it runs, so each Play gets at most one completion
             // call.
-            finishPlayCallback?.Invoke();
+            Action callback = finishPlayCallback;
             finishPlayCallback = null;
+            callback?.Invoke();
         }
     }
 }
