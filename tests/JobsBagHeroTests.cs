@@ -124,6 +124,12 @@ public class JobsBagHeroTests
         GameFixture.Click("EquipBagView/equipList/" + (count - 1), "equipName GTextField \"皮绳吊坠\"");
         GameFixture.Click("EquipInfoView/sellBtn", "content GTextField \"确认出售选中的1件道具,获得以下奖励？\"");
         GameFixture.Click("SellAffirmView/confirmBtn", "addGridText GTextField \"" + (count - 1) + "/200\"");
+        // A piece marked for selling by hand stays marked, and counted, when the tabs are switched.
+        GameFixture.Click("EquipBagView/tidyBtn", "selectCountText GTextField \"已选择0个\"");
+        GameFixture.Click("EquipBagView/equipList/2", "selectCountText GTextField \"已选择1个\"");
+        GameFixture.Click("EquipBagView/n5", "EquipBagView");
+        GameFixture.Click("EquipBagView/n4", "EquipBagView");
+        Assert.Contains("selectCountText GTextField \"已选择1个\"", Engine.Screen());
     }
 
     [Fact]
@@ -209,7 +215,8 @@ public class JobsBagHeroTests
         string s = Smithy();
         int unidentified = JobsMainTests.Number(s, "IdentifyList GList items=");
         GameFixture.Click("SmithyView/IdentifyList/0", "IdentifyAdditiveAttribute0 GTextField \"？？？：？？？\"");
-        GameFixture.Click("SmithyView/IdentifyFreeBtn", "IdentifyList GList items=" + (unidentified - 1));
+        s = GameFixture.Click("SmithyView/IdentifyFreeBtn", "IdentifyList GList items=" + (unidentified - 1));
+        Assert.Matches("additionAttrDscTxt0 GTextField \".*（上限：[0-9]+）", s);   // the identified piece's caps show again
         GameFixture.Click("SmithyView/advanceTabBtn", "selectIndex=p1");
         GameFixture.Click("SmithyView/advancedOrAddAttrList/0", "rightFightNumText GTextField \"");
         s = GameFixture.Click("SmithyView/baptizeBtn", "leftFightNumText GTextField \"");

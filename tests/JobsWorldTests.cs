@@ -147,7 +147,7 @@ public class JobsWorldTests
     [Fact]
     public void Job51_EscortShowsTheGoodsAndARefreshRaisesTheirQuality()
     {
-        Tile(8, "goodsLv GRichTextField \"物资等级：12\"");
+        Assert.Contains("goodsNum GRichTextField \"物资数量：100%\"", Tile(8, "goodsLv GRichTextField \"物资等级：12\""));
         GameFixture.Click("EscortView/escortTaskBtn", "EscortTaskAndRecordView");
         GameFixture.Click("EscortTaskAndRecordView/updataGharryBtn", "goodsQuality GRichTextField \"物资品质：[color=#C65BF2]稀有[/color]\"");
         GameFixture.Click("EscortTaskAndRecordView/closeBtn", "EscortView");
