@@ -149,7 +149,6 @@ namespace UnityEngine
             get
             {
                 var f = this * Vector3.forward;
-                var u = this * Vector3.up;
                 float ex = (float)Math.Asin(Mathf.Clamp(-f.y, -1, 1)) * Mathf.Rad2Deg;
                 float ey, ez;
                 if (Math.Abs(f.y) < 0.9999f)
