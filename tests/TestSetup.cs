@@ -14,7 +14,7 @@ static class TestSetup
     [ModuleInitializer]
     public static void Init()
     {
-        string dir = Source();   // builds may go to another folder (BuildSlot); the sources stay in the tree
+        string dir = Source();   // builds may go to another folder; the sources stay in the tree
         while (!File.Exists(Path.Combine(dir, "Game.sln"))) dir = Path.GetDirectoryName(dir);
         Root = dir;
         Engine.AssetsPath = Path.Combine(Root, "Assets");
