@@ -4,12 +4,12 @@
 [System.AttributeUsage(System.AttributeTargets.Class, AllowMultiple = false)]
 public class FileNameAttribute : System.Attribute
 {
-    string xd;
+    string _fileName;
 
     public string fileName
     {
-        set { xd = value; }
-        get { return xd; }
+        set { _fileName = value; }
+        get { return _fileName; }
     }
 
 
