@@ -75,7 +75,7 @@ public static class XCollections
             T key = default(T);
             // Start below every value so an entry is chosen even when all values equal
             // int.MinValue.
-            int num = -2147483648;
+            int num = int.MinValue;
             foreach (KeyValuePair<T, int> keyValuePair in dictionary)
             {
                 if (keyValuePair.Value > num)
@@ -174,7 +174,7 @@ public static class XCollections
         float num = 0f;
         foreach (int num2 in list)
         {
-            num += (float)num2;
+            num += num2;
         }
         return num;
     }

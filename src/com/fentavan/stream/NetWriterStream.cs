@@ -81,7 +81,7 @@ namespace com.fentavan.stream
                 WriteSByte(123);
                 WriteInt16((short)value);
             }
-            else if (value < 2147483647 && value > -2147483648)
+            else if (value < int.MaxValue && value > int.MinValue)
             {
                 WriteSByte(124);
                 WriteInt32((int)value);
