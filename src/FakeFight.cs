@@ -180,11 +180,11 @@ public class FakeFight : MonoBehaviour
 		List<IEffectAnimTarget> list = new List<IEffectAnimTarget>();
 		foreach (Dictionary<int, IEffectAnimTarget> dictionary in this.allTargets.Values)
 		{
-			using (Dictionary<int, IEffectAnimTarget>.Enumerator enumerator2 = dictionary.GetEnumerator())
+			using (Dictionary<int, IEffectAnimTarget>.Enumerator enumerator = dictionary.GetEnumerator())
 			{
-				while (enumerator2.MoveNext())
+				while (enumerator.MoveNext())
 				{
-					KeyValuePair<int, IEffectAnimTarget> keyValuePair = enumerator2.Current;
+					KeyValuePair<int, IEffectAnimTarget> keyValuePair = enumerator.Current;
 					list.Add(keyValuePair.Value);
 				}
 			}

@@ -64,8 +64,8 @@ public static class XCollections
     /// </summary>
     public static Dictionary<T, int> GetTop<T>(this Dictionary<T, int> list, int count)
     {
-        Dictionary<T, int> dictionary = new Dictionary<T, int>(list);
-        Dictionary<T, int> dictionary2 = new Dictionary<T, int>();
+        Dictionary<T, int> remaining = new Dictionary<T, int>(list);
+        Dictionary<T, int> top = new Dictionary<T, int>();
         if (count >= list.Count)
         {
             return list;
@@ -76,7 +76,7 @@ public static class XCollections
             // Start below every value so an entry is chosen even when all values equal
             // int.MinValue.
             int num = int.MinValue;
-            foreach (KeyValuePair<T, int> keyValuePair in dictionary)
+            foreach (KeyValuePair<T, int> keyValuePair in remaining)
             {
                 if (keyValuePair.Value > num)
                 {
@@ -84,10 +84,10 @@ public static class XCollections
                     key = keyValuePair.Key;
                 }
             }
-            dictionary.Remove(key);
-            dictionary2.Add(key, num);
+            remaining.Remove(key);
+            top.Add(key, num);
         }
-        return dictionary2;
+        return top;
     }
 
     public static T GetValue<T>(this List<T> list, int index)
@@ -144,16 +144,16 @@ public static class XCollections
         }
         if (list.Count > 0)
         {
-            List<T> list2 = new List<T>(list);
-            List<T> list3 = new List<T>();
+            List<T> remaining = new List<T>(list);
+            List<T> picked = new List<T>();
             int num = Mathf.Min(list.Count, count);
             for (int i = 0; i < num; i++)
             {
-                int index = UnityEngine.Random.Range(0, list2.Count);
-                list3.Add(list2[index]);
-                list2.RemoveAt(index);
+                int index = UnityEngine.Random.Range(0, remaining.Count);
+                picked.Add(remaining[index]);
+                remaining.RemoveAt(index);
             }
-            return list3;
+            return picked;
         }
         return null;
     }
@@ -161,9 +161,9 @@ public static class XCollections
     public static float SumList(this IEnumerable<float> list)
     {
         float num = 0f;
-        foreach (float num2 in list)
+        foreach (float value in list)
         {
-            num += num2;
+            num += value;
         }
         return num;
     }
@@ -172,9 +172,9 @@ public static class XCollections
     {
         // Accumulates in float, so large int totals lose precision.
         float num = 0f;
-        foreach (int num2 in list)
+        foreach (int value in list)
         {
-            num += num2;
+            num += value;
         }
         return num;
     }
