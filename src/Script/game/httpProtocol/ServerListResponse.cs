@@ -123,10 +123,10 @@ namespace Script.game.httpProtocol
     /// </summary>
     public class ServerListResponse: BaseHttpResponse
     {
-        public Data1 data;
+        public ServerListData data;
     }
 
-    public class Data1
+    public class ServerListData
     {
         public List<Servers> servers;
         public Int16 code;
