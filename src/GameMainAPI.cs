@@ -18,11 +18,7 @@ public class GameMainAPI : MonoBehaviour
         VideoManger.ins.Init(videoPlayer, renderTexture);
         // LitJson has no built-in long-to-string or double-to-float conversion. These importers
         // let JSON numbers fill string and float fields.
-        JsonMapper.RegisterImporter((long input) =>
-        {
-            string input_str = input.ToString();
-            return input_str;
-        });
+        JsonMapper.RegisterImporter((long input) => input.ToString());
         JsonMapper.RegisterImporter((double input) => (float)input);
         JsonMapper.RegisterImporter<float, float>((float input) => input);
 

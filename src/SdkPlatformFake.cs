@@ -20,8 +20,7 @@ public class SdkPlatformFake : SdkPlatformBase
 
 	public override SdkParam GetDefParam()
 	{
-		SdkParam param = new SdkParam();
-		return param;
+		return new SdkParam();
 	}
 
 	public override void Init()
