@@ -36,7 +36,7 @@ namespace com.fentavan.stream
                 WriteSByte(122);
                 WriteSByte((sbyte)value);
             }
-            else if (value < 32767 && value > -32768)
+            else if (value < short.MaxValue && value > short.MinValue)
             {
                 WriteSByte(123);
                 WriteInt16((short)value);
@@ -76,7 +76,7 @@ namespace com.fentavan.stream
                 WriteSByte(122);
                 WriteSByte((sbyte)value);
             }
-            else if (value < 32767 && value > -32768)
+            else if (value < short.MaxValue && value > short.MinValue)
             {
                 WriteSByte(123);
                 WriteInt16((short)value);

@@ -35,7 +35,7 @@ namespace com.fentavan.utils
 				writer.Write((byte)122);
 				writer.Write((byte)value);
 			}
-			else if(value < 32767 && value > -32768) //2byte长度
+			else if(value < short.MaxValue && value > short.MinValue) //2byte长度
 			{
 				writer.Write((byte)123);
 				writer.Write((short)value);
