@@ -62,7 +62,7 @@ public class FakeFightStateReadyData : FakeFightStateBase
         if (beAttackCampId == 1)
             damage = Random.Range(-100, -1000);
         // Flat fighter slot: camp times 6 plus the index in the camp, so enemy 2 gives 8.
-        arg.damage = FightDamage.Create(beAttackCampId * 6 + beAttackerIndex, damage, 10, 0);
+        arg.damage = FightDamage.Create(beAttackCampId * 6 + beAttackerIndex, damage, DamageTypes.Harm_HP_Type, 0);
 
         fsm.AddData(arg);
     }
