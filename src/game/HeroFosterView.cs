@@ -134,7 +134,7 @@ namespace game
             }
         }
 
-        private void OnClickccc(EventContext context)
+        private void OnClickPrintLog(EventContext context)
         {
             GameLog.EltaviaInfo1("打印");
         }
