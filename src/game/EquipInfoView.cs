@@ -86,9 +86,9 @@ namespace game
                     SocketRequests.BagEquipLock(0, equip.uid);
                 }
                 lockInterval = true;
-                // bgx clears the flag after the delay; the flag is an instance field, so one
+                // ClearLockInterval clears the flag after the delay; the flag is an instance field, so one
                 // pending timer covers the view.
-                UnityTick.timer.DoOnce(1000, bgx);
+                UnityTick.timer.DoOnce(1000, ClearLockInterval);
             }
             else
             {
@@ -96,7 +96,7 @@ namespace game
             }
         }
 
-        private void bgx()
+        private void ClearLockInterval()
         {
             lockInterval = false;
         }
