@@ -357,13 +357,13 @@ namespace game
             {
                 var tempData = monsterSiegeBean.dam_point[i];
 
-                var xx = UI_PlayerDamageItem.CreateInstance();
+                var damageItem = UI_PlayerDamageItem.CreateInstance();
                 // Naming each slot by its index lets ShowTips find it through container.GetChild.
-                xx.name = i.ToString();
-                xx.visible = false;
-                container.AddChild(xx);
-                xx.SetXY(tempData.px, tempData.py);
-                itemList.Add(xx);
+                damageItem.name = i.ToString();
+                damageItem.visible = false;
+                container.AddChild(damageItem);
+                damageItem.SetXY(tempData.px, tempData.py);
+                itemList.Add(damageItem);
             }
 
         }

@@ -1631,12 +1631,12 @@ namespace game
 
                 // 素材提供的培养值
                 var itemExp = materMode.GetItemBean().effect_param1;
-                var aa = materMode.tid.ToString();
+                var tidKey = materMode.tid.ToString();
                 // An earlier selection of this item is cleared and the remaining need is
                 // recomputed. Without this, the item's own previous count would be counted twice.
                 if (selectItemDic.ContainsKey(materMode.tid.ToString()))
                 {
-                    selectItemDic[aa] = materMode.selectCount = 0;
+                    selectItemDic[tidKey] = materMode.selectCount = 0;
                     currentAddExp = GetAllExp();
                     needExp = allExp - currentAddExp - currentEquip.severData.startProgress;
                 }

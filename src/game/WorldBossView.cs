@@ -696,7 +696,7 @@ namespace game
             }
             var arg = new Arg { mapId = mapCfg.id, type = type };
 
-            var aaa = TableManager.GetAutoManageData(currentNobiCfg.trusteeship[0].num2);
+            var autoManageBean = TableManager.GetAutoManageData(currentNobiCfg.trusteeship[0].num2);
 
             if (currentNobiCfg.trusteeship[0].num2 == 0)
             {
@@ -704,7 +704,7 @@ namespace game
             }
             else
             {
-                if (aaa.try_type != 1)
+                if (autoManageBean.try_type != 1)
                 {
                     DateTime sendTime = DateTime.Now;
                     sendTime = sendTime.ToUniversalTime();
