@@ -98,11 +98,11 @@ namespace game
         {
             DotManager.PlayerDot(DotConst.Ancient_ruins_challengeBtn);
             AncientRuinsZJBean cfg = (AncientRuinsZJBean)context.sender.data;
-            // Despite its name, this is true when the chapter lies beyond the reached one, i.e.
+            // True when the chapter lies beyond the reached one, i.e.
             // still locked.
-            bool isPass = Array.IndexOf(allCfg, cfg) > arriveIndex;
+            bool isLocked = Array.IndexOf(allCfg, cfg) > arriveIndex;
             bool levelIsUnlock = DB.CheckpointDB.IsPass(cfg.lvlimit);     //是否已解锁
-            if (isPass || !levelIsUnlock)
+            if (isLocked || !levelIsUnlock)
             {
                 Mvc.Open(MessagePopupView.Name, $"未解锁");
                 return;
