@@ -337,29 +337,29 @@ namespace game
             SocketRequests.ReplaceEquipAttribute(currentSophistication.severData.id);
         }
         /// <summary>
-        /// Despite its name, lockList collects the indices that are not locked and are visible.
+        /// unlockedList collects the indices that are not locked and are visible.
         /// These are the stats the server is asked to re-roll. With every visible stat locked, or
         /// with no stats, nothing is sent.
         /// </summary>
         void BaptizeEquip(EventContext context)
         {
             DotManager.PlayerDot(DotConst.smithy_sophisticationBtn);
-            List<int> lockList = new List<int>();
+            List<int> unlockedList = new List<int>();
             for (int i = 0; i < 6; i++)
             {
                 //右边没有选 并且存在的变量
                 if (!container.GetChild("lockBtn_right" + i).asButton.selected && container.GetChild("lockBtn_right" + i).visible)
                 {
-                    lockList.Add(i);
+                    unlockedList.Add(i);
                 }
             }
-            if (lockList.Count == 0)
+            if (unlockedList.Count == 0)
             {
                 Mvc.Open("无附加属性，无法洗练", null);
             
                 return;
             }
-            SocketRequests.SophisticationHeroEquip(currentSophistication.severData.id, lockList.ToArray());
+            SocketRequests.SophisticationHeroEquip(currentSophistication.severData.id, unlockedList.ToArray());
         }
 
         /// <summary>
