@@ -467,7 +467,7 @@ namespace game
             for (int i = 0; i < heroRankCfgs.Length; i++)
             {
                 var cfg = heroRankCfgs[i];
-                if (!HaveLocalDataOfHeroTypeSetting(cfg.id))
+                if (!IsSetOnHeroTypeTab(cfg.id))
                 {
                     return cfg;
                 }
@@ -478,9 +478,9 @@ namespace game
 
 
         /// <summary>
-        /// Despite the name, this checks the configs currently set on tabs 1 to 3, not PlayerPrefs.
+        /// Checks the configs currently set on tabs 1 to 3, not PlayerPrefs.
         /// </summary>
-        bool HaveLocalDataOfHeroTypeSetting(int heroRankCfgId)
+        bool IsSetOnHeroTypeTab(int heroRankCfgId)
         {
             for (int i = 1; i <= 3; i++)
             {
