@@ -625,7 +625,7 @@ namespace game
             LevelsFFHBean chapterLevelCfg = TableManager.GetLevelsFFHData(playerLockCfg.levelid);
             if(chapterLevelCfg == null)
             {
-                AlertView.GetInstance().Show(string.Format("不存在id={0}的关卡", (object)playerLockCfg.levelid), null);
+                AlertView.GetInstance().Show(string.Format("不存在id={0}的关卡", playerLockCfg.levelid), null);
                 return;
             }
             Mvc.Open(BattleArrayUpTipView.Name, string.Format("通过第{0}解锁第{1}人上阵。", chapterLevelCfg.checkPointSerialNum, playerLockCfg.playerlock));

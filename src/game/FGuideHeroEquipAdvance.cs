@@ -30,7 +30,7 @@ namespace game
     public override void OnStart(GuideView guideView, int type)
     {
       GameLog.WenDebug("开始");
-      this.OpenView(HeroView.Name, (object) null);
+      this.OpenView(HeroView.Name, null);
       this.heroview = ViewControlUtils.GetView<HeroView>(HeroView.Name);
       this.myType = type;
       // The 100 ms one-shot delay gives the hero view time to fill its head list before
@@ -44,7 +44,7 @@ namespace game
       // Clears the timer id so a later DoOnce call that passes this.tick does not reuse a finished
       // timer.
       Script.core.u3d.tick.UnityTick.timer.ClearTimer(this.tick);
-      this.OpenView(GuideView.Name, (object) null);
+      this.OpenView(GuideView.Name, null);
       this.guideView = ViewControlUtils.GetView<GuideView>(GuideView.Name);
       GList mContainer = this.heroview.container.m_container;
       List<HeroUpModel> upList = DB.HeroDB.GetUpList(SortConst.HeroUpSort1);
@@ -60,7 +60,7 @@ namespace game
       }
       // Takes the first piece whose advance check returns no error, so list order decides which
       // slot is pointed at.
-      List<EquipModel> heroEquips = DB.EquipDB.GetEquipsByHeroUID(this.heroUpModel, (List<EquipModel>) null);
+      List<EquipModel> heroEquips = DB.EquipDB.GetEquipsByHeroUID(this.heroUpModel, null);
       for (int index = 0; index < heroEquips.Count; ++index)
       {
         EquipModel equipModel = heroEquips[index];
@@ -76,16 +76,16 @@ namespace game
       UI_HeroContent heroContent = this.heroview.heroContent.heroContent;
       heroContent.m_tab.selectedIndex = 0;
       GMovieClip mHand = this.guideView.container.m_hand;
-      GameLog.WenDebug("部位：" + (object) this.equipModel.equipConfig.pos);
+      GameLog.WenDebug("部位：" + this.equipModel.equipConfig.pos);
       // Slot buttons are named by equipment position, e.g. pos 3 gives "equipSlots3".
-      GButton child = heroContent.GetChild("equipSlots" + (object) this.equipModel.equipConfig.pos).asButton;
+      GButton child = heroContent.GetChild("equipSlots" + this.equipModel.equipConfig.pos).asButton;
       // Slot coordinates are local to heroContent, so its offset is added and half the width
       // centres the hand. For example, x 40 + offset 100 + width 80 / 2 gives 180.
       mHand.x = child.x + heroContent.x + child.width / 2f;
       mHand.y = child.y + heroContent.y + child.height / 2f;
       mHand.visible = true;
-      GameLog.WenDebug(" hand.x" + (object) mHand.x);
-      GameLog.WenDebug(" hand.y" + (object) mHand.y);
+      GameLog.WenDebug(" hand.x" + mHand.x);
+      GameLog.WenDebug(" hand.y" + mHand.y);
       // Set replaces all other stage click handlers, so the next tap anywhere ends the guide.
       Stage.inst.onClick.Set(new EventCallback1(this.FinishCurrentWeakGuide));
     }

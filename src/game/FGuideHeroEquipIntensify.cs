@@ -30,7 +30,7 @@ namespace game
     public override void OnStart(GuideView guideView, int type)
     {
       GameLog.WenDebug("开始");
-      this.OpenView(HeroView.Name, (object) null);
+      this.OpenView(HeroView.Name, null);
       this.heroview = ViewControlUtils.GetView<HeroView>(HeroView.Name);
       this.myType = type;
       // The 100 ms one-shot delay lets the hero view build its head list before it is read.
@@ -41,7 +41,7 @@ namespace game
     {
       GameLog.WenDebug("运行");
       Script.core.u3d.tick.UnityTick.timer.ClearTimer(this.tick);
-      this.OpenView(GuideView.Name, (object) null);
+      this.OpenView(GuideView.Name, null);
       this.guideView = ViewControlUtils.GetView<GuideView>(GuideView.Name);
       GList mContainer = this.heroview.container.m_container;
       List<HeroUpModel> upList = DB.HeroDB.GetUpList(SortConst.HeroUpSort1);
@@ -55,7 +55,7 @@ namespace game
           break;
         }
       }
-      List<EquipModel> heroEquips = DB.EquipDB.GetEquipsByHeroUID(this.heroUpModel, (List<EquipModel>) null);
+      List<EquipModel> heroEquips = DB.EquipDB.GetEquipsByHeroUID(this.heroUpModel, null);
       for (int index = 0; index < heroEquips.Count; ++index)
       {
         EquipModel equipModel = heroEquips[index];
@@ -74,14 +74,14 @@ namespace game
       // Tab 0 holds the equipment slots.
       heroContent.m_tab.selectedIndex = 0;
       GMovieClip mHand = this.guideView.container.m_hand;
-      GButton child = heroContent.GetChild("equipSlots" + (object) this.equipModel.equipConfig.pos).asButton;
+      GButton child = heroContent.GetChild("equipSlots" + this.equipModel.equipConfig.pos).asButton;
       // Local slot coordinates plus the heroContent offset, plus half the size, give the slot
       // centre in the view's space.
       mHand.x = child.x + heroContent.x + child.width / 2f;
       mHand.y = child.y + heroContent.y + child.height / 2f;
       mHand.visible = true;
-      GameLog.WenDebug(" hand.x" + (object) mHand.x);
-      GameLog.WenDebug(" hand.y" + (object) mHand.y);
+      GameLog.WenDebug(" hand.x" + mHand.x);
+      GameLog.WenDebug(" hand.y" + mHand.y);
       // Any stage click finishes the guide. Set drops any handlers already on stage clicks.
       Stage.inst.onClick.Set(new EventCallback1(this.FinishCurrentWeakGuide));
     }

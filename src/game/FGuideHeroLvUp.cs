@@ -29,7 +29,7 @@ namespace game
     public override void OnStart(GuideView guideView, int type)
     {
       GameLog.WenDebug("开始");
-      this.OpenView(HeroView.Name, (object) null);
+      this.OpenView(HeroView.Name, null);
       this.heroview = ViewControlUtils.GetView<HeroView>(HeroView.Name);
       this.myType = type;
       // The 100 ms one-shot delay lets the hero view finish building before the guide runs.
@@ -40,7 +40,7 @@ namespace game
     {
       GameLog.WenDebug("运行");
       Script.core.u3d.tick.UnityTick.timer.ClearTimer(this.tick);
-      this.OpenView(GuideView.Name, (object) null);
+      this.OpenView(GuideView.Name, null);
       this.guideView = ViewControlUtils.GetView<GuideView>(GuideView.Name);
       GList mContainer = this.heroview.container.m_container;
       List<HeroUpModel> upList = DB.HeroDB.GetUpList(SortConst.HeroUpSort1);
@@ -80,8 +80,8 @@ namespace game
       mHand.x = mHeroConfirmBtn.x + heroContent.x + mHeroConfirmBtn.width / 2f;
       mHand.y = mHeroConfirmBtn.y + heroContent.y + mHeroConfirmBtn.height / 2f;
       mHand.visible = true;
-      GameLog.WenDebug(" hand.x" + (object) mHand.x);
-      GameLog.WenDebug(" hand.y" + (object) mHand.y);
+      GameLog.WenDebug(" hand.x" + mHand.x);
+      GameLog.WenDebug(" hand.y" + mHand.y);
       // Set replaces earlier stage click handlers. The first tap anywhere ends the guide.
       Stage.inst.onClick.Set(new EventCallback1(this.FinishCurrentWeakGuide));
     }

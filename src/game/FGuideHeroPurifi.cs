@@ -27,7 +27,7 @@ namespace game
 
     public override void OnStart(GuideView guideView, int type)
     {
-      this.OpenView(HeroView.Name, (object) null);
+      this.OpenView(HeroView.Name, null);
       this.heroview = ViewControlUtils.GetView<HeroView>(HeroView.Name);
       this.myType = type;
       // DoLoop polls every 100 ms until DataComplete returns true. The timer is cleared only then.
@@ -40,7 +40,7 @@ namespace game
       if (!this.DataComplete())
         return;
       Script.core.u3d.tick.UnityTick.timer.ClearTimer(this.tick);
-      this.OpenView(GuideView.Name, (object) null);
+      this.OpenView(GuideView.Name, null);
       this.guideView = ViewControlUtils.GetView<GuideView>(GuideView.Name);
       GList mContainer = this.heroview.container.m_container;
       List<HeroUpModel> upList = DB.HeroDB.GetUpList(SortConst.HeroUpSort1);
@@ -76,8 +76,8 @@ namespace game
       mHand.x = mHeroConfirmBtn.x + heroContent.x + mHeroConfirmBtn.width / 2f;
       mHand.y = mHeroConfirmBtn.y + heroContent.y + mHeroConfirmBtn.height / 2f;
       mHand.visible = true;
-      GameLog.WenDebug(" hand.x" + (object) mHand.x);
-      GameLog.WenDebug(" hand.y" + (object) mHand.y);
+      GameLog.WenDebug(" hand.x" + mHand.x);
+      GameLog.WenDebug(" hand.y" + mHand.y);
       // Any stage click finishes the guide. Set overrides the other stage click handlers.
       Stage.inst.onClick.Set(new EventCallback1(this.FinishCurrentWeakGuide));
     }
