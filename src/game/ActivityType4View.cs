@@ -243,7 +243,7 @@ namespace game
             ui.m_discountText.url = data.discont < 10 ? GetActivityDiscount(data.discont) : "";
             ui.m_discountBg.visible = data.discont < 10;
             var itemData = TableManager.GetXQItemData(data.itemId);
-            SetItem(itemUi,(int)data.itemId,(int)data.itemNum);
+            SetItem(itemUi,data.itemId,data.itemNum);
             ui.m_itemName.text = "[color="+TableManager.GetEquipQualityTinctData(itemData.quality).color_value+"]"+data.itemName+"[/color]";
             ui.m_icon.url = UICommonUtils.GetProperty32X32Url(data.costId);
             ui.m_price.text = ""+data.price;

@@ -317,7 +317,7 @@ namespace game
 
 		void SellEquipRender(int index, GObject item)
 		{
-			NewEquipModel equipModel = (NewEquipModel)_canSellEqiupModels[index];
+			NewEquipModel equipModel = _canSellEqiupModels[index];
 			game.ui.Auction.UI_AuctionItem itemView = FairyILRObject.Cast<game.ui.Auction.UI_AuctionItem>(item);
 			game.ui.Common.UI_equipAdvanceItem equipItemView = FairyILRObject.Cast<game.ui.Common.UI_equipAdvanceItem>(itemView.m_sellEquipItem);
 			UICommonUtils.SetRewardItem(equipItemView.m_item, equipModel,true);

@@ -508,7 +508,7 @@ namespace game
                 heroItemView.m_isUpText.visible = false;
             }
 
-            UICommonUtils.SetHeroAvatar((GButton)heroItemView.m_heroBtn, heroBagModel);
+            UICommonUtils.SetHeroAvatar(heroItemView.m_heroBtn, heroBagModel);
             heroItemView.onClick.Add(OpenHeroDetail);
             
         }

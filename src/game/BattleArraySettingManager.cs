@@ -504,7 +504,7 @@ namespace game
 
         public void HeroItemRender(HeroUpModel data, int index, UI_battleArrayHero view)
         {
-            UICommonUtils.SetHeroAvatar((GButton)view.m_heroHeadBtn, data);
+            UICommonUtils.SetHeroAvatar(view.m_heroHeadBtn, data);
             view.selected = FindBattleUnitUI(data) != null;
             view.touchable = !(type == 4) || (data.GetPlayExpeditionHp() > 0);
             view.grayed = (type == 4) && !(data.GetPlayExpeditionHp() > 0);

@@ -97,7 +97,7 @@ namespace game
         {
             ItemStruct info = itemList[index];
             game.ui.Common.UI_RewardItem view = FairyILRObject.Cast<game.ui.Common.UI_RewardItem>(item);
-            NewItemModel model = new NewItemModel().SetItemLocalData((int)info.itemId, info.itemAmount);
+            NewItemModel model = new NewItemModel().SetItemLocalData(info.itemId, info.itemAmount);
             UICommonUtils.SetRewardItem(view, model, true);
         }
     }

@@ -84,7 +84,7 @@ namespace game
                 container.m_equipAddCom.GetChild("additionAttributeTxt"+j).asTextField.text = ColorQualityUtils.GetStrByColor(strByAddAttr, ColorQualityUtils.GetStrByAttr(equipAttributeStruct.attributeId, equipAttributeStruct.attributeValue));
             }
             UICommonUtils.SetEquipItemBtn(container.m_itemBtn, getRankEquipInfoResponse.equipId, getRankEquipInfoResponse.quality, 1);
-            container.m_equipName.text = ColorQualityUtils.GetStrByQuality((int)getRankEquipInfoResponse.quality, equipsBean.name);
+            container.m_equipName.text = ColorQualityUtils.GetStrByQuality(getRankEquipInfoResponse.quality, equipsBean.name);
             container.m_fighttingNum.text = getRankEquipInfoResponse.warPower.ToString();
             container.m_equipType.text = UICommonUtils.GetEquipType(equipsBean.pos);
             container.m_wearLv.SetVar("value", equipsBean.equip_level.ToString()).FlushVars();

@@ -794,7 +794,7 @@ namespace game
             }
             else if (itemBean.type != 3)
             {
-                clickItem.m_num.text = (amount >= 10000) ? string.Format("{0}万", (int)(amount / 10000)) : string.Format("{0}", amount);
+                clickItem.m_num.text = (amount >= 10000) ? string.Format("{0}万", amount / 10000) : string.Format("{0}", amount);
             }
             else
             {

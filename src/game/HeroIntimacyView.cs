@@ -34,7 +34,7 @@ namespace game
         public override void Init()
         {
             HeroIntimacyBinder.BindAll();
-            InitContainer((UI_HeroIntimacyView)UI_HeroIntimacyView.CreateInstance());
+            InitContainer(UI_HeroIntimacyView.CreateInstance());
             // The tab buttons stay untouchable until the configured timer fires, so they cannot be
             // clicked while the view is still opening.
             container.m_heroInfoBtn.touchable = false;

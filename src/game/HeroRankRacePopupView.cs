@@ -157,7 +157,7 @@ namespace game {
 
         private void ItemRenderer(int index, GObject item) {
             game.proto.ItemStruct award = response.awardList[index];
-            UICommonUtils.SetAwardItem((GComponent) FairyILRObject.Cast<UI_AwardItem>(item), award.itemId, award.itemAmount);
+            UICommonUtils.SetAwardItem(FairyILRObject.Cast<UI_AwardItem>(item), award.itemId, award.itemAmount);
         }
         
         /// <summary>

@@ -121,7 +121,7 @@ namespace game
             haveLock = data.haveLock;
             quality = data.quality;
             intensifyLevel = data.equipLv;
-            intensifyExp = (int)data.intensifyExp;
+            intensifyExp = data.intensifyExp;
             quality = data.quality;
             getTime = data.acquireTime;
 

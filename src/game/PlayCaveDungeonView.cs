@@ -282,7 +282,7 @@ namespace game
             }
             // The mini-game config is picked by the role level sent with the event that opened
             // this view.
-            var miniGameEXCfg = TableManager.GetSmallGameEXData((int) miniGameEventResponse.roleLv);
+            var miniGameEXCfg = TableManager.GetSmallGameEXData(miniGameEventResponse.roleLv);
             if (miniGameEXCfg == null)
             {
                 AlertView.GetInstance().Show(string.Format("不存在id为{0}的远征配置", id), null);
@@ -415,7 +415,7 @@ namespace game
                     box.m_hpBar.value = 1;
                     box.m_monsterAvatar.visible = true;
 
-                    var cfg = TableManager.GetSmallGameEXData((int)miniGameEventResponse.roleLv);
+                    var cfg = TableManager.GetSmallGameEXData(miniGameEventResponse.roleLv);
                     if (cfg == null)
                     {
                         box.m_monsterAvatar.m_avatar.url = "";
@@ -469,7 +469,7 @@ namespace game
                     box.m_hpBar.max = 1;
                     box.m_hpBar.value = 1;
 
-                    var cfg = TableManager.GetSmallGameEXData((int)miniGameEventResponse.roleLv);
+                    var cfg = TableManager.GetSmallGameEXData(miniGameEventResponse.roleLv);
                     if (cfg == null)
                     {
                         box.m_monsterAvatar.m_avatar.url = "";
@@ -520,7 +520,7 @@ namespace game
                 return;
             }
 
-            var miniGameEXCfg = TableManager.GetSmallGameEXData((int)miniGameEventResponse.roleLv);
+            var miniGameEXCfg = TableManager.GetSmallGameEXData(miniGameEventResponse.roleLv);
             if (clickExpeditionEleCfg == null || miniGameEXCfg == null)
             {
                 return;

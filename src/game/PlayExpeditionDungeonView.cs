@@ -122,7 +122,7 @@ namespace game
                 {
                     goFightEvent = GoFight,
                     enemyArray = selfDB.GetEnemyArrayData(monsterId, i),
-                    type = (int)BattleArrayType.PlayExpedition,
+                    type = BattleArrayType.PlayExpedition,
                     enemyFightPower = armyCfg.fightValue.ToString(),
                     title = "常用布阵",
                     mode = FormationMode.OnlyCommonUsePreset,
@@ -163,7 +163,7 @@ namespace game
             }
 
             // Sends the stored cell index. The reply arrives in FightResult.
-            SocketRequests.FightResult(clickCellIndex, (int)BattleArrayType.PlayExpedition, 0);
+            SocketRequests.FightResult(clickCellIndex, BattleArrayType.PlayExpedition, 0);
         }
 
         /// <summary>
@@ -969,7 +969,7 @@ namespace game
             FormationView.Open(BattleArrayView.Name, new FormationArg
             {
                 enemyArray = new EnemyData[0],
-                type = (int)BattleArrayType.PlayExpedition,
+                type = BattleArrayType.PlayExpedition,
                 title = "常用布阵",
                 mode = FormationMode.OnlyCommonUsePreset,
                 battleBtnText = "保存",

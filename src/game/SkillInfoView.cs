@@ -35,7 +35,7 @@ namespace game
         {
             // Each row index maps to one entry of intimacy_skill; rows beyond index 4 get a
             // description but keep their default lock text and state.
-            int skillId = (int)heroCfg.intimacy_skill[index];
+            int skillId = heroCfg.intimacy_skill[index];
             
             UI_skillInfo child = item.Cast<UI_skillInfo>();
             SkillStrengthenBean cfg = TableManager.GetSkillStrengthenData(skillId);

@@ -31,7 +31,7 @@ namespace game
         public TalentView() : base()
         {
             this.resPath = "ui/Talent";
-            this.lv = (int)MvcConst.View_Lv_2;
+            this.lv = MvcConst.View_Lv_2;
         }
 
         public  override void Init()

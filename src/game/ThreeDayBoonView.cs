@@ -28,7 +28,7 @@ namespace game
         {
             this.resPath = "ui/ThreeDayBoon";
             this.layer = MvcConst.Main_Top_Layer;
-            this.lv = (int)MvcConst.View_Lv_2;
+            this.lv = MvcConst.View_Lv_2;
         }
 
         public override void Init()

@@ -813,7 +813,7 @@ namespace game
         public static void SetNewHeroIcon(GComponent item, NewHeroModel data)
         {
             UI_HeroIcon UIicon = item as UI_HeroIcon;
-            UI_Hero heroImg = UIicon.m_icon as UI_Hero;
+            UI_Hero heroImg = UIicon.m_icon;
             heroImg.m_icon.SetSprite("atlas_hero_head_icon", data.icon, false);
             UIicon.m_frame.SetSprite("atlas_common", "head_round"+data.quality, false);
             UIicon.m_frame2.SetSprite("atlas_fight", "levelbg"+data.quality, false);

@@ -66,7 +66,7 @@ namespace game
         {
             ItemStruct info = currentList[index];
             UI_Item beanItem = FairyILRObject.Cast<UI_Item>(item);
-            beanItem.m_icon.url = UICommonUtils.GetProperty32X32Url((int)info.itemId);
+            beanItem.m_icon.url = UICommonUtils.GetProperty32X32Url(info.itemId);
             beanItem.m_numText.text = info.itemAmount + "";
         }
 
@@ -170,7 +170,7 @@ namespace game
             // xQItemBean is looked up but not used here.
             XQItemBean xQItemBean = TableManager.GetXQItemData(itemStruct.itemId);
             game.ui.Common.UI_RewardItem view = FairyILRObject.Cast<game.ui.Common.UI_RewardItem>(item);
-            NewItemModel model = new NewItemModel().SetItemLocalData((int)itemStruct.itemId, itemStruct.itemAmount);
+            NewItemModel model = new NewItemModel().SetItemLocalData(itemStruct.itemId, itemStruct.itemAmount);
             UICommonUtils.SetRewardItem(view, model, false);
         }
 

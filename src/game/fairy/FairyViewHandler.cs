@@ -19,7 +19,7 @@ namespace game.fairy
 
         protected override void OnDelView(ViewBean viewBean)
         {
-            rootContainer.GetLayerContainer(viewBean.instance.layer)?.RemoveChild((GObject)(GComponent)viewBean.instance.GetContainer());
+            rootContainer.GetLayerContainer(viewBean.instance.layer)?.RemoveChild((GComponent)viewBean.instance.GetContainer());
         }
     }
 }
