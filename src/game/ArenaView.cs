@@ -328,7 +328,7 @@ namespace game
             {
                 enemyArray = new EnemyData[0],
                 goFightEvent = null,
-                type = 3,
+                type = BattleArrayType.DefendGuard,
                 mode = 0,
                 battleBtnText = "保存",
                 title="防守阵容"

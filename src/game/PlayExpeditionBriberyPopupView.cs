@@ -97,10 +97,10 @@ namespace game
             {
                 goFightEvent = arg.callback,
                 enemyArray = selfDB.GetEnemyArrayData(arg.armyCfg.id, arg.index),
-                type = 4,
+                type = BattleArrayType.PlayExpedition,
                 enemyFightPower = arg.armyCfg.fightValue.ToString(),
                 title = "常用布阵",
-                mode = 2,
+                mode = FormationMode.OnlyCommonUsePreset,
                 battleBtnText = "开战",
                 onlyUidDic = selfDB.onlyUidDic
             });
