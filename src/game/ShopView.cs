@@ -60,10 +60,10 @@ namespace game {
                 container.m_buyEXpendText.text = "拥有" + tab.name;
                 container.m_expendIconImg1.url = UICommonUtils.GetItemIconUrl(tab.icon);
             }
-            var ss = TableManager.GetShopConfigData(5);
-            if (ss != null) {
-                container.m_updataIcon.url = UICommonUtils.GetItemIconUrl(ss.refreshCost[0].itemId);
-                container.m_updataCurrencyNum.text = ss.refreshCost[0].itemNum.ToString();
+            var refreshShopCfg = TableManager.GetShopConfigData(5);
+            if (refreshShopCfg != null) {
+                container.m_updataIcon.url = UICommonUtils.GetItemIconUrl(refreshShopCfg.refreshCost[0].itemId);
+                container.m_updataCurrencyNum.text = refreshShopCfg.refreshCost[0].itemNum.ToString();
             }
             container.m_expendNum2.text = DB.ItemDB.GetCountByTid(11).ToString();
             OnMvc(NC.Shop_BuyClose, Shop_BuyClose);
