@@ -14,7 +14,7 @@ namespace game.ui.PlayExpeditionBagPopup
 		public static void BindAll()
 		{
 			XLua.__XLua_Gen_Delegate52 a = __Hotfix0_BindAll;
-			if ((object)a != null)
+			if (a != null)
 			{
 				a();
 				return;

@@ -13,7 +13,7 @@ namespace game.ui.PlayExpeditionBriberyPopup
 		public static void BindAll()
 		{
 			XLua.__XLua_Gen_Delegate52 a = __Hotfix0_BindAll;
-			if ((object)a != null)
+			if (a != null)
 			{
 				a();
 				return;
@@ -47,7 +47,7 @@ namespace game.ui.PlayExpeditionBriberyPopup
         public static UI_PlayExpeditionBriberyPopupView CreateInstance()
 		{
             XLua.__XLua_Gen_Delegate1076 a = __Hotfix0_CreateInstance;
-            if ((object)a != null)
+            if (a != null)
 			{
 				return a();
 			}
@@ -65,7 +65,7 @@ namespace game.ui.PlayExpeditionBriberyPopup
         public override void ConstructFromXML(XML xml)
 		{
             XLua.__XLua_Gen_Delegate1 a = __Hotfix0_ConstructFromXML;
-            if ((object)a != null)
+            if (a != null)
 			{
 				a(this, xml);
 				return;

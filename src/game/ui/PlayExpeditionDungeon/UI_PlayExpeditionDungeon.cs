@@ -14,7 +14,7 @@ namespace game.ui.PlayExpeditionDungeon
         public static void BindAll()
         {
             XLua.__XLua_Gen_Delegate52 a = __Hotfix0_BindAll;
-            if ((object)a != null)
+            if (a != null)
             {
                 a();
                 return;
@@ -49,7 +49,7 @@ namespace game.ui.PlayExpeditionDungeon
         public static UI_FunBtn CreateInstance()
         {
             XLua.__XLua_Gen_Delegate1072 a = __Hotfix0_CreateInstance;
-            if ((object)a != null)
+            if (a != null)
             {
                 return a();
             }
@@ -67,7 +67,7 @@ namespace game.ui.PlayExpeditionDungeon
         public override void ConstructFromXML(XML xml)
         {
             XLua.__XLua_Gen_Delegate1 a = __Hotfix0_ConstructFromXML;
-            if ((object)a != null)
+            if (a != null)
             {
                 a(this, xml);
                 return;
@@ -112,7 +112,7 @@ namespace game.ui.PlayExpeditionDungeon
         public static UI_MapItem CreateInstance()
         {
             XLua.__XLua_Gen_Delegate1073 a = __Hotfix0_CreateInstance;
-            if ((object)a != null)
+            if (a != null)
             {
                 return a();
             }
@@ -130,7 +130,7 @@ namespace game.ui.PlayExpeditionDungeon
         public override void ConstructFromXML(XML xml)
         {
             XLua.__XLua_Gen_Delegate1 a = __Hotfix0_ConstructFromXML;
-            if ((object)a != null)
+            if (a != null)
             {
                 a(this, xml);
                 return;
@@ -180,7 +180,7 @@ namespace game.ui.PlayExpeditionDungeon
         public static UI_MonsterAvatar CreateInstance()
         {
             XLua.__XLua_Gen_Delegate1074 a = __Hotfix0_CreateInstance;
-            if ((object)a != null)
+            if (a != null)
             {
                 return a();
             }
@@ -198,7 +198,7 @@ namespace game.ui.PlayExpeditionDungeon
         public override void ConstructFromXML(XML xml)
         {
             XLua.__XLua_Gen_Delegate1 a = __Hotfix0_ConstructFromXML;
-            if ((object)a != null)
+            if (a != null)
             {
                 a(this, xml);
                 return;
@@ -246,7 +246,7 @@ namespace game.ui.PlayExpeditionDungeon
         public static UI_PlayExpeditionDungeonView CreateInstance()
         {
             XLua.__XLua_Gen_Delegate1075 a = __Hotfix0_CreateInstance;
-            if ((object)a != null)
+            if (a != null)
             {
                 return a();
             }
@@ -265,7 +265,7 @@ namespace game.ui.PlayExpeditionDungeon
         public override void ConstructFromXML(XML xml)
         {
             XLua.__XLua_Gen_Delegate1 a = __Hotfix0_ConstructFromXML;
-            if ((object)a != null)
+            if (a != null)
             {
                 a(this, xml);
                 return;

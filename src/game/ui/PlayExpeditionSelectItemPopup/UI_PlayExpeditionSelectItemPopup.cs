@@ -14,7 +14,7 @@ namespace game.ui.PlayExpeditionSelectItemPopup
         public static void BindAll()
         {
             XLua.__XLua_Gen_Delegate52 a = __Hotfix0_BindAll;
-            if ((object)a != null)
+            if (a != null)
             {
                 a();
                 return;
@@ -53,7 +53,7 @@ namespace game.ui.PlayExpeditionSelectItemPopup
         public static UI_Item CreateInstance()
         {
             XLua.__XLua_Gen_Delegate1070 a = __Hotfix0_CreateInstance;
-            if ((object)a != null)
+            if (a != null)
             {
                 return a();
             }
@@ -71,7 +71,7 @@ namespace game.ui.PlayExpeditionSelectItemPopup
         public override void ConstructFromXML(XML xml)
         {
             XLua.__XLua_Gen_Delegate1 a = __Hotfix0_ConstructFromXML;
-            if ((object)a != null)
+            if (a != null)
             {
                 a(this, xml);
                 return;
@@ -114,7 +114,7 @@ namespace game.ui.PlayExpeditionSelectItemPopup
         public static UI_PlayExpeditionSelectItemPopupView CreateInstance()
         {
             XLua.__XLua_Gen_Delegate1071 a = __Hotfix0_CreateInstance;
-            if ((object)a != null)
+            if (a != null)
             {
                 return a();
             }
@@ -133,7 +133,7 @@ namespace game.ui.PlayExpeditionSelectItemPopup
         public override void ConstructFromXML(XML xml)
         {
             XLua.__XLua_Gen_Delegate1 a = __Hotfix0_ConstructFromXML;
-            if ((object)a != null)
+            if (a != null)
             {
                 a(this, xml);
                 return;

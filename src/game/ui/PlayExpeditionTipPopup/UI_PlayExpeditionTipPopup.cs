@@ -14,7 +14,7 @@ namespace game.ui.PlayExpeditionTipPopup
         public static void BindAll()
         {
             XLua.__XLua_Gen_Delegate52 a = __Hotfix0_BindAll;
-            if ((object)a != null)
+            if (a != null)
             {
                 a();
                 return;
@@ -58,7 +58,7 @@ namespace game.ui.PlayExpeditionTipPopup
         public static UI_PlayExpeditionTipPopupView CreateInstance()
         {
             XLua.__XLua_Gen_Delegate1069 a = __Hotfix0_CreateInstance;
-            if ((object)a != null)
+            if (a != null)
             {
                 return a();
             }
@@ -74,7 +74,7 @@ namespace game.ui.PlayExpeditionTipPopup
         public override void ConstructFromXML(XML xml)
         {
             XLua.__XLua_Gen_Delegate1 a = __Hotfix0_ConstructFromXML;
-            if ((object)a != null)
+            if (a != null)
             {
                 a(this, xml);
                 return;

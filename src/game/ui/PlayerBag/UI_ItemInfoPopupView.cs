@@ -24,7 +24,7 @@ namespace game.ui.PlayerBag
         public static UI_ItemInfoPopupView CreateInstance()
         {
             XLua.__XLua_Gen_Delegate1068 a = __Hotfix0_CreateInstance;
-            if ((object)a != null)
+            if (a != null)
             {
                 return a();
             }
@@ -42,7 +42,7 @@ namespace game.ui.PlayerBag
         public override void ConstructFromXML(XML xml)
         {
             XLua.__XLua_Gen_Delegate1 a = __Hotfix0_ConstructFromXML;
-            if ((object)a != null)
+            if (a != null)
             {
                 a(this, xml);
                 return;
