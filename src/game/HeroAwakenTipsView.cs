@@ -54,9 +54,9 @@ namespace game
             data.m_attrName.text = currentAttrs[attrId].name;
             data.m_currentNum.text = currentAttrs[attrId].valueStr;
             data.m_nextNum.text = nextAttrs[attrId].valueStr;
-            // Percentage stats store fractions, so the difference is multiplied by 100. For
-            // example, 0.05 to 0.08 displays as "+ 3%" (subject to floating-point formatting).
-            data.m_leftNum.text = currentAttrs[attrId].unit == "%" ? $"+ {(nextAttrs[attrId].value - currentAttrs[attrId].value)*100}%": $"+ {(nextAttrs[attrId].value - currentAttrs[attrId].value)}";
+            // Percentage stats keep whole percent in value, so 0.05 to 0.08 (5 to 8) displays as
+            // "+ 3%".
+            data.m_leftNum.text = currentAttrs[attrId].unit == "%" ? $"+ {(nextAttrs[attrId].value - currentAttrs[attrId].value)}%": $"+ {(nextAttrs[attrId].value - currentAttrs[attrId].value)}";
 
         }
 

@@ -84,11 +84,11 @@ namespace game
 			upItem.m_attrName.text = currentAttrs[key].name;
 			upItem.m_currentNum.text = currentAttrs[key].valueStr;
 			upItem.m_nextNum.text = nextAttrs[key].valueStr;
-			// Percentage attributes store a fraction, so the gain is multiplied by 100: 0.05 to
-			// 0.08 shows "+ 3%" (floating-point error can add trailing digits).
+			// Percentage attributes keep whole percent in value, so 0.05 to 0.08 (5 to 8) shows
+			// "+ 3%".
 			if (currentAttrs[key].unit == "%")
 			{
-				upItem.m_leftNum.text = "+ "+((nextAttrs[key].value-currentAttrs[key].value)*100)+"%";   
+				upItem.m_leftNum.text = "+ "+(nextAttrs[key].value-currentAttrs[key].value)+"%";   
 			}
 			else
 			{
