@@ -240,7 +240,7 @@ namespace game
             container.m_skillDesc.text = DB.HeroDB.GetSkillTip(cfgData.skillId);
             container.m_campType.url = UICommonUtils.GetCampIconUrl(cfgData.camp);
             container.m_damageType.url = UICommonUtils.GetDamageUrl(cfgData.damageType);
-            container.m_jobType.url = UICommonUtils.GetCampIconUrl(cfgData.job);
+            container.m_jobType.url = UICommonUtils.GetWhiteJobIconUrl(cfgData.job);
             container.m_job.SetVar("name", DB.HeroDB.GetJobName(cfgData.id)).FlushVars();
             container.m_name.text = ColorQualityUtils.GetStrByQuality(quality, cfgData.name);
         }
