@@ -167,14 +167,13 @@ namespace game
             {
                 this.container.m_campType.url = UICommonUtils.GetCampIconUrl(heroBean.camp);
                 this.container.m_damageType.url = UICommonUtils.GetDamageUrl(heroBean.damageType);
-                // The job icon is built with the camp icon helper, passing heroBean.job.
-                this.container.m_jobType.url = UICommonUtils.GetCampIconUrl(heroBean.job);
+                this.container.m_jobType.url = UICommonUtils.GetWhiteJobIconUrl(heroBean.job);
             }
             else
             {
                 this.container.m_campType.url = UICommonUtils.GetCampIconUrl(-1);
                 this.container.m_damageType.url = UICommonUtils.GetDamageUrl(-1);
-                this.container.m_jobType.url = UICommonUtils.GetCampIconUrl(-1);
+                this.container.m_jobType.url = UICommonUtils.GetWhiteJobIconUrl(-1);
             }
 
         }
