@@ -139,7 +139,7 @@ namespace game
             UICommonUtils.SetHeroAvatar(container.m_heroHead, heroUpModel);
             container.m_campType.url = UICommonUtils.GetCampIconUrl(heroUpModel.cfgData.camp);
             container.m_damageType.url = UICommonUtils.GetDamageUrl(heroUpModel.cfgData.damageType);
-            container.m_jobType.url = UICommonUtils.GetCampIconUrl(heroUpModel.cfgData.job);
+            container.m_jobType.url = UICommonUtils.GetWhiteJobIconUrl(heroUpModel.cfgData.job);
         }
 
         /// <summary>
