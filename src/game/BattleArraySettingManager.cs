@@ -511,7 +511,7 @@ namespace game
             view.m_name.text = data.cfgData.name;
             view.m_campType.url = UICommonUtils.GetCampIconUrl(data.cfgData.camp);
             view.m_damageType.url = UICommonUtils.GetDamageUrl(data.cfgData.damageType);
-            view.m_jobType.url = UICommonUtils.GetCampIconUrl(data.cfgData.job);
+            view.m_jobType.url = UICommonUtils.GetWhiteJobIconUrl(data.cfgData.job);
             if(type == 4)
             {
                 view.m_haveHp.selectedIndex = 1;

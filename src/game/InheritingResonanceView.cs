@@ -179,7 +179,7 @@ namespace game
             arg.upUid = upId;
             ui.m_campType.url = UICommonUtils.GetCampIconUrl(heroUpModel.cfgData.camp);
             ui.m_damageType.url = UICommonUtils.GetDamageUrl(heroUpModel.cfgData.damageType);
-            ui.m_jobType.url = UICommonUtils.GetCampIconUrl(heroUpModel.cfgData.job);
+            ui.m_jobType.url = UICommonUtils.GetWhiteJobIconUrl(heroUpModel.cfgData.job);
             ui.m_name.text = heroUpModel.cfgData.name;
             ui.m_heroHeadBtn.data = arg;
             ui.m_heroHeadBtn.onClick.Set(HeroClick);
@@ -258,7 +258,7 @@ namespace game
             UICommonUtils.SetHeroAvatar(ui.m_heroHeadBtn, uPheroModel);
             ui.m_campType.url = UICommonUtils.GetCampIconUrl(uPheroModel.cfgData.camp);
             ui.m_damageType.url = UICommonUtils.GetDamageUrl(uPheroModel.cfgData.damageType);
-            ui.m_jobType.url = UICommonUtils.GetCampIconUrl(uPheroModel.cfgData.job);
+            ui.m_jobType.url = UICommonUtils.GetWhiteJobIconUrl(uPheroModel.cfgData.job);
             ui.m_name.text = uPheroModel.cfgData.name;
         }
 

@@ -90,7 +90,7 @@ namespace game
             UICommonUtils.SetHeroAvatar(container.m_hero.m_heroHeadBtn, heroUpData);
             ui.m_campType.url = UICommonUtils.GetCampIconUrl(uPheroModel.cfgData.camp);
             ui.m_damageType.url = UICommonUtils.GetDamageUrl(uPheroModel.cfgData.damageType);
-            ui.m_jobType.url = UICommonUtils.GetCampIconUrl(uPheroModel.cfgData.job);
+            ui.m_jobType.url = UICommonUtils.GetWhiteJobIconUrl(uPheroModel.cfgData.job);
             ui.m_name.text = uPheroModel.cfgData.name;
             container.m_hero.touchable = false;
         }

@@ -59,7 +59,7 @@ namespace game
             UICommonUtils.SetHeroAvatar(ui.m_heroHeadBtn, uPheroModel);
             ui.m_campType.url = UICommonUtils.GetCampIconUrl(uPheroModel.cfgData.camp);
             ui.m_damageType.url = UICommonUtils.GetDamageUrl(uPheroModel.cfgData.damageType);
-            ui.m_jobType.url = UICommonUtils.GetCampIconUrl(uPheroModel.cfgData.job);
+            ui.m_jobType.url = UICommonUtils.GetWhiteJobIconUrl(uPheroModel.cfgData.job);
             ui.m_name.text = uPheroModel.cfgData.name;
             ui.data = uPheroModel;
             ui.onClick.Set(HeroClick);
