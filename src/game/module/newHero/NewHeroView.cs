@@ -31,6 +31,7 @@ namespace game.module.newHero
 			game.ui.NewHero.NewHeroBinder.BindAll();
 			InitContainer(UI_NewHeroView.CreateInstance());
 			container.m_closeBtn.onClick.Add(Close);
+			container.m_lvUp.m_attrList.itemRenderer = AttrRender;
 		}
 
 		private void AttrRender(int index, GObject item)
@@ -56,6 +57,7 @@ namespace game.module.newHero
 		{
 			// The caller must pass a NewHeroModel; any other type throws here.
 			hero = (NewHeroModel) param;
+			container.m_lvUp.m_attrList.numItems = hero.panelAttrList.Count;
 		}
 	}
 }
