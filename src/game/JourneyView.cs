@@ -450,7 +450,8 @@ namespace game
             LevelsFFHBean levelsFFHData1 = TableManager.GetLevelsFFHData(selectMinutiaId);
             ChallengeLevel(selectMinutiaId);
 #if UNITY_EDITOR || UNITY_ANDROID || UNITY_IOS
-            SocketRequests.WorldMapUpdate(levelsFFHData1.chapterId, 0);
+            if (levelsFFHData1 != null)
+                SocketRequests.WorldMapUpdate(levelsFFHData1.chapterId, 0);
 #endif
             AnalysisManager.instance.Send("YZ_KSTZ");
         }
@@ -461,6 +462,11 @@ namespace game
             selectMinutiaId = minutiaId;
             DotManager.PlayerDot(DotConst.expedition_Quick_challengesBtn);
             LevelsFFHBean levelsFFHData = TableManager.GetLevelsFFHData(selectMinutiaId);
+            if (levelsFFHData == null)
+            {
+                Mvc.Open(MessagePopupView.Name, $"错误: {selectMinutiaId}");
+                return;
+            }
             int needItemNum = selectMinutiaId == GetNextLv() ? 0 : levelsFFHData.costItem[0].count;
             NewItemModel needItem = new NewItemModel().SetItemLocalData(levelsFFHData.costItem[0].id, needItemNum);
             if (DB.NewEquipDB.IsFullEquipBag())
@@ -569,7 +575,7 @@ namespace game
         private void RefreshView(object data)
         {
             container.visible = true;
-            container.m_checkpointNum.text = TableManager.GetLevelsFFHData(GetNextLv()).checkPointName;
+            container.m_checkpointNum.text = TableManager.GetLevelsFFHData(GetNextLv())?.checkPointName;
 
             WorldMapBean mapBean = TableManager.GetWorldMapData(DB.MainDB.playerInfoStruct.map);
             if (mapBean != null)
@@ -937,7 +943,7 @@ namespace game
         {
             int id = DB.MainDB.playerInfoStruct.map + 1;
             WorldMapBean worldMapBean = TableManager.GetWorldMapData(id);
-            var maxMapId = TableManager.GetLevelsFFHData(GetNextLv()).chapterId;
+            var maxMapId = TableManager.GetLevelsFFHData(GetNextLv())?.chapterId;
             if (worldMapBean == null || id > maxMapId) { return; }
             if (DB.MainDB.GetGoMapError(worldMapBean.id) == null)
             {
