@@ -658,7 +658,7 @@ namespace game
                 container.m_Levels.m_mapDetailBtn.m_c_type.selectedIndex =0;
             }
 
-            container.m_Levels.m_mapName.text = mapBean.name;
+            container.m_Levels.m_mapName.text = mapBean?.name;
 
             RefreshAwardProcessBar(null);
         }
