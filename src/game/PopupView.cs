@@ -106,7 +106,7 @@ namespace game
             else if (arg.type == 2)
             {
                 GameLog.DalrovioDebug("发送英雄回收协议");
-                // Type 2 only closes the view named by arg.str and sends no request of its own.
+                SocketRequests.HeroBreakDown(string.Join(",", strList));
                 Mvc.Close(arg.str);
             }
             // The view closes straight after sending, so the server's reply has to be handled
