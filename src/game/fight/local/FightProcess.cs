@@ -113,6 +113,11 @@ namespace game.fight.local {
 
             FightLogic.logicSkillHarm(harmStruct, actRole.getRoleModel(), targetRoleModel);
 
+            var effectTargetStruct = new EffectTargetStruct();
+            effectTargetStruct.id = target.getId();
+            effectTargetStruct.harmList.Add(harmStruct);
+            skillEffectStruct.effectTargetList.Add(effectTargetStruct);
+
             // A role brought to zero HP is taken out of its slot at once, so later actions in the
             // same bout cannot pick it.
             if (targetRoleModel.hp <= 0) {
