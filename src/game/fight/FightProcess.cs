@@ -56,8 +56,12 @@ namespace game.fight
             this.currentSkillIndex = 0;
             this.currentEffectIndex = 0;
             this.isFighting = true;
-            // The start is deferred by 300 ms. Passing the previous handle lets the timer reuse or
-            // replace it, so calling playFight again does not leave two chains running.
+            // The start is deferred by 300 ms. The previous replay's skill and effect timers are
+            // cleared and its start handle is passed back to be replaced, so no timer of an older
+            // replay fires on the new state. A move already issued through MoveSpring is not
+            // cancelled here.
+            UnityTick.timer.ClearTimer(tickPlaySkill);
+            UnityTick.timer.ClearTimer(tickPlaySkillEffect);
             this.tickDelayStart = UnityTick.timer.DoOnce(300, playBout, this.tickDelayStart);
         }
 
