@@ -160,8 +160,8 @@ public class PrayScene : MonoBehaviour {
 				id = temp[i].heroId;
 			}
 
-			// Only types 4 and 3 add a quality. Index i of cardsQuality matches prayCards[i] only
-			// when every entry is one of these types.
+			// Heroes (type 4) take their hero quality, equipment (type 3) its grade and any other
+			// item its own quality, so index i of cardsQuality matches prayCards[i].
 			if (data.type == 4)
 			{
                 cardsQuality.Add(TableManager.GetXqHeroRoleData(id).quality);
@@ -169,6 +169,10 @@ public class PrayScene : MonoBehaviour {
 			else if(data.type == 3)
 			{
                 cardsQuality.Add(TableManager.GetXQEquipData(id).grade);
+			}
+			else
+			{
+				cardsQuality.Add(data.quality);
 			}
 
 		}
