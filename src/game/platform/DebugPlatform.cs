@@ -27,9 +27,8 @@ namespace game.platform {
         public override void Login()
         {
             var _userName = UnityEngine.PlayerPrefs.GetString("lastTimeUserName");
-            // The password is stored under the user name as its PlayerPrefs key, so an empty last
-            // user name reads the entry keyed by an empty string.
-            var _passWord = UnityEngine.PlayerPrefs.GetString(_userName);
+            // The password is not kept on the device, so it starts empty and is typed again.
+            var _passWord = "";
             var text = new UserText
             {
                 _userName = _userName,

@@ -61,7 +61,7 @@ namespace game.module.register
             else
             {
                 string str = PlayerPrefs.GetString("lastTimeUserName");
-                string str2 = PlayerPrefs.GetString(str);
+                string str2 = "";
                 UserText text2 = new UserText {
                     _userName = str,
                     _passWord = str2
@@ -102,7 +102,7 @@ namespace game.module.register
             string tempUserName = base.container.m_userCombox.value;
             base.container.m_inputUserNameTxt.asTextInput.text = tempUserName;
             base.container.m_versionsTxt.text = Main.ProjectConfig.AppVersionName;
-            string tempPassWord = PlayerPrefs.GetString(tempUserName);
+            string tempPassWord = "";
             base.container.m_inputPassWorldTxt.asTextInput.text = tempPassWord;
             base.container.m_userCombox.selectedIndex = -1;
         }
@@ -157,13 +157,13 @@ namespace game.module.register
                 Session.GetInstance().loginServerData = response.data.server;
                 Mvc.Open(MessagePopupView.Name, "登录成功");
                 PlayerPrefs.SetString("lastTimeUserName", this.userTest);
-                PlayerPrefs.SetString("lastTimeUserpassWord", this.passWordTest);
                 if (PlayerPrefs.GetString(this.userTest) == "")
                 {
                     this._userNameCount = PlayerPrefs.GetInt("_userNameCount");
                     PlayerPrefs.SetInt("_userNameCount", ++this._userNameCount);
                     PlayerPrefs.SetString("user" + (this._userNameCount - 1), this.userTest);
-                    PlayerPrefs.SetString(this.userTest, this.passWordTest);
+                    // Marks the account as known; the password is not kept on the device.
+                    PlayerPrefs.SetString(this.userTest, "1");
                 }
                 DB.MainDB.userName = this.userTest;
                 DB.MainDB.passWord = this.passWordTest;
