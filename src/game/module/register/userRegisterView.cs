@@ -98,7 +98,8 @@ namespace game.module.register
                     _userNameCount = PlayerPrefs.GetInt("_userNameCount");
                     PlayerPrefs.SetInt("_userNameCount", ++_userNameCount);
                     PlayerPrefs.SetString("user" + (_userNameCount-1),userName);
-                    PlayerPrefs.SetString(userName,passWord);
+                    // Marks the account as known; the password is not kept on the device.
+                    PlayerPrefs.SetString(userName, "1");
                 }
                 Mvc.Send(NC.User_Register,tempUser);
                 Mvc.Open(MessagePopupView.Name, "注册成功");
