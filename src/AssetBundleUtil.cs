@@ -31,17 +31,16 @@ public class AssetBundleUtil
         // 内置文件在Android中是jar:file://开头的, 它只支持WWW方式读取
         string default_path = System.IO.Path.Combine(AssetBundleUtil.GetStreamingAssetsPath(), path);
         WWW @default = new WWW(default_path);
-        // The error is checked before the wait loop, so it only catches a failure that has already
-        // been reported at this point.
+        // 等待加载完成
+        do
+        {
+        } while (!@default.isDone);
+        // The error is set only once the request is done, so it is checked after the wait.
         if (@default.error != null)
         {
             Debug.LogError("error while reading files : " + default_path);
             return null;
         }
-        // 等待加载完成
-        do
-        {
-        } while (!@default.isDone);
         return @default.text;
     }
 
