@@ -57,10 +57,9 @@ namespace EffectAinm
                 effect.transform.position = basePosition + effectOffset;
                 if (rotateWithCamp)
                 {
-                    // Relies on EffectPosition ordering: values above BeAttackerPosition count as
-                    // the defender side, values below as the attacker side, and BeAttackerPosition
-                    // itself is never flipped.
-                    if (position > EffectPosition.BeAttackerPosition && arg.beAttackCampId == 0)
+                    // Relies on EffectPosition ordering: BeAttackerPosition and the values above it
+                    // count as the defender side, values below as the attacker side.
+                    if (position >= EffectPosition.BeAttackerPosition && arg.beAttackCampId == 0)
                     {
                         // Flips the effect when the defender is camp 0 or the attacker is camp 1,
                         // so it faces the other way.
