@@ -24,11 +24,11 @@ public static class UIConst
 
     // 小吐司
     public static UIViewContext SimpleToastView = new UIViewContext(
-        typeof(FormationView),
-        "view/FormationView/FormationView.prefab");
+        typeof(SimpleToastView),
+        "uiframe/SimpleToastView.prefab");
     /// <summary>
-    /// The toast window is built from SimpleToastView, which carries the FormationView type and the
-    /// FormationView prefab path, so it loads the same prefab as FormationWindow.
+    /// The toast window is built from SimpleToastView, the same view type and prefab path as
+    /// UIFrameWindows.SimpleToastWindow.
     /// </summary>
     public static UIWindowContext SimpleToastWindow = UIFrameConst.CreateWindow0(SimpleToastView, "Toast", 9);
 
