@@ -40,8 +40,20 @@ public class JobsBagHeroTests
         JobsWorldTests.Tile(10, "BagView");
         string s = GameFixture.Click("BagView/tab3", "debrisList GList items=1");
         Assert.Contains("dscText GTextField \"数量：3/3\"", s);   // the server's shards over the table's need
+        s = GameFixture.Click("BagView/debrisList/0/debrisItem/debrisBtn", "HeroInfoPopupView");   // the preview of the shard's hero
+        Assert.Contains("jobType AssetBundleGLoader url=icons/job/white/job_5", s);   // Sylva's job
+        Engine.Click("HeroInfoPopupView/window/closeBtn");
         GameFixture.Click("BagView/debrisList/0/debrisItem/compoundBtn", "countNumText GTextField \"1/1\"");
         GameFixture.Click("CompountView/compountBtn", "debrisList GList items=0");   // 10323 pushes none left
+    }
+
+    [Fact]
+    public void Job11_LegacyBagsHeroPopupShowsTheHerosJobIcon()
+    {
+        JobsWorldTests.Tile(10, "BagView");
+        GameFixture.Click("BagView/tab1", "heroList GList items=1");
+        string s = GameFixture.Click("BagView/heroList/0/heroItem", "HeroInfoPopupView");
+        Assert.Contains("jobType AssetBundleGLoader url=icons/job/white/job_1", s);   // Lumen's job
     }
 
     [Fact]
@@ -109,8 +121,9 @@ public class JobsBagHeroTests
     public void Job19_LegacyHeroLevelsUpWithTheRepliedLevelAndPower()
     {
         JobsWorldTests.Tile(9, "HeroView");
-        GameFixture.Click("HeroView/container/3", "heroName GTextField \"[color=#3FD26A]Sylva[/color]\"");
-        string s = GameFixture.Click("HeroView/heroModule/tab1", "upLevel GTextField \"");
+        string s = GameFixture.Click("HeroView/container/3", "heroName GTextField \"[color=#3FD26A]Sylva[/color]\"");
+        Assert.Contains("jobType AssetBundleGLoader url=icons/job/white/job_5", s);   // Sylva's job
+        s = GameFixture.Click("HeroView/heroModule/tab1", "upLevel GTextField \"");
         int level = JobsMainTests.Number(s, "level GTextField \"等级:");
         Assert.Contains("upLevel GTextField \"" + (level + 1) + "\"", s);
         s = GameFixture.Click("HeroView/heroModule/heroConfirmBtn", "level GTextField \"等级:" + (level + 1) + "\"");
@@ -231,6 +244,7 @@ public class JobsBagHeroTests
         GameFixture.Click("InheritingResonanceView/shareHeroList/0/addBtn", "PrepareWarView");
         string s = GameFixture.Click("PrepareWarView/heroList/0", "shareHeroList GList items=5\n      0:PreHeroItem UI_PreHeroItem isAddBtn=p0");
         Assert.Matches("0:PreHeroItem UI_PreHeroItem isAddBtn=p0\n(        .*\n)*? +level GTextField \"5\"", s);   // Ignis Lv5's, in slot 1
+        Assert.Matches("shareHeroList GList items=5\n      0:PreHeroItem UI_PreHeroItem isAddBtn=p0\n(        .*\n)*?        jobType AssetBundleGLoader url=icons/job/white/job_3\n", s);   // Ignis's job
     }
 
     [Fact]
