@@ -1,3 +1,4 @@
+using System.IO;
 using UnityEngine.StandIn;
 using Xunit;
 
@@ -15,6 +16,9 @@ public class JobsAccountTests
         GameFixture.Click("SettingView/changeUserBtn", "LogInView");
     }
 
+    // The device's preferences file, where no password may be kept.
+    static string Prefs() => File.ReadAllText(Path.Combine(Engine.PersistentPath, "PlayerPrefs.json"));
+
     static void Enter(string user, string password)
     {
         Engine.Type("LogInView/inputUserNameTxt", user);
@@ -27,6 +31,7 @@ public class JobsAccountTests
     public void Job02_04_ANewAccountRegistersLogsInAndNamesItsRole()
     {
         LogOut();
+        Assert.DoesNotContain("password1", Prefs());
         GameFixture.Click("LogInView/fastRegistrationText", "UserRegisterView");
         Engine.Type("UserRegisterView/userName", "newhero1");
         Engine.Type("UserRegisterView/passwordText", "secret1");
@@ -34,6 +39,7 @@ public class JobsAccountTests
         GameFixture.Click("UserRegisterView/signInBtn", "两次密码不一致");
         Engine.Type("UserRegisterView/passwordAffirm", "secret1");
         GameFixture.Click("UserRegisterView/signInBtn", "inputUserNameTxt GTextInput \"newhero1\"");
+        Assert.DoesNotContain("secret1", Prefs());
         Enter("newhero1", "secret1");
         GameFixture.Until("CreateRoleView", skip: "VideoView");
         Engine.Type("CreateRoleView/playerName", "Nova Knight");
