@@ -54,8 +54,7 @@ namespace game
             data.m_attrName.text = currentAttrs[attrId].name;
             data.m_currentNum.text = currentAttrs[attrId].valueStr;
             data.m_nextNum.text = nextAttrs[attrId].valueStr;
-            // Percentage stats keep whole percent in value, so 0.05 to 0.08 (5 to 8) displays as
-            // "+ 3%".
+            // Percentage stats keep whole percent in value, so 5 to 8 displays as "+ 3%".
             data.m_leftNum.text = currentAttrs[attrId].unit == "%" ? $"+ {(nextAttrs[attrId].value - currentAttrs[attrId].value)}%": $"+ {(nextAttrs[attrId].value - currentAttrs[attrId].value)}";
 
         }

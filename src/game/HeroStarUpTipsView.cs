@@ -84,8 +84,7 @@ namespace game
 			upItem.m_attrName.text = currentAttrs[key].name;
 			upItem.m_currentNum.text = currentAttrs[key].valueStr;
 			upItem.m_nextNum.text = nextAttrs[key].valueStr;
-			// Percentage attributes keep whole percent in value, so 0.05 to 0.08 (5 to 8) shows
-			// "+ 3%".
+			// Percentage attributes keep whole percent in value, so 5 to 8 shows "+ 3%".
 			if (currentAttrs[key].unit == "%")
 			{
 				upItem.m_leftNum.text = "+ "+(nextAttrs[key].value-currentAttrs[key].value)+"%";   
