@@ -582,11 +582,11 @@ namespace game
                 return false;
             }
             // A map is locked when its progress requirement (openType 1) has not been passed, or
-            // when its power requirement (openType 2) is exceeded by the hang team's power. These
-            // comparisons are used exactly as written.
+            // when the hang team's power is below its power requirement (openType 2), as in
+            // MainDB.IsOpenMap.
             if (
                 (mapCfg.openType == 1 && mapCfg.openValue >= DB.MainDB.journeyInfo.minutiaId) ||
-                (mapCfg.openType == 2 && DB.BattleArrayDB.GetHangHeroFightPower() > mapCfg.openValue)
+                (mapCfg.openType == 2 && DB.BattleArrayDB.GetHangHeroFightPower() < mapCfg.openValue)
                 )
             {
                 return false;
