@@ -80,6 +80,28 @@ public class JobsWorldTests
     }
 
     [Fact]
+    public void Job40_APowerGatedMapOpensToATeamAboveItsPower()
+    {
+        var map = game.TableManager.GetWorldMapData(102);   // Sand Sea, the Desert King's map
+        int openType = map.openType, openValue = map.openValue;
+        map.openType = 2;
+        map.openValue = 1;   // any team has more power
+        try
+        {
+            JobsMainTests.Home();
+            GameFixture.Click("downView/journeyTabBtn", "mapName GTextField \"Green Vale\"");
+            string s = GameFixture.Click("JourneyView/bossBtn", "bossName GRichTextField \"Desert King Boss\"");
+            Assert.DoesNotContain("未解锁", s);
+            Assert.Contains("items=[Sand Sea|Green Vale]", s);
+        }
+        finally
+        {
+            map.openType = openType;
+            map.openValue = openValue;
+        }
+    }
+
+    [Fact]
     public void Job41_MonsterSiegeRanksTheDamageAndAChallengeSpendsACount()
     {
         string s = Tile(0, "myRankNum GTextField \"我的排名:1\"");
