@@ -77,20 +77,15 @@ public class JobsWorldTests
         string s = GameFixture.Click("JourneyView/bossBtn", "bossName GRichTextField \"Bandit Lord Boss\"");
         Assert.Contains("bossName GRichTextField \"Desert King Boss\"", s);
         Assert.Contains("suggestFightingPower GTextField \"2300\"", s);
-    }
+        Engine.Click("WorldBossView/closeBtn");
 
-    [Fact]
-    public void Job40_APowerGatedMapOpensToATeamAboveItsPower()
-    {
         var map = game.TableManager.GetWorldMapData(102);   // Sand Sea, the Desert King's map
         int openType = map.openType, openValue = map.openValue;
         map.openType = 2;
-        map.openValue = 1;   // any team has more power
+        map.openValue = 1;   // a power gate that any team is above
         try
         {
-            JobsMainTests.Home();
-            GameFixture.Click("downView/journeyTabBtn", "mapName GTextField \"Green Vale\"");
-            string s = GameFixture.Click("JourneyView/bossBtn", "bossName GRichTextField \"Desert King Boss\"");
+            s = GameFixture.Click("JourneyView/bossBtn", "bossName GRichTextField \"Desert King Boss\"");
             Assert.DoesNotContain("未解锁", s);
             Assert.Contains("items=[Sand Sea|Green Vale]", s);
         }
